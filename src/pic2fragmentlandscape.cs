@@ -1,0 +1,54 @@
+using System;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using Android.Graphics;
+using Android.Graphics.Drawables;
+using Android.Support.V4.App;
+using Android.Support.V4.Content;
+using Android.Support.V4.Graphics;
+using Android.Support.V4.View;
+
+namespace VelreNex
+{
+    /// <summary>
+    /// Landscape view of the first extra picture (images[0]) of the unfiltered offer; a tap opens
+    /// ImagePreviewActivity.
+    /// </summary>
+    public class pic2fragmentlandscape : Android.Support.V4.App.Fragment
+    {
+        public static Bitmap imageBitmap;
+        public override Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            View view = inflater.Inflate(Resource.Layout.picfragment, container, false);
+            ImageView imageview = view.FindViewById<ImageView>(Resource.Id.imgView);// use ImageView to show picture
+
+            // OfferDetail.text must parse to a valid short index into offers, and client needs at
+            // least five characters for Substring(5).
+            string responseimage = OfferListActivity.offers[Convert.ToInt16(OfferDetail.text)].client.Substring(5);
+            
+            var _aq = new Com.Androidquery.AQuery(view);
+            var defaultImage = _aq.GetCachedImage(Resource.Drawable.mydefaultimage);
+            // Requests up to 400 by 300; images must have at least one entry, or indexing throws.
+            var urlimage = SplashActivity.urlclients + responseimage + "/" +"viewimage.php?maxwidth=400&maxheight=300&image=xibo_library/" + responseimage + "/" + OfferListActivity.offers[Convert.ToInt16(OfferDetail.text)].images[0].image; ((Com.Androidquery.AQuery)_aq.Id(Resource.Id.imgView))
+            .Image(defaultImage, 0.6f);
+            ((Com.Androidquery.AQuery)_aq.Id(Resource.Id.imgView))
+            .Image(urlimage, true, true, 0, 0, defaultImage, 0, 0.6f);
+            imageview.Click += delegate
+            {
+                // The bitmap on screen at tap time, possibly still the default image, is stored in
+                // this static field.
+                imageBitmap = ((BitmapDrawable)imageview.Drawable).Bitmap;
+                Intent imageintent = new Intent(view.Context, typeof(ImagePreviewActivity));
+                // The fixed "1" marks the picture position: 0 is the main picture and 1 is
+                // images[0].
+                imageintent.PutExtra("numberfragment","1");
+                StartActivity(imageintent);
+            };
+            return view;           
+        }
+    }
+}

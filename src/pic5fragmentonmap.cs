@@ -1,0 +1,87 @@
+using Fragment = Android.Support.V4.App.Fragment;
+using System;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+
+using Android.Content.Res;
+using Android.Graphics;
+using Java.Util;
+using Android.Webkit;
+
+
+using Android.Content.PM;
+
+using Android.Support.V4.Widget;
+using Android.Support.V7.Widget;
+using Android.Support.V4.App;
+using Android.Net;
+using Android.Support.V4.View;
+using Plugin.Connectivity;
+using Com.Androidquery;
+using Android.Graphics.Drawables;
+using Android.Text.Method;
+
+
+namespace VelreNex
+{
+    /// <summary>
+    /// Fifth picture page; it shows images[3] of the selected offer, so the offer must have at
+    /// least four extra images or the index throws.
+    /// </summary>
+    public class pic5fragmentonmap : Android.Support.V4.App.Fragment
+    {
+
+         public static Bitmap imageBitmap;
+
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+
+
+            var view = inflater.Inflate(Resource.Layout.imagelayouonmap, container, false);
+
+            var imageview = view.FindViewById<ImageView>(Resource.Id.imageOfferDetails);
+            // OfferDetailMap.text is parsed as a 16-bit offer index; non-numeric text or a client
+            // string shorter than five characters throws here.
+            var client = OfferListActivity.offerfordisplay[Convert.ToInt16(OfferDetailMap.text)].client.Substring(5);
+            var aq = new AQuery(view);
+            Bitmap ee = aq.GetCachedImage(Resource.Drawable.gala);
+            // The client value is used both as the server path and as the library folder name.
+            var URL5 = SplashActivity.urlclients + client + "/viewimage.php?maxwidth=600&maxheight=400&image=xibo_library/" + client + "/" + OfferListActivity.offerfordisplay[Convert.ToInt16(OfferDetailMap.text)].images[3].image;
+
+            ((AQuery)aq.Id(Resource.Id.imageOfferDetails)).Image(ee, 0.6f);
+            ((AQuery)aq.Id(Resource.Id.imageOfferDetails)).Image(URL5, true, true, 0, 0, ee, 0, 0.6f);
+
+
+            var newtab = new Intent(view.Context, typeof(ImagePreviewActivityOnMap));
+
+            imageview.Click += delegate
+            {
+
+                // The cast assumes the view holds a BitmapDrawable when tapped, either the
+                // placeholder or the loaded photo.
+                imageBitmap = ((BitmapDrawable)imageview.Drawable).Bitmap;
+
+                // The preview reads the same offer index back from this extra.
+                newtab.PutExtra("numberfragment", OfferDetailMap.text);
+                StartActivity(newtab);
+
+
+
+            };
+
+
+
+
+            return view;
+
+
+
+        }
+
+
+    }
+}
