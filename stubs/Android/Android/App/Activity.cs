@@ -1,0 +1,102 @@
+// Stand-in for Android (Mono.Android): Android.App.Activity, a window of the app run by the device.
+using System;
+using Android.Content;
+using Android.OS;
+using Android.Views;
+
+namespace Android.App
+{
+    public class Activity : ContextThemeWrapper
+    {
+        public Activity()
+        {
+            Window = new Window(this);
+            ActionBar = new ActionBar(this);
+        }
+
+        public virtual Intent Intent { get; set; }
+        public Window Window { get; }
+        public ActionBar ActionBar { get; }
+        public bool IsFinishing { get; private set; }
+        public virtual LayoutInflater LayoutInflater => new LayoutInflater(this);
+        public MenuInflater MenuInflater => new MenuInflater(this);
+        public FragmentManager FragmentManager { get; } = new FragmentManager();
+        public Application Application => Application.Current;
+        // The options menu the device built for this activity (null until shown).
+        public IMenu OptionsMenu { get; internal set; }
+        public string Title { get => ActionBar.Title; set => ActionBar.Title = value; }
+
+        protected virtual void OnCreate(Bundle savedInstanceState) { }
+        protected virtual void OnPostCreate(Bundle savedInstanceState) { }
+        protected virtual void OnStart() { }
+        protected virtual void OnRestart() { }
+        protected virtual void OnResume() { }
+        protected virtual void OnPause() { }
+        protected virtual void OnStop() { }
+        protected virtual void OnDestroy() { }
+        protected virtual void OnSaveInstanceState(Bundle outState) { }
+        protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
+        public virtual void OnBackPressed() => Finish();
+        public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
+        public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
+
+        // Lifecycle entry points for the device.
+        internal void PerformCreate(Bundle b) { OnCreate(b); OnPostCreate(b); }
+        internal void PerformStart() => OnStart();
+        internal void PerformRestart() => OnRestart();
+        internal void PerformResume() => OnResume();
+        internal void PerformPause() => OnPause();
+        internal void PerformStop() => OnStop();
+        internal void PerformDestroy() => OnDestroy();
+        internal void PerformActivityResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
+
+        public virtual void SetContentView(int layoutResId) => Window.SetContentView(LayoutInflater.Inflate(layoutResId, null));
+        public virtual void SetContentView(View view) => Window.SetContentView(view);
+        public virtual View FindViewById(int id) => Window.DecorView.FindViewById(id);
+        public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
+
+        public virtual void Finish() { IsFinishing = true; Device.Device.Current.Finish(this); }
+        public void RunOnUiThread(Action action) => Device.Device.RunOnMain(action);
+        public void InvalidateOptionsMenu() => OptionsMenu = null;
+        public virtual void StartActivityForResult(Intent intent, int requestCode) => Device.Device.Current.StartActivity(this, intent, requestCode);
+        public void SetResult(Result resultCode) => ResultCode = resultCode;
+        public void SetResult(Result resultCode, Intent data) { ResultCode = resultCode; ResultData = data; }
+        internal Result ResultCode = Result.Canceled;
+        internal Intent ResultData;
+    }
+
+    public enum Result { Canceled = 0, Ok = -1, FirstUser = 1 }
+
+    public class Application : ContextWrapper
+    {
+        internal static Application Current = new Application();
+        public static Context Context => Current;
+    }
+
+    public abstract class Service : ContextWrapper
+    {
+        public virtual void OnCreate() { }
+        public virtual StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId) => StartCommandResult.Sticky;
+        public virtual void OnDestroy() { }
+        public abstract IBinder OnBind(Intent intent);
+        public void StopSelf() { }
+    }
+
+    public enum StartCommandResult { NotSticky = 2, Sticky = 1, RedeliverIntent = 3 }
+    [Flags] public enum StartCommandFlags { Redelivery = 1, Retry = 2 }
+
+    // Android.App.Fragment, named by the app only in a using alias.
+    public class Fragment : Java.Lang.Object { }
+
+    public class FragmentManager : Java.Lang.Object
+    {
+        public void PopBackStack() { }
+        public bool PopBackStackImmediate() => false;
+    }
+}
+
+namespace Android.OS
+{
+    public interface IBinder { }
+    public class Binder : Java.Lang.Object, IBinder { }
+}

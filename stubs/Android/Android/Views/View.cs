@@ -1,0 +1,114 @@
+// Stand-in for Android (Mono.Android): Android.Views.View, a view object that holds its state.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+
+namespace Android.Views
+{
+    public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
+
+    [Flags]
+    public enum GravityFlags { NoGravity = 0, Left = 3, Right = 5, Top = 48, Bottom = 80, CenterVertical = 16, CenterHorizontal = 1, Center = 17, Start = 8388611, End = 8388613, FillHorizontal = 7, FillVertical = 112, Fill = 119 }
+
+    public enum DescendantFocusability { BeforeDescendants = 131072, AfterDescendants = 262144, BlockDescendants = 393216 }
+
+    public interface IViewParent { }
+
+    public class View : Java.Lang.Object
+    {
+        public View(Context context) { Context = context; }
+
+        public Context Context { get; }
+        public virtual int Id { get; set; } = -1;
+        public virtual ViewStates Visibility { get; set; }
+        public virtual bool Enabled { get; set; } = true;
+        public bool Clickable { get; set; }
+        public bool LongClickable { get; set; }
+        public bool Focusable { get; set; }
+        public bool Selected { get; set; }
+        public Java.Lang.Object Tag { get; set; }
+        public IViewParent Parent { get; internal set; }
+        public ViewGroup.LayoutParams LayoutParameters { get; set; }
+        public int BackgroundResource { get; private set; }
+        public int MinimumWidth { get; private set; }
+        public int MinimumHeight { get; private set; }
+        public int ScrollX { get; private set; }
+        public int ScrollY { get; private set; }
+        public float Alpha { get; set; } = 1;
+        public ViewTreeObserver ViewTreeObserver { get; } = new ViewTreeObserver();
+        public Android.App.Activity ContextActivity => Context as Android.App.Activity;
+
+        public event EventHandler Click;
+        public event EventHandler<LongClickEventArgs> LongClick;
+
+        public void SetOnClickListener(IOnClickListener l) => Click += (s, e) => l.OnClick(this);
+        public virtual bool PerformClick()
+        {
+            if (Click == null) return false;
+            Click(this, EventArgs.Empty);
+            return true;
+        }
+        public virtual bool PerformLongClick()
+        {
+            if (LongClick == null) return false;
+            LongClick(this, new LongClickEventArgs(true));
+            return true;
+        }
+        internal bool HasClick => Click != null || LongClick != null;
+
+        public void SetBackgroundResource(int resId) => BackgroundResource = resId;
+        public void SetPadding(int left, int top, int right, int bottom) { }
+        public void SetMinimumWidth(int w) => MinimumWidth = w;
+        public void SetMinimumHeight(int h) => MinimumHeight = h;
+        public void ScrollTo(int x, int y) { ScrollX = x; ScrollY = y; }
+        public bool RequestFocus() => Focusable = true;
+        public void Invalidate() { }
+        public bool Post(Action action) { Device.Device.Post(action); return true; }
+        public bool IsShown => Visibility == ViewStates.Visible;
+
+        public View FindViewById(int id) => id == -1 ? null : FindViewTraversal(id);
+        public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
+        protected internal virtual View FindViewTraversal(int id) => Id == id ? this : null;
+
+        // The views in the tree below this one, the device's `screen` and `tap` walk them.
+        public virtual IEnumerable<View> Children => new View[0];
+
+        // What the device's `screen` prints for this view, after its id name and type.
+        public virtual string Describe()
+        {
+            var s = "";
+            if (!Enabled) s += " disabled";
+            if (BackgroundResource != 0) s += " background=" + Device.ResourceTable.NameOf(BackgroundResource);
+            return s;
+        }
+
+        public interface IOnClickListener { void OnClick(View v); }
+
+        public class LongClickEventArgs : EventArgs
+        {
+            public LongClickEventArgs(bool handled) { Handled = handled; }
+            public bool Handled { get; set; }
+        }
+    }
+
+    public class ViewTreeObserver : Java.Lang.Object
+    {
+        public bool IsAlive => true;
+        public void AddOnGlobalLayoutListener(IOnGlobalLayoutListener listener) => Device.Device.Post(listener.OnGlobalLayout);
+        public void RemoveOnGlobalLayoutListener(IOnGlobalLayoutListener listener) { }
+        public void RemoveGlobalOnLayoutListener(IOnGlobalLayoutListener listener) { }
+        public interface IOnGlobalLayoutListener { void OnGlobalLayout(); }
+    }
+
+    public class ContextThemeWrapper : ContextWrapper
+    {
+        public ContextThemeWrapper() { }
+        public ContextThemeWrapper(Context @base, int themeResId) : base(@base) { }
+    }
+
+    public class InflateException : Exception
+    {
+        public InflateException(string message) : base(message) { }
+        public InflateException(string message, Exception inner) : base(message, inner) { }
+    }
+}

@@ -1,0 +1,38 @@
+// Stand-in for Android (Mono.Android): an activity's window: action bar title view and content frame.
+using Android.Content;
+using Android.Widget;
+
+namespace Android.Views
+{
+    public class Window : Java.Lang.Object
+    {
+        readonly FrameLayout content;
+
+        public Window(Context context)
+        {
+            var decor = new LinearLayout(context) { Orientation = Orientation.Vertical };
+            var bar = new LinearLayout(context) { Id = Device.ResourceTable.FrameworkId("action_bar") };
+            bar.AddView(new TextView(context) { Id = Device.ResourceTable.FrameworkId("action_bar_title") });
+            decor.AddView(bar);
+            content = new FrameLayout(context) { Id = Resource.Id.Content };
+            decor.AddView(content);
+            DecorView = decor;
+        }
+
+        public View DecorView { get; }
+        // The app's content view (the one child of the content frame).
+        public View ContentView => content.GetChildAt(0);
+
+        public void SetContentView(View view)
+        {
+            content.RemoveAllViews();
+            content.AddView(view, new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
+        }
+        public void SetWindowAnimations(int resId) { }
+        public void AddFlags(WindowManagerFlags flags) { }
+        public void SetSoftInputMode(SoftInput mode) { }
+    }
+
+    [System.Flags] public enum WindowManagerFlags { KeepScreenOn = 128, Fullscreen = 1024 }
+    [System.Flags] public enum SoftInput { StateHidden = 2, AdjustResize = 16, AdjustPan = 32 }
+}

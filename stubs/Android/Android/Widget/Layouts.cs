@@ -1,0 +1,55 @@
+// Stand-in for Android (Mono.Android): layouts and scroll views (children kept, nothing measured).
+using Android.Content;
+using Android.Views;
+
+namespace Android.Widget
+{
+    public enum Orientation { Horizontal = 0, Vertical = 1 }
+
+    public class FrameLayout : ViewGroup
+    {
+        public FrameLayout(Context context) : base(context) { }
+    }
+
+    public class LinearLayout : ViewGroup
+    {
+        public LinearLayout(Context context) : base(context) { }
+        public Orientation Orientation { get; set; }
+        public float WeightSum { get; set; }
+
+        protected internal override ViewGroup.LayoutParams GenerateLayoutParams(ViewGroup.LayoutParams p) =>
+            p is LayoutParams own ? own : new LayoutParams(p?.Width ?? ViewGroup.LayoutParams.WrapContent, p?.Height ?? ViewGroup.LayoutParams.WrapContent);
+        protected override bool CheckLayoutParams(ViewGroup.LayoutParams p) => p is LayoutParams;
+
+        public new class LayoutParams : MarginLayoutParams
+        {
+            public LayoutParams(int width, int height) : base(width, height) { }
+            public LayoutParams(int width, int height, float weight) : base(width, height) { Weight = weight; }
+            public LayoutParams(ViewGroup.LayoutParams source) : base(source) { }
+            public float Weight { get; set; }
+            public GravityFlags Gravity { get; set; }
+        }
+    }
+
+    public class RelativeLayout : ViewGroup
+    {
+        public RelativeLayout(Context context) : base(context) { }
+    }
+
+    public class ScrollView : FrameLayout
+    {
+        public ScrollView(Context context) : base(context) { }
+        public bool FullScroll(FocusSearchDirection direction) => true;
+        public void SmoothScrollTo(int x, int y) => ScrollTo(x, y);
+    }
+
+    public class HorizontalScrollView : FrameLayout
+    {
+        public HorizontalScrollView(Context context) : base(context) { }
+    }
+}
+
+namespace Android.Views
+{
+    public enum FocusSearchDirection { Up = 33, Down = 130, Left = 17, Right = 66 }
+}

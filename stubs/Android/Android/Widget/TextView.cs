@@ -1,0 +1,130 @@
+// Stand-in for Android (Mono.Android): text views, buttons and image views holding their state.
+using System;
+using Android.Content;
+using Android.Views;
+
+namespace Android.Widget
+{
+    public class TextView : View
+    {
+        string text = "";
+        public TextView(Context context) : base(context) { }
+
+        public virtual string Text
+        {
+            get => text;
+            set { var old = text; text = value ?? ""; OnTextSet(old); }
+        }
+        public string Hint { get; set; }
+        public string Error { get; private set; }
+        public float TextSize { get; set; } = 14;
+        public GravityFlags Gravity { get; set; }
+
+        protected virtual void OnTextSet(string old) { }
+        public void SetText(string value, BufferType type) => Text = value;
+        public void SetText(int resId) => Text = Context.GetString(resId);
+        public void SetError(string error) => Error = error;
+
+        public override string Describe()
+        {
+            var s = (Text.Length > 0 ? " \"" + Text + "\"" : "") + (!string.IsNullOrEmpty(Hint) ? " hint=\"" + Hint + "\"" : "");
+            if (Error != null) s += " error=\"" + Error + "\"";
+            return s + base.Describe();
+        }
+
+        public enum BufferType { Normal, Spannable, Editable }
+    }
+
+    public class EditText : TextView
+    {
+        public EditText(Context context) : base(context) { }
+    }
+
+    public class Button : TextView
+    {
+        public Button(Context context) : base(context) { }
+    }
+
+    public abstract class CompoundButton : Button
+    {
+        protected CompoundButton(Context context) : base(context) { }
+        public bool Checked { get; set; }
+        public override bool PerformClick() { Checked = !Checked; base.PerformClick(); return true; }
+        public override string Describe() => (Checked ? " checked" : "") + base.Describe();
+    }
+
+    public class CheckBox : CompoundButton
+    {
+        public CheckBox(Context context) : base(context) { }
+    }
+
+    public class ImageView : View
+    {
+        public ImageView(Context context) : base(context) { }
+
+        // The picture shown: a drawable resource id, or a bitmap or drawable object.
+        public int ImageResource { get; private set; }
+        public Java.Lang.Object Image { get; private set; }
+        public int ImageAlpha { get; private set; } = 255;
+        public ScaleType ImageScaleType { get; private set; }
+
+        public void SetImageResource(int resId) { ImageResource = resId; Image = null; }
+        public void SetAlpha(int alpha) => ImageAlpha = alpha;
+        public void SetScaleType(ScaleType scaleType) => ImageScaleType = scaleType;
+        internal void SetImageObject(Java.Lang.Object image) { Image = image; ImageResource = 0; }
+
+        public override string Describe()
+        {
+            var s = ImageResource != 0 ? " image=" + Device.ResourceTable.NameOf(ImageResource) : Image != null ? " image=" + Image.GetType().Name : "";
+            return s + (ImageAlpha != 255 ? " alpha=" + ImageAlpha : "") + base.Describe();
+        }
+
+        public sealed class ScaleType : Java.Lang.Object
+        {
+            readonly string name;
+            ScaleType(string name) { this.name = name; }
+            public override string ToString() => name;
+            public static readonly ScaleType FitXy = new ScaleType("FIT_XY"), CenterCrop = new ScaleType("CENTER_CROP"), FitCenter = new ScaleType("FIT_CENTER"), Center = new ScaleType("CENTER");
+        }
+    }
+
+    public class ImageButton : ImageView
+    {
+        public ImageButton(Context context) : base(context) { }
+    }
+
+    public class ProgressBar : View
+    {
+        public ProgressBar(Context context) : base(context) { }
+        public int Progress { get; set; }
+        public int Max { get; set; } = 100;
+    }
+
+    public class SeekBar : ProgressBar
+    {
+        public SeekBar(Context context) : base(context) { }
+    }
+
+    public enum ToastLength { Short = 0, Long = 1 }
+
+    public class Toast : Java.Lang.Object
+    {
+        public string Text { get; private set; }
+        public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast { Text = text };
+        public static Toast MakeText(Context context, int resId, ToastLength duration) => new Toast { Text = context.GetString(resId) };
+        public void Show() => Device.Device.Current.ShowToast(Text);
+    }
+
+    // Views of a notification: their texts, picture and click.
+    public class RemoteViews : Java.Lang.Object
+    {
+        public RemoteViews(string packageName, int layoutId) { LayoutId = layoutId; }
+        public int LayoutId { get; }
+        public readonly System.Collections.Generic.Dictionary<int, string> Texts = new System.Collections.Generic.Dictionary<int, string>();
+        public readonly System.Collections.Generic.Dictionary<int, Android.App.PendingIntent> Clicks = new System.Collections.Generic.Dictionary<int, Android.App.PendingIntent>();
+        public readonly System.Collections.Generic.Dictionary<int, Java.Lang.Object> Images = new System.Collections.Generic.Dictionary<int, Java.Lang.Object>();
+        public void SetTextViewText(int viewId, string text) => Texts[viewId] = text;
+        public void SetImageViewBitmap(int viewId, Java.Lang.Object bitmap) => Images[viewId] = bitmap;
+        public void SetOnClickPendingIntent(int viewId, Android.App.PendingIntent pendingIntent) => Clicks[viewId] = pendingIntent;
+    }
+}

@@ -1,0 +1,238 @@
+// Stand-in for Android: the device's commands (screen, tap, type, item, hold, page, query, refresh, back, up, net, location, push, wait, quit).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using Android.App;
+using Android.Views;
+using Android.Widget;
+
+namespace Android.Device
+{
+    public sealed partial class Device
+    {
+        void Command(string line)
+        {
+            if (line.Length == 0) return;
+            var space = line.IndexOf(' ');
+            var verb = space < 0 ? line : line.Substring(0, space);
+            var rest = space < 0 ? "" : line.Substring(space + 1).Trim();
+            string[] args = rest.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            switch (verb)
+            {
+                case "screen": Print(Screen()); break;
+                case "tap": Tap(rest); break;
+                case "type":
+                    var edit = (TextView)FindView(args[0]);
+                    edit.Text = rest.Substring(args[0].Length).Trim();
+                    break;
+                case "item": case "hold":
+                    var list = (AdapterView)FindView(args[0]);
+                    int n = int.Parse(args[1]);
+                    list.LayoutRows();
+                    if (n >= list.Count) throw new ArgumentException(args[0] + " has " + list.Count + " rows, no row " + n);
+                    var row = list.GetChildAt(n);
+                    if (verb == "item") list.PerformItemClick(row, n, list.GetItemIdAtPosition(n));
+                    else list.PerformItemLongClick(row, n, list.GetItemIdAtPosition(n));
+                    break;
+                case "page":
+                    var pager = FindView(args[0]);
+                    var set = pager.GetType().GetMethod("SetCurrentItem", new[] { typeof(int), typeof(bool) });
+                    if (set != null) set.Invoke(pager, new object[] { int.Parse(args[1]), false });
+                    else pager.GetType().GetProperty("CurrentItem").SetValue(pager, int.Parse(args[1]));
+                    break;
+                case "query":
+                    var search = AllViews(true).OfType<SearchView>().FirstOrDefault() ?? throw new ArgumentException("no search view on the screen");
+                    search.SetQuery(rest, rest.Length > 0);
+                    break;
+                case "refresh":
+                    var refresh = FindView(args[0]);
+                    (refresh.GetType().GetMethod("Refresh", Type.EmptyTypes) ?? throw new ArgumentException(args[0] + " cannot be refreshed")).Invoke(refresh, null);
+                    break;
+                case "back":
+                    Dialog open;
+                    lock (dialogs) open = dialogs.LastOrDefault();
+                    if (open != null) { if (open.Cancelable) open.Cancel(); }
+                    else Top?.OnBackPressed();
+                    break;
+                case "up": Top?.OnOptionsItemSelected(new MenuItem { ItemId = Resource.Id.Home, Title = "home" }); break;
+                case "net":
+                    DeviceState.Connected = rest == "on";
+                    ConnectivityChanged?.Invoke();
+                    break;
+                case "location":
+                    DeviceState.Latitude = double.Parse(args[0], CultureInfo.InvariantCulture);
+                    DeviceState.Longitude = double.Parse(args[1], CultureInfo.InvariantCulture);
+                    LocationChanged?.Invoke();
+                    break;
+                case "push":
+                    var message = args.Select(a => a.Split(new[] { '=' }, 2)).ToDictionary(p => p[0], p => p.Length > 1 ? p[1] : "");
+                    (PushHandler ?? throw new InvalidOperationException("the app has not registered for push messages"))(message);
+                    break;
+                case "wait": Wait(rest); break;
+                case "quit": Quit(); break;
+                default: Print("unknown command: " + verb); break;
+            }
+        }
+
+        // Waits (up to 30 s) until the screen shows text; other threads' work runs meanwhile.
+        void Wait(string text)
+        {
+            var until = DateTime.UtcNow.AddSeconds(30);
+            while (!Screen().Contains(text))
+            {
+                if (DateTime.UtcNow > until) { Print("timeout: the screen does not show \"" + text + "\""); return; }
+                Action work;
+                if (queue.TryTake(out work, 100))
+                    try { work(); } catch (Exception e) { Crash(e); }
+            }
+            Print("shown: " + text);
+        }
+
+        // ---- finding things on the screen ----
+
+        IEnumerable<View> Tree(View root, bool visibleOnly)
+        {
+            if (root == null || (visibleOnly && root.Visibility != ViewStates.Visible)) yield break;
+            (root as AdapterView)?.LayoutRows();
+            yield return root;
+            foreach (var c in root.Children)
+                foreach (var v in Tree(c, visibleOnly)) yield return v;
+        }
+
+        // The views of the open dialogs (top-most first), then of the top window, then the menu's action views.
+        IEnumerable<View> AllViews(bool visibleOnly)
+        {
+            List<Dialog> open;
+            lock (dialogs) open = dialogs.AsEnumerable().Reverse().ToList();
+            foreach (var d in open)
+                foreach (var v in Tree(d.View, visibleOnly)) yield return v;
+            var top = Top;
+            if (top == null) yield break;
+            foreach (var v in Tree(top.Window.DecorView, visibleOnly)) yield return v;
+            foreach (var item in Menu(top).Items.Where(i => i.ActionView != null))
+                foreach (var v in Tree(item.ActionView, visibleOnly)) yield return v;
+        }
+
+        View FindView(string name) =>
+            AllViews(false).FirstOrDefault(v => v.Id != -1 && ResourceTable.EntryName(v.Id) == name)
+            ?? throw new ArgumentException("no view " + name + " on the screen");
+
+        Android.Views.Menu Menu(Activity top)
+        {
+            if (top.OptionsMenu == null)
+            {
+                var menu = new Android.Views.Menu();
+                top.OptionsMenu = menu;
+                top.OnCreateOptionsMenu(menu);
+            }
+            return (Android.Views.Menu)top.OptionsMenu;
+        }
+
+        void Tap(string name)
+        {
+            List<Dialog> open;
+            lock (dialogs) open = dialogs.AsEnumerable().Reverse().ToList();
+            var button = open.SelectMany(d => d.Buttons).FirstOrDefault(b => b.Text == name);
+            if (button != null) { button.PerformClick(); return; }
+            var byId = AllViews(true).FirstOrDefault(v => v.Id != -1 && ResourceTable.EntryName(v.Id) == name);
+            if (byId != null) { Click(byId); return; }
+            var top = Top;
+            var item = top == null ? null : Menu(top).Items.FirstOrDefault(i => i.Title == name || (i.ItemId != 0 && ResourceTable.EntryName(i.ItemId) == name));
+            if (item != null) { top.OnOptionsItemSelected(item); return; }
+            var byText = AllViews(true).FirstOrDefault(v => v is TextView t && t.Text == name);
+            if (byText != null) { Click(byText); return; }
+            IScreenItem shown;
+            lock (items) shown = items.Where(kv => OnScreen(kv.Key)).Select(kv => kv.Value).FirstOrDefault(i => i.Name == name);
+            if (shown != null) { shown.Tap(); return; }
+            KeyValuePair<int, Notification> n;
+            lock (notifications) n = notifications.FirstOrDefault(kv => kv.Value.ContentTitle == name || kv.Value.ContentText == name);
+            if (n.Value != null)
+            {
+                if ((n.Value.Flags & NotificationFlags.AutoCancel) != 0) lock (notifications) notifications.Remove(n.Key);
+                (n.Value.ContentIntent ?? n.Value.BigContentView?.Clicks.Values.FirstOrDefault())?.Send();
+                return;
+            }
+            throw new ArgumentException("nothing named " + name + " on the screen");
+        }
+
+        // A click goes to the view or its nearest clickable parent; a row of a list is an item click.
+        static void Click(View view)
+        {
+            for (View v = view, child = null; v != null; child = v, v = v.Parent as View)
+            {
+                if (v is AdapterView list && child != null)
+                {
+                    int position = list.Children.ToList().IndexOf(child);
+                    list.PerformItemClick(child, position, list.GetItemIdAtPosition(position));
+                    return;
+                }
+                if (v.HasClick) { if (v.Enabled) v.PerformClick(); return; }
+            }
+            throw new ArgumentException("the view does not respond to a tap");
+        }
+
+        bool OnScreen(object owner)
+        {
+            if (owner == null) return true;
+            if (owner is Activity a) return a == Top;
+            if (owner is View v)
+            {
+                while (v.Parent is View p) { if (v.Visibility != ViewStates.Visible) return false; v = p; }
+                return Top != null && v == Top.Window.DecorView;
+            }
+            return false;
+        }
+
+        // ---- the screen ----
+
+        public string Screen()
+        {
+            var s = new StringBuilder();
+            var top = Top;
+            if (top == null) s.AppendLine("no window");
+            else
+            {
+                s.AppendLine("activity: " + top.GetType().Name + (top.ActionBar.CustomView != null ? " (custom action bar)" : ""));
+                Describe(s, top.Window.DecorView, 1);
+                var menu = Menu(top);
+                foreach (var i in menu.Items.Where(i => i.IsVisible))
+                {
+                    s.AppendLine("  menu: " + (i.Title ?? ResourceTable.EntryName(i.ItemId)));
+                    if (i.ActionView != null) Describe(s, i.ActionView, 2);
+                }
+            }
+            List<Dialog> open;
+            lock (dialogs) open = dialogs.ToList();
+            foreach (var d in open)
+            {
+                s.AppendLine("dialog:" + (d.Title != null ? " title=\"" + d.Title + "\"" : "") + (d.Message != null ? " \"" + d.Message + "\"" : ""));
+                if (d.View != null) Describe(s, d.View, 1);
+                foreach (var b in d.Buttons) s.AppendLine("  button: " + b.Text);
+            }
+            lock (toasts) { foreach (var t in toasts) s.AppendLine("toast: " + t); toasts.Clear(); }
+            lock (items) foreach (var kv in items.Where(kv => OnScreen(kv.Key))) s.AppendLine(kv.Value.ScreenText);
+            lock (notifications) foreach (var n in notifications.Values) s.AppendLine("notification: " + n.ContentTitle + " | " + n.ContentText);
+            return s.ToString().TrimEnd();
+        }
+
+        static void Describe(StringBuilder s, View v, int depth)
+        {
+            if (v.Visibility != ViewStates.Visible) return;
+            (v as AdapterView)?.LayoutRows();
+            var id = v.Id != -1 ? ResourceTable.EntryName(v.Id) + " " : "";
+            var text = v.Describe();
+            // Plain containers without an id are skipped; their children show one level up.
+            bool shown = id.Length > 0 || text.Length > 0 || !(v is ViewGroup);
+            if (shown) s.Append(' ', depth * 2).Append(id).Append(v.GetType().Name).AppendLine(text);
+            int row = 0;
+            foreach (var c in v.Children)
+            {
+                if (v is AdapterView) s.Append(' ', depth * 2 + 2).AppendLine("row " + row++ + ":");
+                Describe(s, c, shown ? depth + (v is AdapterView ? 2 : 1) : depth);
+            }
+        }
+    }
+}

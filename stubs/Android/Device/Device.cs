@@ -1,0 +1,288 @@
+// Stand-in for Android: the device: main thread, activities, dialogs, notifications and the command loop.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using Android.App;
+using Android.Content;
+using Android.Views;
+using Android.Widget;
+
+namespace Android.Device
+{
+    // Something the `screen` command shows and `tap NAME` taps (map markers, sign-in screens...).
+    public interface IScreenItem
+    {
+        string Name { get; }
+        string ScreenText { get; }
+        void Tap();
+    }
+
+    public sealed partial class Device
+    {
+        public static Device Current { get; private set; }
+        public static Assembly AppAssembly { get; private set; }
+        // Set by the support library's fragment code: creates the fragment of a <fragment> element and returns its view.
+        public static Func<Context, string, int, string, View> FragmentInflater;
+        // Set by the push service stand-in: delivers a `push KEY=VALUE ...` message to the app.
+        public static Action<IDictionary<string, string>> PushHandler;
+        // Raised on the main thread when the `location` or `net` command changes the device.
+        public static event Action LocationChanged, ConnectivityChanged;
+
+        readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+        readonly Thread main;
+        readonly StringBuilder output = new StringBuilder();
+        readonly List<Activity> activities = new List<Activity>();
+        readonly List<Dialog> dialogs = new List<Dialog>();
+        readonly List<string> toasts = new List<string>();
+        readonly SortedDictionary<int, Notification> notifications = new SortedDictionary<int, Notification>();
+        readonly List<KeyValuePair<object, IScreenItem>> items = new List<KeyValuePair<object, IScreenItem>>();
+        readonly Dictionary<string, Java.Lang.Object> services = new Dictionary<string, Java.Lang.Object>();
+        readonly Dictionary<Activity, KeyValuePair<Activity, int>> resultTargets = new Dictionary<Activity, KeyValuePair<Activity, int>>();
+        bool quit;
+
+        public static bool IsMainThread => Current != null && Thread.CurrentThread == Current.main;
+        public Activity Top { get { lock (activities) return activities.LastOrDefault(); } }
+        public bool Quitted => quit;
+
+        Device()
+        {
+            main = new Thread(Loop) { Name = "main", IsBackground = true };
+            main.Start();
+        }
+
+        void Loop()
+        {
+            foreach (var work in queue.GetConsumingEnumerable())
+                try { work(); }
+                catch (Exception e) { Crash(e); }
+        }
+
+        void Crash(Exception e)
+        {
+            if (e is TargetInvocationException t && t.InnerException != null) e = t.InnerException;
+            Print("crash: " + e.GetType().FullName + ": " + e.Message);
+            Print(e.StackTrace);
+        }
+
+        public void Print(string line) { lock (output) output.AppendLine(line); }
+
+        // Runs work on the main thread after what is already queued.
+        public static void Post(Action work) { if (Current == null) work(); else Current.queue.Add(work); }
+        // Runs work now when on the main thread, else posts it.
+        public static void RunOnMain(Action work) { if (Current == null || IsMainThread) work(); else Post(work); }
+
+        // Starts the device for an app: settings as on the command line (--net, --location, --offline, --data).
+        public static Device Start(string appDllPath, params string[] settings)
+        {
+            Current?.Stop();
+            ApplySettings(settings);
+            DeviceState.AppFolder = Path.GetDirectoryName(Path.GetFullPath(appDllPath));
+            AppAssembly = Assembly.LoadFrom(Path.GetFullPath(appDllPath));
+            ResourceTable.Reset();
+            var d = Current = new Device();
+            d.OnMain(() =>
+            {
+                var launcher = AppAssembly.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
+                    ?? throw new InvalidOperationException("no activity with MainLauncher = true in " + appDllPath);
+                d.StartActivity(Application.Context, new Intent(Application.Context, launcher), -1);
+            });
+            return d;
+        }
+
+        static void ApplySettings(string[] settings)
+        {
+            for (int i = 0; i < settings.Length; i++)
+            {
+                switch (settings[i])
+                {
+                    case "--net":
+                        var parts = settings[++i].Split('=');
+                        var target = "http://" + parts[1];
+                        WebRequestCreator creator = new WebRequestCreator(target);
+                        WebRequest.RegisterPrefix("http://" + parts[0] + "/", creator);
+                        WebRequest.RegisterPrefix("https://" + parts[0] + "/", creator);
+                        break;
+                    case "--location":
+                        var ll = settings[++i].Split(',');
+                        DeviceState.Latitude = double.Parse(ll[0], System.Globalization.CultureInfo.InvariantCulture);
+                        DeviceState.Longitude = double.Parse(ll[1], System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "--offline": DeviceState.Connected = false; break;
+                    case "--data": DeviceState.DataFolder = Path.GetFullPath(settings[++i]); break;
+                    default: throw new ArgumentException("unknown device setting " + settings[i]);
+                }
+            }
+            // The app's own files (System.Environment.SpecialFolder.ApplicationData) live in the data folder too.
+            var config = Path.Combine(DeviceState.DataFolder, "files");
+            Directory.CreateDirectory(config);
+            System.Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+        }
+
+        // Sends a host's requests to the local server; fails as an offline device does.
+        sealed class WebRequestCreator : IWebRequestCreate
+        {
+            readonly string target;
+            public WebRequestCreator(string target) { this.target = target; }
+            public WebRequest Create(Uri uri)
+            {
+                if (!DeviceState.Connected) throw new WebException("Unable to resolve host \"" + uri.Host + "\": no network", WebExceptionStatus.NameResolutionFailure);
+                return WebRequest.CreateHttp(target + uri.PathAndQuery);
+            }
+        }
+
+        // Runs work on the main thread and waits for it and for what it posted.
+        void OnMain(Action work)
+        {
+            if (IsMainThread) { work(); return; }
+            var done = new ManualResetEventSlim();
+            int rounds = 0;
+            Action drained = null;
+            drained = () => { if (queue.Count > 0 && ++rounds < 10000) queue.Add(drained); else done.Set(); };
+            queue.Add(() => { try { work(); } finally { queue.Add(drained); } });
+            done.Wait();
+        }
+
+        // Runs one command line and returns what the device printed since the last one.
+        public string Run(string commandLine)
+        {
+            if (!quit) OnMain(() => { try { Command(commandLine.Trim()); } catch (ArgumentException e) { Print("error: " + e.Message); } });
+            lock (output) { var s = output.ToString(); output.Clear(); return s; }
+        }
+
+        public void Quit() { quit = true; }
+
+        public void Stop()
+        {
+            quit = true;
+            queue.CompleteAdding();
+            if (Current == this) Current = null;
+        }
+
+        // ---- activities, services and intents ----
+
+        public void StartActivity(Context from, Intent intent, int requestCode)
+        {
+            var type = intent.Component;
+            if (type == null || !typeof(Activity).IsAssignableFrom(type))
+            {
+                var inner = intent.Extras?.GetValue(Intent.ExtraIntent) as Intent;
+                Print("opened: " + (inner != null ? intent.Action + " \"" + intent.Extras.GetString(Intent.ExtraTitle) + "\" " + inner : intent.ToString()));
+                return;
+            }
+            var caller = from as Activity;
+            Post(() => Launch(type, intent, caller, requestCode));
+        }
+
+        void Launch(Type type, Intent intent, Activity caller, int requestCode)
+        {
+            var below = Top;
+            if ((intent.Flags & ActivityFlags.ClearTop) != 0)
+            {
+                int i;
+                lock (activities) i = activities.FindIndex(a => a.GetType() == type);
+                if (i >= 0) while (Top != null && activities.Count > i) { var a = Top; Remove(a, false); a.PerformDestroy(); }
+                below = Top;
+            }
+            if (below != null && !below.IsFinishing) below.PerformPause();
+            var activity = (Activity)Activator.CreateInstance(type);
+            activity.Attach(Application.Current);
+            activity.Intent = intent;
+            if (caller != null && requestCode >= 0) resultTargets[activity] = new KeyValuePair<Activity, int>(caller, requestCode);
+            lock (activities) activities.Add(activity);
+            activity.PerformCreate(null);
+            if (activity.IsFinishing) return;
+            activity.PerformStart();
+            activity.PerformResume();
+            if (below != null && !below.IsFinishing) below.PerformStop();
+        }
+
+        public void Finish(Activity activity) => Post(() =>
+        {
+            bool wasTop = Top == activity;
+            if (!Remove(activity, true)) return;
+            if (wasTop) activity.PerformPause();
+            if (resultTargets.TryGetValue(activity, out var target))
+            {
+                resultTargets.Remove(activity);
+                target.Key.PerformActivityResult(target.Value, activity.ResultCode, activity.ResultData);
+            }
+            var top = Top;
+            if (wasTop && top != null) { top.PerformRestart(); top.PerformStart(); top.PerformResume(); }
+            if (wasTop) activity.PerformStop();
+            activity.PerformDestroy();
+            if (top == null) Print("closed: the app has no window");
+        });
+
+        bool Remove(Activity activity, bool keep)
+        {
+            lock (activities) if (!activities.Remove(activity)) return false;
+            lock (dialogs) dialogs.RemoveAll(d => d.Context == activity);
+            return true;
+        }
+
+        public ComponentName StartService(Context from, Intent intent)
+        {
+            var type = intent.Component;
+            Post(() =>
+            {
+                var service = (Service)Activator.CreateInstance(type);
+                service.Attach(Application.Current);
+                service.OnCreate();
+                service.OnStartCommand(intent, 0, 1);
+            });
+            return new ComponentName(from, type);
+        }
+
+        public void SendBroadcast(Context from, Intent intent)
+        {
+            var type = intent.Component;
+            if (type != null && typeof(BroadcastReceiver).IsAssignableFrom(type))
+                Post(() => ((BroadcastReceiver)Activator.CreateInstance(type)).OnReceive(Application.Context, intent));
+        }
+
+        static readonly Dictionary<string, string> serviceTypes = new Dictionary<string, string>
+        {
+            [Context.ConnectivityService] = "Android.Net.ConnectivityManager",
+            [Context.LocationService] = "Android.Locations.LocationManager",
+            [Context.WifiService] = "Android.Net.Wifi.WifiManager",
+            [Context.TelephonyService] = "Android.Telephony.TelephonyManager",
+            [Context.NotificationService] = "Android.App.NotificationManager",
+            [Context.InputMethodService] = "Android.Views.InputMethods.InputMethodManager",
+        };
+
+        // The system services, one of each, made from the device's own classes.
+        public static Java.Lang.Object GetSystemService(string name)
+        {
+            var d = Current;
+            lock (d.services)
+            {
+                if (d.services.TryGetValue(name, out var s)) return s;
+                var type = serviceTypes.TryGetValue(name, out var tn) ? typeof(Device).Assembly.GetType(tn) : null;
+                if (type == null) return null;
+                return d.services[name] = (Java.Lang.Object)Activator.CreateInstance(type, true);
+            }
+        }
+
+        // ---- what the screen shows ----
+
+        public void ShowDialog(Dialog dialog) { lock (dialogs) { dialogs.Remove(dialog); dialogs.Add(dialog); } }
+        public void DismissDialog(Dialog dialog) { bool was; lock (dialogs) was = dialogs.Remove(dialog); if (was) dialog.Dismissed(); }
+        public void ShowToast(string text) { lock (toasts) toasts.Add(text); Print("toast: " + text); }
+
+        public void Notify(int id, Notification notification)
+        {
+            lock (notifications) { if (notification == null) notifications.Remove(id); else notifications[id] = notification; }
+            if (notification != null) Print("notification: " + notification.ContentTitle + " | " + notification.ContentText);
+        }
+
+        // Registers something the screen shows while its owner (an activity, a view, or null for always) is on screen.
+        public static void Register(object owner, IScreenItem item) { var d = Current; lock (d.items) d.items.Add(new KeyValuePair<object, IScreenItem>(owner, item)); }
+        public static void Unregister(IScreenItem item) { var d = Current; lock (d.items) d.items.RemoveAll(kv => kv.Value == item); }
+    }
+}
