@@ -1,7 +1,40 @@
 // Stand-in for Android (Mono.Android): the root of the bound Java object model.
+using System;
+
 namespace Java.Lang
 {
-    public class Object
+    public class Object : IDisposable
     {
+        public IntPtr Handle { get; private set; } = new IntPtr(1);
+
+        public void Dispose()
+        {
+            Dispose(true);
+            Handle = IntPtr.Zero;
+        }
+
+        protected virtual void Dispose(bool disposing) { }
+
+        public static implicit operator Object(string value) => value == null ? null : new String(value);
+        public static implicit operator Object(int value) => new Boxed(value);
+        public static implicit operator Object(long value) => new Boxed(value);
+        public static implicit operator Object(bool value) => new Boxed(value);
+        public static implicit operator Object(double value) => new Boxed(value);
+        public static implicit operator Object(float value) => new Boxed(value);
+        public static explicit operator string(Object value) => value?.ToString();
+        public static explicit operator int(Object value) => Convert.ToInt32(((Boxed)value).Value);
+        public static explicit operator long(Object value) => Convert.ToInt64(((Boxed)value).Value);
+        public static explicit operator bool(Object value) => (bool)((Boxed)value).Value;
+        public static explicit operator double(Object value) => Convert.ToDouble(((Boxed)value).Value);
+    }
+
+    // A Java boxed primitive (java.lang.Integer, Long, Boolean, ...) made by the conversions above.
+    sealed class Boxed : Object
+    {
+        public readonly object Value;
+        public Boxed(object value) { Value = value; }
+        public override string ToString() => Convert.ToString(Value, System.Globalization.CultureInfo.InvariantCulture);
+        public override bool Equals(object obj) => obj is Boxed b && Equals(Value, b.Value);
+        public override int GetHashCode() => Value.GetHashCode();
     }
 }

@@ -1,0 +1,57 @@
+// Stand-in for Android (Mono.Android): android.graphics.Bitmap as a real picture (System.Drawing).
+using System.IO;
+using Drawing = System.Drawing;
+
+namespace Android.Graphics
+{
+    public sealed class Bitmap : Java.Lang.Object
+    {
+        public sealed class Config : Java.Lang.Object
+        {
+            public static readonly Config Argb8888 = new Config();
+        }
+
+        public sealed class CompressFormat : Java.Lang.Object
+        {
+            public static readonly CompressFormat Png = new CompressFormat(Drawing.Imaging.ImageFormat.Png);
+            public static readonly CompressFormat Jpeg = new CompressFormat(Drawing.Imaging.ImageFormat.Jpeg);
+            internal readonly Drawing.Imaging.ImageFormat Format;
+            CompressFormat(Drawing.Imaging.ImageFormat format) { Format = format; }
+        }
+
+        // The picture itself; other stand-ins (e.g. the QR code writer) may wrap their own.
+        public Drawing.Bitmap Image { get; private set; }
+
+        public Bitmap(Drawing.Bitmap image) { Image = image; }
+
+        public int Width => Image.Width;
+        public int Height => Image.Height;
+        public bool IsRecycled => Image == null;
+
+        public static Bitmap CreateBitmap(int width, int height, Config config)
+        {
+            if (width <= 0 || height <= 0)
+                throw new System.ArgumentException("width and height must be > 0");
+            return new Bitmap(new Drawing.Bitmap(width, height, Drawing.Imaging.PixelFormat.Format32bppArgb));
+        }
+
+        public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter)
+        {
+            return new Bitmap(new Drawing.Bitmap(src.Image, dstWidth, dstHeight));
+        }
+
+        public bool Compress(CompressFormat format, int quality, Stream stream)
+        {
+            Image.Save(stream, format.Format);
+            return true;
+        }
+
+        public void Recycle()
+        {
+            Image?.Dispose();
+            Image = null;
+        }
+
+        protected override void Dispose(bool disposing) => Recycle();
+    }
+}
