@@ -24,6 +24,8 @@ namespace Android.Graphics
 
         public Bitmap(Drawing.Bitmap image) { Image = image; }
 
+        public static implicit operator Bitmap(Drawing.Bitmap image) => image == null ? null : new Bitmap(image);
+
         public int Width => Image.Width;
         public int Height => Image.Height;
         public bool IsRecycled => Image == null;

@@ -3,5 +3,7 @@ namespace Android.Util
 {
     public interface IAttributeSet
     {
+        // The attribute's text as written in the layout, or null.
+        string GetAttributeValue(string namespaceURI, string name);
     }
 }
