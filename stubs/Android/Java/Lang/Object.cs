@@ -5,30 +5,17 @@ namespace Java.Lang
 {
     public class Object : IDisposable
     {
-        public IntPtr Handle { get; private set; } = new IntPtr(1);
-
-        public void Dispose()
-        {
-            Dispose(true);
-            Handle = IntPtr.Zero;
-        }
+        public void Dispose() => Dispose(true);
 
         protected virtual void Dispose(bool disposing) { }
 
         public static implicit operator Object(string value) => value == null ? null : new String(value);
         public static implicit operator Object(int value) => new Boxed(value);
-        public static implicit operator Object(long value) => new Boxed(value);
-        public static implicit operator Object(bool value) => new Boxed(value);
-        public static implicit operator Object(double value) => new Boxed(value);
-        public static implicit operator Object(float value) => new Boxed(value);
         public static explicit operator string(Object value) => value?.ToString();
         public static explicit operator int(Object value) => Convert.ToInt32(((Boxed)value).Value);
-        public static explicit operator long(Object value) => Convert.ToInt64(((Boxed)value).Value);
-        public static explicit operator bool(Object value) => (bool)((Boxed)value).Value;
-        public static explicit operator double(Object value) => Convert.ToDouble(((Boxed)value).Value);
     }
 
-    // A Java boxed primitive (java.lang.Integer, Long, Boolean, ...) made by the conversions above.
+    // A Java boxed primitive (java.lang.Integer) made by the conversion above.
     sealed class Boxed : Object
     {
         public readonly object Value;
