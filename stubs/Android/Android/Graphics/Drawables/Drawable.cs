@@ -8,7 +8,6 @@ namespace Android.Graphics.Drawables
     public class BitmapDrawable : Drawable
     {
         public BitmapDrawable(Bitmap bitmap) { Bitmap = bitmap; }
-        public BitmapDrawable(Android.Content.Res.Resources res, Bitmap bitmap) { Bitmap = bitmap; }
 
         public Bitmap Bitmap { get; }
     }
