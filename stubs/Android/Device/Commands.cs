@@ -65,6 +65,7 @@ namespace Android.Device
                 case "location":
                     DeviceState.Latitude = double.Parse(args[0], CultureInfo.InvariantCulture);
                     DeviceState.Longitude = double.Parse(args[1], CultureInfo.InvariantCulture);
+                    Android.Locations.LocationManager.NotifyLocationChanged();
                     LocationChanged?.Invoke();
                     break;
                 case "push":
@@ -216,6 +217,14 @@ namespace Android.Device
             lock (items) foreach (var kv in items.Where(kv => OnScreen(kv.Key))) s.AppendLine(kv.Value.ScreenText);
             lock (notifications) foreach (var n in notifications.Values) s.AppendLine("notification: " + n.ContentTitle + " | " + n.ContentText);
             return s.ToString().TrimEnd();
+        }
+
+        // The screen lines of a view and the views below it.
+        public static string[] Lines(View view)
+        {
+            var s = new StringBuilder();
+            Describe(s, view, 0);
+            return s.ToString().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.TrimEnd('\r')).ToArray();
         }
 
         static void Describe(StringBuilder s, View v, int depth)

@@ -85,6 +85,7 @@ namespace Android.Device
             DeviceState.AppFolder = Path.GetDirectoryName(Path.GetFullPath(appDllPath));
             AppAssembly = Assembly.LoadFrom(Path.GetFullPath(appDllPath));
             ResourceTable.Reset();
+            Android.Locations.LocationManager.Reset();
             var d = Current = new Device();
             d.OnMain(() =>
             {

@@ -25,6 +25,9 @@ namespace Android.App
         // The options menu the device built for this activity (null until shown).
         public IMenu OptionsMenu { get; internal set; }
         public string Title { get => ActionBar.Title; set => ActionBar.Title = value; }
+        public Android.Content.PM.ScreenOrientation RequestedOrientation { get; set; }
+        public virtual void OnConfigurationChanged(Android.Content.Res.Configuration newConfig) { }
+        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
         protected virtual void OnPostCreate(Bundle savedInstanceState) { }

@@ -10,6 +10,8 @@ namespace Android.App
         public string Theme { get; set; }
         public string Icon { get; set; }
         public bool MainLauncher { get; set; }
+        public Android.Content.PM.ConfigChanges ConfigurationChanges { get; set; }
+        public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]

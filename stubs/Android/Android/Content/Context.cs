@@ -19,6 +19,7 @@ namespace Android.Content
         public virtual string PackageName => "com.velrenex";
         public virtual Context ApplicationContext => Android.App.Application.Context;
         public virtual ContentResolver ContentResolver { get; } = new ContentResolver();
+        public virtual Android.Content.Res.Resources Resources { get; } = new Android.Content.Res.Resources();
 
         public virtual string GetString(int resId) => Device.ResourceTable.GetString(resId);
         public virtual string GetString(int resId, params object[] formatArgs) => string.Format(GetString(resId), formatArgs);
@@ -48,6 +49,12 @@ namespace Android.Content
     {
         public ComponentName(Context context, Type type) { ClassName = type.FullName; }
         public string ClassName { get; }
+    }
+
+    public interface IServiceConnection
+    {
+        void OnServiceConnected(ComponentName name, Android.OS.IBinder service);
+        void OnServiceDisconnected(ComponentName name);
     }
 
     public interface IDialogInterface

@@ -24,8 +24,9 @@ namespace Android.Content
 
         public Intent() { }
         public Intent(string action) { Action = action; }
+        public Intent(string action, Android.Net.Uri uri) { Action = action; SetData(uri); }
         public Intent(Context packageContext, Type type) { Component = type; }
-        public Intent(Intent other) { Action = other.Action; Component = other.Component; Type = other.Type; DataString = other.DataString; Flags = other.Flags; if (other.extras != null) extras = new Bundle(other.extras); }
+        public Intent(Intent other) { Data = other.Data; Action = other.Action; Component = other.Component; Type = other.Type; DataString = other.DataString; Flags = other.Flags; if (other.extras != null) extras = new Bundle(other.extras); }
 
         public string Action { get; set; }
         // The activity, service or receiver class the intent names (null for an action intent).
@@ -40,6 +41,10 @@ namespace Android.Content
         public Intent PutExtra(string name, int value) { Put(name, value); return this; }
         public Intent PutExtra(string name, bool value) { Put(name, value); return this; }
         public Intent PutExtra(string name, Java.Lang.Object value) { Put(name, value); return this; }
+        public Intent PutExtra(string name, Java.Lang.ICharSequence value) { Put(name, value?.ToString()); return this; }
+        public Android.Net.Uri Data { get; set; }
+        public Intent SetData(Android.Net.Uri data) { Data = data; DataString = data?.ToString(); return this; }
+        public Intent SetDataAndType(Android.Net.Uri data, string type) { SetData(data); Type = type; return this; }
         public Intent PutExtras(Bundle bundle) { foreach (var k in bundle.KeySet()) Put(k, bundle.GetValue(k)); return this; }
         public string GetStringExtra(string name) => extras?.GetString(name);
         public int GetIntExtra(string name, int defaultValue) => extras?.GetInt(name, defaultValue) ?? defaultValue;

@@ -62,7 +62,7 @@ namespace Android.Views
                 view = hook(Context, Attr(e, "name") ?? Attr(e, "class"), IdOf(Attr(e, "id")), Attr(e, "tag"));
             }
             else
-                view = CreateView(Context, name == "view" ? e.Attribute("class").Value : name);
+                view = CreateView(Context, name == "view" ? e.Attribute("class").Value : name, new AttributeSet(e));
             var id = Attr(e, "id");
             if (id != null) view.Id = IdOf(id);
             Apply(view, e);
@@ -124,13 +124,13 @@ namespace Android.Views
 
         // The stand-in view for an element name: plain names are Android.Widget / Android.Views classes,
         // dotted names the class whose full name matches, in the device or the app.
-        internal static View CreateView(Context context, string name)
+        internal static View CreateView(Context context, string name, Android.Util.IAttributeSet attrs = null)
         {
             var type = FindType(name) ?? throw new InflateException("Binary XML file: Error inflating class " + name);
             var ctor = type.GetConstructors().FirstOrDefault(c => c.GetParameters().Length == 2 && c.GetParameters()[0].ParameterType == typeof(Context));
             try
             {
-                if (ctor != null) return (View)ctor.Invoke(new object[] { context, null });
+                if (ctor != null) return (View)ctor.Invoke(new object[] { context, attrs });
                 return (View)Activator.CreateInstance(type, context);
             }
             catch (TargetInvocationException ex) { throw new InflateException("Binary XML file: Error inflating class " + name, ex.InnerException); }
@@ -150,7 +150,17 @@ namespace Android.Views
             var key = name.ToLowerInvariant();
             foreach (var candidate in name.Contains('.') ? new[] { key } : new[] { "android.widget." + key, "android.views." + key, "android.webkit." + key })
                 if (types.TryGetValue(candidate, out var t)) return t;
-            return null;
+            // An app class may be named without the app's root namespace.
+            return name.Contains('.') ? types.FirstOrDefault(kv => kv.Key.EndsWith("." + key)).Value : null;
+        }
+
+        // The attributes of a layout element, as a view's (Context, IAttributeSet) constructor reads them.
+        sealed class AttributeSet : Java.Lang.Object, Android.Util.IAttributeSet
+        {
+            readonly XElement element;
+            public AttributeSet(XElement element) { this.element = element; }
+            public string GetAttributeValue(string namespaceURI, string name) =>
+                element.Attribute(XName.Get(name, namespaceURI ?? ""))?.Value;
         }
     }
 }

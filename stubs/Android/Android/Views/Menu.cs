@@ -13,6 +13,7 @@ namespace Android.Views
     {
         int ItemId { get; }
         string Title { get; }
+        Java.Lang.ICharSequence TitleFormatted { get; }
         View ActionView { get; }
         bool IsVisible { get; }
         IMenuItem SetIcon(int iconRes);
@@ -53,6 +54,7 @@ namespace Android.Views
     {
         public int ItemId { get; internal set; }
         public string Title { get; internal set; }
+        public Java.Lang.ICharSequence TitleFormatted => Title == null ? null : new Java.Lang.String(Title);
         public View ActionView { get; private set; }
         public bool IsVisible { get; private set; } = true;
         public ShowAsAction ShowAsAction { get; private set; }

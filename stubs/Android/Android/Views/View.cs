@@ -17,6 +17,7 @@ namespace Android.Views
     public class View : Java.Lang.Object
     {
         public View(Context context) { Context = context; }
+        public View(Context context, Android.Util.IAttributeSet attrs) : this(context) { }
 
         public Context Context { get; }
         public virtual int Id { get; set; } = -1;
@@ -56,7 +57,23 @@ namespace Android.Views
         }
         internal bool HasClick => Click != null || LongClick != null;
 
-        public void SetBackgroundResource(int resId) => BackgroundResource = resId;
+        public Android.Graphics.Drawables.Drawable Background { get; set; }
+        public void SetBackgroundResource(int resId) { BackgroundResource = resId; Background = new Device.ResourceDrawable(resId); }
+        public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable d) { Background = d; BackgroundResource = 0; }
+        public void SetBackgroundColor(Android.Graphics.Color color) => SetBackgroundDrawable(new Android.Graphics.Drawables.ColorDrawable(color));
+
+        // Draws the texts of this view and the views below it, one line each, as a picture of the screen.
+        public void Draw(Android.Graphics.Canvas canvas)
+        {
+            canvas.DrawColor(Android.Graphics.Color.White);
+            var paint = new Android.Graphics.Paint { Color = Android.Graphics.Color.Black, TextSize = 28 };
+            float y = 40;
+            foreach (var line in Device.Device.Lines(this))
+            {
+                canvas.DrawText(line, 10, y, paint);
+                y += 36;
+            }
+        }
         public void SetPadding(int left, int top, int right, int bottom) { }
         public void SetMinimumWidth(int w) => MinimumWidth = w;
         public void SetMinimumHeight(int h) => MinimumHeight = h;

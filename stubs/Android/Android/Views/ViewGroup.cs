@@ -9,6 +9,7 @@ namespace Android.Views
         readonly List<View> children = new List<View>();
 
         public ViewGroup(Context context) : base(context) { }
+        public ViewGroup(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
 
         public int ChildCount => children.Count;
         public DescendantFocusability DescendantFocusability { get; set; }

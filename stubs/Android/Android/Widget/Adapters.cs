@@ -61,6 +61,7 @@ namespace Android.Widget
             text.Text = GetItem(position)?.ToString();
             return view;
         }
+        public virtual Filter Filter => null;
     }
 
     public class ArrayAdapter<T> : BaseAdapter<T>
@@ -87,6 +88,7 @@ namespace Android.Widget
         bool dirty;
 
         protected AdapterView(Context context) : base(context) { }
+        protected AdapterView(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
 
         public virtual IListAdapter Adapter
         {
@@ -159,6 +161,7 @@ namespace Android.Widget
     {
         readonly HashSet<int> checkedItems = new HashSet<int>();
         protected AbsListView(Context context) : base(context) { }
+        protected AbsListView(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
         public ChoiceMode ChoiceMode { get; set; }
         public bool TextFilterEnabled { get; set; }
         public void SetItemChecked(int position, bool value) { if (value) checkedItems.Add(position); else checkedItems.Remove(position); }
@@ -178,11 +181,13 @@ namespace Android.Widget
     public class ListView : AbsListView
     {
         public ListView(Context context) : base(context) { }
+        public ListView(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
     }
 
     public class GridView : AbsListView
     {
         public GridView(Context context) : base(context) { }
+        public GridView(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
         public int NumColumns { get; private set; } = 1;
         public void SetNumColumns(int numColumns) => NumColumns = numColumns;
     }
@@ -190,5 +195,6 @@ namespace Android.Widget
     public class Spinner : AdapterView
     {
         public Spinner(Context context) : base(context) { }
+        public Spinner(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
     }
 }

@@ -9,11 +9,13 @@ namespace Android.Widget
     public class FrameLayout : ViewGroup
     {
         public FrameLayout(Context context) : base(context) { }
+        public FrameLayout(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
     }
 
     public class LinearLayout : ViewGroup
     {
         public LinearLayout(Context context) : base(context) { }
+        public LinearLayout(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
         public Orientation Orientation { get; set; }
         public float WeightSum { get; set; }
 
@@ -34,11 +36,13 @@ namespace Android.Widget
     public class RelativeLayout : ViewGroup
     {
         public RelativeLayout(Context context) : base(context) { }
+        public RelativeLayout(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
     }
 
     public class ScrollView : FrameLayout
     {
         public ScrollView(Context context) : base(context) { }
+        public ScrollView(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
         public bool FullScroll(FocusSearchDirection direction) => true;
         public void SmoothScrollTo(int x, int y) => ScrollTo(x, y);
     }
@@ -46,6 +50,7 @@ namespace Android.Widget
     public class HorizontalScrollView : FrameLayout
     {
         public HorizontalScrollView(Context context) : base(context) { }
+        public HorizontalScrollView(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
     }
 }
 

@@ -9,6 +9,7 @@ namespace Android.Widget
     public class TabWidget : LinearLayout
     {
         public TabWidget(Context context) : base(context) { }
+        public TabWidget(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
     }
 
     public class TabHost : FrameLayout
@@ -19,6 +20,7 @@ namespace Android.Widget
         IOnTabChangeListener listener;
 
         public TabHost(Context context) : base(context) { }
+        public TabHost(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
 
         public TabWidget TabWidget { get; private set; }
 
@@ -86,6 +88,7 @@ namespace Android.Widget
     {
         IOnQueryTextListener queryListener;
 
+        public SearchView(Context context, Android.Util.IAttributeSet attrs) : this(context) { }
         public SearchView(Context context) : base(context)
         {
             AddView(new ImageView(context) { Id = Device.ResourceTable.FrameworkId("search_button") });

@@ -9,6 +9,7 @@ namespace Android.Widget
     {
         string text = "";
         public TextView(Context context) : base(context) { }
+        public TextView(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
 
         public virtual string Text
         {
@@ -20,7 +21,18 @@ namespace Android.Widget
         public float TextSize { get; set; } = 14;
         public GravityFlags Gravity { get; set; }
 
-        protected virtual void OnTextSet(string old) { }
+        public event EventHandler<Android.Text.TextChangedEventArgs> TextChanged;
+        public event EventHandler<Android.Text.AfterTextChangedEventArgs> AfterTextChanged;
+        public Java.Lang.ICharSequence TextFormatted { get => new Java.Lang.String(Text); set => Text = value?.ToString(); }
+
+        // Set text: the text-changed listeners hear it as Android tells them.
+        protected virtual void OnTextSet(string old)
+        {
+            TextChanged?.Invoke(this, new Android.Text.TextChangedEventArgs(new Java.Lang.String(text), 0, old.Length, text.Length));
+            AfterTextChanged?.Invoke(this, new Android.Text.AfterTextChangedEventArgs(new Device.Editable(text)));
+        }
+        public void SetError(string error, Android.Graphics.Drawables.Drawable icon) => Error = error;
+        public void SetTextColor(Android.Graphics.Color color) { }
         public void SetText(string value, BufferType type) => Text = value;
         public void SetText(int resId) => Text = Context.GetString(resId);
         public void SetError(string error) => Error = error;
@@ -38,16 +50,19 @@ namespace Android.Widget
     public class EditText : TextView
     {
         public EditText(Context context) : base(context) { }
+        public EditText(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
     }
 
     public class Button : TextView
     {
         public Button(Context context) : base(context) { }
+        public Button(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
     }
 
     public abstract class CompoundButton : Button
     {
         protected CompoundButton(Context context) : base(context) { }
+        protected CompoundButton(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
         public bool Checked { get; set; }
         public override bool PerformClick() { Checked = !Checked; base.PerformClick(); return true; }
         public override string Describe() => (Checked ? " checked" : "") + base.Describe();
@@ -56,11 +71,13 @@ namespace Android.Widget
     public class CheckBox : CompoundButton
     {
         public CheckBox(Context context) : base(context) { }
+        public CheckBox(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
     }
 
     public class ImageView : View
     {
         public ImageView(Context context) : base(context) { }
+        public ImageView(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
 
         // The picture shown: a drawable resource id, or a bitmap or drawable object.
         public int ImageResource { get; private set; }
@@ -71,7 +88,9 @@ namespace Android.Widget
         public void SetImageResource(int resId) { ImageResource = resId; Image = null; }
         public void SetAlpha(int alpha) => ImageAlpha = alpha;
         public void SetScaleType(ScaleType scaleType) => ImageScaleType = scaleType;
-        internal void SetImageObject(Java.Lang.Object image) { Image = image; ImageResource = 0; }
+        public void SetImageBitmap(Android.Graphics.Bitmap bitmap) { Image = bitmap; ImageResource = 0; }
+        public void SetImageDrawable(Android.Graphics.Drawables.Drawable drawable) { Image = drawable; ImageResource = 0; }
+        public Android.Graphics.Drawables.Drawable Drawable => Image as Android.Graphics.Drawables.Drawable ?? (Image is Android.Graphics.Bitmap b ? new Android.Graphics.Drawables.BitmapDrawable(b) : ImageResource != 0 ? new Device.ResourceDrawable(ImageResource) : null);
 
         public override string Describe()
         {
@@ -91,11 +110,13 @@ namespace Android.Widget
     public class ImageButton : ImageView
     {
         public ImageButton(Context context) : base(context) { }
+        public ImageButton(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
     }
 
     public class ProgressBar : View
     {
         public ProgressBar(Context context) : base(context) { }
+        public ProgressBar(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
         public int Progress { get; set; }
         public int Max { get; set; } = 100;
     }
@@ -103,6 +124,7 @@ namespace Android.Widget
     public class SeekBar : ProgressBar
     {
         public SeekBar(Context context) : base(context) { }
+        public SeekBar(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
     }
 
     public enum ToastLength { Short = 0, Long = 1 }
@@ -124,7 +146,7 @@ namespace Android.Widget
         public readonly System.Collections.Generic.Dictionary<int, Android.App.PendingIntent> Clicks = new System.Collections.Generic.Dictionary<int, Android.App.PendingIntent>();
         public readonly System.Collections.Generic.Dictionary<int, Java.Lang.Object> Images = new System.Collections.Generic.Dictionary<int, Java.Lang.Object>();
         public void SetTextViewText(int viewId, string text) => Texts[viewId] = text;
-        public void SetImageViewBitmap(int viewId, Java.Lang.Object bitmap) => Images[viewId] = bitmap;
+        public void SetImageViewBitmap(int viewId, Android.Graphics.Bitmap bitmap) => Images[viewId] = bitmap;
         public void SetOnClickPendingIntent(int viewId, Android.App.PendingIntent pendingIntent) => Clicks[viewId] = pendingIntent;
     }
 }
