@@ -77,5 +77,11 @@ namespace Android.App
     {
         public ProgressDialog(Context context) : base(context) { }
         public ProgressDialog(Context context, int theme) : base(context) { }
+        public static ProgressDialog Show(Context context, string title, string message, bool indeterminate)
+        {
+            var dialog = new ProgressDialog(context) { Title = title, Message = message };
+            dialog.Show();
+            return dialog;
+        }
     }
 }

@@ -23,6 +23,11 @@ namespace Android.Views
         void SetShowAsAction(ShowAsAction actionEnum);
     }
 
+    public static class IMenuExtensions
+    {
+        public static IMenuItem Add(IMenu menu, string title) => menu.Add(title);
+    }
+
     public interface IMenu
     {
         IMenuItem Add(string title);

@@ -36,6 +36,9 @@ namespace Android.Views
         public int ScrollX { get; private set; }
         public int ScrollY { get; private set; }
         public float Alpha { get; set; } = 1;
+        // Sizes in pixels: a fixed size from the layout, else the screen's width and the height its lines take.
+        public int Width => LayoutParameters != null && LayoutParameters.Width > 0 ? LayoutParameters.Width : 1080;
+        public int Height => LayoutParameters != null && LayoutParameters.Height > 0 ? LayoutParameters.Height : 40 + 36 * Device.Device.Lines(this).Length;
         public ViewTreeObserver ViewTreeObserver { get; } = new ViewTreeObserver();
         public Android.App.Activity ContextActivity => Context as Android.App.Activity;
 

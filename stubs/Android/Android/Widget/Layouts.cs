@@ -58,3 +58,13 @@ namespace Android.Views
 {
     public enum FocusSearchDirection { Up = 33, Down = 130, Left = 17, Right = 66 }
 }
+
+namespace Android.Widget
+{
+    // The share action of a menu item; the app only declares one.
+    public class ShareActionProvider : Java.Lang.Object
+    {
+        public ShareActionProvider(Android.Content.Context context) { }
+        public void SetShareIntent(Android.Content.Intent shareIntent) { }
+    }
+}
