@@ -131,6 +131,18 @@ namespace VelreNex {
 			// aapt resource value: 0x7f040010
 			public const int main_background = 2130968592;
 			
+			// aapt resource value: 0x7f040017
+			public const int swipecolor1 = 2130968599;
+			
+			// aapt resource value: 0x7f040018
+			public const int swipecolor2 = 2130968600;
+			
+			// aapt resource value: 0x7f040019
+			public const int swipecolor3 = 2130968601;
+			
+			// aapt resource value: 0x7f04001a
+			public const int swipecolor4 = 2130968602;
+			
 			// aapt resource value: 0x7f04000b
 			public const int xam_blue = 2130968587;
 			
@@ -148,6 +160,9 @@ namespace VelreNex {
 			
 			// aapt resource value: 0x7f04000d
 			public const int xam_purple_light = 2130968589;
+			
+			// aapt resource value: 0x7f04001b
+			public const int xam_yellow = 2130968603;
 			
 			static Color() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -189,6 +204,9 @@ namespace VelreNex {
 			
 			// aapt resource value: 0x7f020005
 			public const int addressbook32 = 2130837509;
+			
+			// aapt resource value: 0x7f0200c0
+			public const int alertbutton = 2130837696;
 			
 			// aapt resource value: 0x7f020006
 			public const int Amoozeshgah_ashpazi = 2130837510;
@@ -322,6 +340,9 @@ namespace VelreNex {
 			// aapt resource value: 0x7f020031
 			public const int Autogalery = 2130837553;
 			
+			// aapt resource value: 0x7f0200c1
+			public const int back_item_rectangle = 2130837697;
+			
 			// aapt resource value: 0x7f020032
 			public const int Badane = 2130837554;
 			
@@ -337,6 +358,9 @@ namespace VelreNex {
 			// aapt resource value: 0x7f020036
 			public const int BorderLinearLayout = 2130837558;
 			
+			// aapt resource value: 0x7f0200c2
+			public const int button_shape = 2130837698;
+			
 			// aapt resource value: 0x7f020037
 			public const int ButtonSelect = 2130837559;
 			
@@ -348,6 +372,9 @@ namespace VelreNex {
 			
 			// aapt resource value: 0x7f02003a
 			public const int ButtonSelectMap = 2130837562;
+			
+			// aapt resource value: 0x7f0200c3
+			public const int buttonshapeRed = 2130837699;
 			
 			// aapt resource value: 0x7f02003b
 			public const int Cafee_shop = 2130837563;
@@ -445,6 +472,12 @@ namespace VelreNex {
 			// aapt resource value: 0x7f02005a
 			public const int Concert = 2130837594;
 			
+			// aapt resource value: 0x7f0200c4
+			public const int defaulticon = 2130837700;
+			
+			// aapt resource value: 0x7f0200c5
+			public const int defaultlogoupstate = 2130837701;
+			
 			// aapt resource value: 0x7f02005b
 			public const int email = 2130837595;
 			
@@ -459,6 +492,9 @@ namespace VelreNex {
 			
 			// aapt resource value: 0x7f02005f
 			public const int fillstarout = 2130837599;
+			
+			// aapt resource value: 0x7f0200c6
+			public const int gala = 2130837702;
 			
 			// aapt resource value: 0x7f020060
 			public const int Gallery = 2130837600;
@@ -502,8 +538,20 @@ namespace VelreNex {
 			// aapt resource value: 0x7f02006d
 			public const int Icon = 2130837613;
 			
+			// aapt resource value: 0x7f0200c7
+			public const int icon = 2130837703;
+			
+			// aapt resource value: 0x7f0200c8
+			public const int icon_notification = 2130837704;
+			
+			// aapt resource value: 0x7f0200c9
+			public const int iconecomres = 2130837705;
+			
 			// aapt resource value: 0x7f02006e
 			public const int iconnoti = 2130837614;
+			
+			// aapt resource value: 0x7f0200ca
+			public const int IconsAll15 = 2130837706;
 			
 			// aapt resource value: 0x7f02006f
 			public const int img_loading = 2130837615;
@@ -577,6 +625,12 @@ namespace VelreNex {
 			// aapt resource value: 0x7f020086
 			public const int Mooseghi_va_tajhizat = 2130837638;
 			
+			// aapt resource value: 0x7f0200cb
+			public const int mydefaultimage = 2130837707;
+			
+			// aapt resource value: 0x7f0200cc
+			public const int mydialogclick = 2130837708;
+			
 			// aapt resource value: 0x7f020087
 			public const int mytheme_list_focused_holo = 2130837639;
 			
@@ -613,6 +667,12 @@ namespace VelreNex {
 			// aapt resource value: 0x7f020092
 			public const int online32 = 2130837650;
 			
+			// aapt resource value: 0x7f0200cd
+			public const int Others = 2130837709;
+			
+			// aapt resource value: 0x7f0200ce
+			public const int othervis = 2130837710;
+			
 			// aapt resource value: 0x7f020093
 			public const int Paintball = 2130837651;
 			
@@ -634,8 +694,14 @@ namespace VelreNex {
 			// aapt resource value: 0x7f020099
 			public const int phone2832 = 2130837657;
 			
+			// aapt resource value: 0x7f0200cf
+			public const int picture = 2130837711;
+			
 			// aapt resource value: 0x7f02009a
 			public const int Pizza = 2130837658;
+			
+			// aapt resource value: 0x7f0200d0
+			public const int pl_outline = 2130837712;
 			
 			// aapt resource value: 0x7f02009b
 			public const int Pooshak_aghayan1 = 2130837659;
@@ -670,8 +736,14 @@ namespace VelreNex {
 			// aapt resource value: 0x7f0200a5
 			public const int Resturant_irani = 2130837669;
 			
+			// aapt resource value: 0x7f0200d1
+			public const int rewardmessage = 2130837713;
+			
 			// aapt resource value: 0x7f0200a6
 			public const int rewardnearby = 2130837670;
+			
+			// aapt resource value: 0x7f0200d2
+			public const int roundededitbox = 2130837714;
 			
 			// aapt resource value: 0x7f0200a7
 			public const int Sales = 2130837671;
@@ -706,6 +778,18 @@ namespace VelreNex {
 			// aapt resource value: 0x7f0200b1
 			public const int Shahrebazi = 2130837681;
 			
+			// aapt resource value: 0x7f0200d3
+			public const int shape = 2130837715;
+			
+			// aapt resource value: 0x7f0200d4
+			public const int Share1 = 2130837716;
+			
+			// aapt resource value: 0x7f0200d5
+			public const int shareactionbar = 2130837717;
+			
+			// aapt resource value: 0x7f0200d6
+			public const int sharemold = 2130837718;
+			
 			// aapt resource value: 0x7f0200b2
 			public const int sharethis48 = 2130837682;
 			
@@ -723,6 +807,15 @@ namespace VelreNex {
 			
 			// aapt resource value: 0x7f0200b7
 			public const int Sooti_tasviri = 2130837687;
+			
+			// aapt resource value: 0x7f0200d7
+			public const int starempty = 2130837719;
+			
+			// aapt resource value: 0x7f0200d8
+			public const int staryellow = 2130837720;
+			
+			// aapt resource value: 0x7f0200d9
+			public const int stylebutton = 2130837721;
 			
 			// aapt resource value: 0x7f0200b8
 			public const int Tablet = 2130837688;
@@ -776,8 +869,20 @@ namespace VelreNex {
 			// aapt resource value: 0x7f060044
 			public const int Forgotpassword = 2131099716;
 			
+			// aapt resource value: 0x7f060085
+			public const int Imagereward = 2131099781;
+			
+			// aapt resource value: 0x7f060086
+			public const int LayoutR = 2131099782;
+			
+			// aapt resource value: 0x7f060087
+			public const int ScV = 2131099783;
+			
 			// aapt resource value: 0x7f060012
 			public const int abs_layout = 2131099666;
+			
+			// aapt resource value: 0x7f060088
+			public const int action_search = 2131099784;
 			
 			// aapt resource value: 0x7f060084
 			public const int action_share = 2131099780;
@@ -785,11 +890,38 @@ namespace VelreNex {
 			// aapt resource value: 0x7f060055
 			public const int address = 2131099733;
 			
+			// aapt resource value: 0x7f060089
+			public const int addressin = 2131099785;
+			
 			// aapt resource value: 0x7f060033
 			public const int badge = 2131099699;
 			
+			// aapt resource value: 0x7f06008a
+			public const int barcode = 2131099786;
+			
+			// aapt resource value: 0x7f06008b
+			public const int barcodebutton = 2131099787;
+			
+			// aapt resource value: 0x7f06008c
+			public const int btn_Signin = 2131099788;
+			
+			// aapt resource value: 0x7f06008d
+			public const int btn_backToPreviousActivity_ImageView = 2131099789;
+			
 			// aapt resource value: 0x7f060078
 			public const int btn_draw_State = 2131099768;
+			
+			// aapt resource value: 0x7f06008e
+			public const int btn_forgetpassword = 2131099790;
+			
+			// aapt resource value: 0x7f06008f
+			public const int btn_login = 2131099791;
+			
+			// aapt resource value: 0x7f060090
+			public const int btn_logingoogle = 2131099792;
+			
+			// aapt resource value: 0x7f060091
+			public const int btnavigetoclient = 2131099793;
 			
 			// aapt resource value: 0x7f060020
 			public const int button1 = 2131099680;
@@ -800,8 +932,20 @@ namespace VelreNex {
 			// aapt resource value: 0x7f060041
 			public const int buttonfendevio = 2131099713;
 			
+			// aapt resource value: 0x7f060092
+			public const int buttonin = 2131099794;
+			
+			// aapt resource value: 0x7f060093
+			public const int buttonpreviewImage = 2131099795;
+			
 			// aapt resource value: 0x7f060021
 			public const int buttonredeem = 2131099681;
+			
+			// aapt resource value: 0x7f060094
+			public const int buttonreg = 2131099796;
+			
+			// aapt resource value: 0x7f060095
+			public const int buttonsave = 2131099797;
 			
 			// aapt resource value: 0x7f060077
 			public const int butttonsignup = 2131099767;
@@ -830,6 +974,42 @@ namespace VelreNex {
 			// aapt resource value: 0x7f060031
 			public const int custom_marker_popup_snippet_display = 2131099697;
 			
+			// aapt resource value: 0x7f060096
+			public const int customerAddress = 2131099798;
+			
+			// aapt resource value: 0x7f060097
+			public const int customerImage = 2131099799;
+			
+			// aapt resource value: 0x7f060098
+			public const int customerName = 2131099800;
+			
+			// aapt resource value: 0x7f060099
+			public const int desc = 2131099801;
+			
+			// aapt resource value: 0x7f06009a
+			public const int description = 2131099802;
+			
+			// aapt resource value: 0x7f06009b
+			public const int descriptionin = 2131099803;
+			
+			// aapt resource value: 0x7f06009c
+			public const int display_emailid = 2131099804;
+			
+			// aapt resource value: 0x7f06009d
+			public const int display_namelastname = 2131099805;
+			
+			// aapt resource value: 0x7f06009e
+			public const int display_offers = 2131099806;
+			
+			// aapt resource value: 0x7f06009f
+			public const int display_stores = 2131099807;
+			
+			// aapt resource value: 0x7f0600a0
+			public const int display_thumbnail = 2131099808;
+			
+			// aapt resource value: 0x7f0600a1
+			public const int drawerLayout = 2131099809;
+			
 			// aapt resource value: 0x7f060034
 			public const int drawer_layout = 2131099700;
 			
@@ -848,17 +1028,50 @@ namespace VelreNex {
 			// aapt resource value: 0x7f060076
 			public const int editTextRetypepassword = 2131099766;
 			
+			// aapt resource value: 0x7f0600a2
+			public const int editTextfilter = 2131099810;
+			
 			// aapt resource value: 0x7f060075
 			public const int editTextphone = 2131099765;
+			
+			// aapt resource value: 0x7f0600a3
+			public const int edittextTelephone = 2131099811;
 			
 			// aapt resource value: 0x7f060082
 			public const int emailuser = 2131099778;
 			
+			// aapt resource value: 0x7f0600a4
+			public const int enddate = 2131099812;
+			
+			// aapt resource value: 0x7f0600a5
+			public const int enddatein = 2131099813;
+			
+			// aapt resource value: 0x7f0600a6
+			public const int findbutton = 2131099814;
+			
+			// aapt resource value: 0x7f0600a7
+			public const int fineprint = 2131099815;
+			
+			// aapt resource value: 0x7f0600a8
+			public const int fineprintin = 2131099816;
+			
+			// aapt resource value: 0x7f0600a9
+			public const int firstname = 2131099817;
+			
 			// aapt resource value: 0x7f060014
 			public const int frameLayout1 = 2131099668;
 			
+			// aapt resource value: 0x7f0600aa
+			public const int gnmap = 2131099818;
+			
+			// aapt resource value: 0x7f0600ab
+			public const int gridViewcategory = 2131099819;
+			
 			// aapt resource value: 0x7f06002b
 			public const int gridview = 2131099691;
+			
+			// aapt resource value: 0x7f0600ac
+			public const int guestview = 2131099820;
 			
 			// aapt resource value: 0x7f06007a
 			public const int handle = 2131099770;
@@ -868,6 +1081,12 @@ namespace VelreNex {
 			
 			// aapt resource value: 0x7f060001
 			public const int hybrid = 2131099649;
+			
+			// aapt resource value: 0x7f0600ad
+			public const int image = 2131099821;
+			
+			// aapt resource value: 0x7f0600ae
+			public const int imageOfferDetails = 2131099822;
 			
 			// aapt resource value: 0x7f060016
 			public const int imageView1 = 2131099670;
@@ -908,6 +1127,60 @@ namespace VelreNex {
 			// aapt resource value: 0x7f060039
 			public const int imagedetail = 2131099705;
 			
+			// aapt resource value: 0x7f0600af
+			public const int imagepagerin = 2131099823;
+			
+			// aapt resource value: 0x7f0600b0
+			public const int imagereward = 2131099824;
+			
+			// aapt resource value: 0x7f0600b1
+			public const int imagereward1 = 2131099825;
+			
+			// aapt resource value: 0x7f0600b2
+			public const int imagereward10 = 2131099826;
+			
+			// aapt resource value: 0x7f0600b3
+			public const int imagereward2 = 2131099827;
+			
+			// aapt resource value: 0x7f0600b4
+			public const int imagereward3 = 2131099828;
+			
+			// aapt resource value: 0x7f0600b5
+			public const int imagereward4 = 2131099829;
+			
+			// aapt resource value: 0x7f0600b6
+			public const int imagereward5 = 2131099830;
+			
+			// aapt resource value: 0x7f0600b7
+			public const int imagereward6 = 2131099831;
+			
+			// aapt resource value: 0x7f0600b8
+			public const int imagereward7 = 2131099832;
+			
+			// aapt resource value: 0x7f0600b9
+			public const int imagereward8 = 2131099833;
+			
+			// aapt resource value: 0x7f0600ba
+			public const int imagereward9 = 2131099834;
+			
+			// aapt resource value: 0x7f0600bb
+			public const int imagerewardnearby = 2131099835;
+			
+			// aapt resource value: 0x7f0600bc
+			public const int imagesource = 2131099836;
+			
+			// aapt resource value: 0x7f0600bd
+			public const int img = 2131099837;
+			
+			// aapt resource value: 0x7f0600be
+			public const int imgPreview = 2131099838;
+			
+			// aapt resource value: 0x7f0600bf
+			public const int imgView = 2131099839;
+			
+			// aapt resource value: 0x7f0600c0
+			public const int lastname = 2131099840;
+			
 			// aapt resource value: 0x7f060006
 			public const int layout = 2131099654;
 			
@@ -916,6 +1189,9 @@ namespace VelreNex {
 			
 			// aapt resource value: 0x7f060062
 			public const int layoutR = 2131099746;
+			
+			// aapt resource value: 0x7f0600c1
+			public const int layoutReward = 2131099841;
 			
 			// aapt resource value: 0x7f06001f
 			public const int layouthor1 = 2131099679;
@@ -953,6 +1229,9 @@ namespace VelreNex {
 			// aapt resource value: 0x7f06003e
 			public const int left_drawer2 = 2131099710;
 			
+			// aapt resource value: 0x7f0600c2
+			public const int line1 = 2131099842;
+			
 			// aapt resource value: 0x7f060015
 			public const int linearLayout1 = 2131099669;
 			
@@ -968,6 +1247,18 @@ namespace VelreNex {
 			// aapt resource value: 0x7f060070
 			public const int linearLayoutrewardnearby = 2131099760;
 			
+			// aapt resource value: 0x7f0600c3
+			public const int linearlayo1 = 2131099843;
+			
+			// aapt resource value: 0x7f0600c4
+			public const int linearlayo2 = 2131099844;
+			
+			// aapt resource value: 0x7f0600c5
+			public const int linearlefttext = 2131099845;
+			
+			// aapt resource value: 0x7f0600c6
+			public const int listPreference = 2131099846;
+			
 			// aapt resource value: 0x7f06002f
 			public const int listView1 = 2131099695;
 			
@@ -980,11 +1271,29 @@ namespace VelreNex {
 			// aapt resource value: 0x7f060042
 			public const int login_or = 2131099714;
 			
+			// aapt resource value: 0x7f0600c7
+			public const int mScroller = 2131099847;
+			
 			// aapt resource value: 0x7f060047
 			public const int map = 2131099719;
 			
+			// aapt resource value: 0x7f0600c8
+			public const int mapin = 2131099848;
+			
+			// aapt resource value: 0x7f0600c9
+			public const int myList = 2131099849;
+			
+			// aapt resource value: 0x7f0600ca
+			public const int mylist = 2131099850;
+			
 			// aapt resource value: 0x7f060013
 			public const int mytext = 2131099667;
+			
+			// aapt resource value: 0x7f0600cb
+			public const int name = 2131099851;
+			
+			// aapt resource value: 0x7f0600cc
+			public const int nameTextView = 2131099852;
 			
 			// aapt resource value: 0x7f060081
 			public const int namelastname = 2131099777;
@@ -1022,11 +1331,26 @@ namespace VelreNex {
 			// aapt resource value: 0x7f06004c
 			public const int notification_upper_layout = 2131099724;
 			
+			// aapt resource value: 0x7f0600cd
+			public const int offerdescription = 2131099853;
+			
+			// aapt resource value: 0x7f0600ce
+			public const int offerdetailin = 2131099854;
+			
+			// aapt resource value: 0x7f0600cf
+			public const int offername = 2131099855;
+			
+			// aapt resource value: 0x7f0600d0
+			public const int offuntil = 2131099856;
+			
 			// aapt resource value: 0x7f060046
 			public const int pager = 2131099718;
 			
 			// aapt resource value: 0x7f060045
 			public const int pagerTabStrip = 2131099717;
+			
+			// aapt resource value: 0x7f0600d1
+			public const int password = 2131099857;
 			
 			// aapt resource value: 0x7f06007e
 			public const int pbHeaderProgresssplash = 2131099774;
@@ -1040,6 +1364,9 @@ namespace VelreNex {
 			// aapt resource value: 0x7f06000c
 			public const int phone1 = 2131099660;
 			
+			// aapt resource value: 0x7f0600d2
+			public const int phonein = 2131099858;
+			
 			// aapt resource value: 0x7f060083
 			public const int preference = 2131099779;
 			
@@ -1048,6 +1375,9 @@ namespace VelreNex {
 			
 			// aapt resource value: 0x7f060049
 			public const int refresher = 2131099721;
+			
+			// aapt resource value: 0x7f0600d3
+			public const int retypepassword = 2131099859;
 			
 			// aapt resource value: 0x7f06006f
 			public const int reward = 2131099759;
@@ -1088,14 +1418,26 @@ namespace VelreNex {
 			// aapt resource value: 0x7f060004
 			public const int satellite = 2131099652;
 			
+			// aapt resource value: 0x7f0600d4
+			public const int scrollView1 = 2131099860;
+			
 			// aapt resource value: 0x7f060007
 			public const int scrollmain = 2131099655;
 			
 			// aapt resource value: 0x7f06003b
 			public const int search = 2131099707;
 			
+			// aapt resource value: 0x7f0600d5
+			public const int searchtext = 2131099861;
+			
 			// aapt resource value: 0x7f06007b
 			public const int slidingDrawer1 = 2131099771;
+			
+			// aapt resource value: 0x7f0600d6
+			public const int somethingToZoom = 2131099862;
+			
+			// aapt resource value: 0x7f0600d7
+			public const int storename = 2131099863;
 			
 			// aapt resource value: 0x7f060080
 			public const int tab_title = 2131099776;
@@ -1103,8 +1445,44 @@ namespace VelreNex {
 			// aapt resource value: 0x7f060005
 			public const int terrain = 2131099653;
 			
+			// aapt resource value: 0x7f0600d8
+			public const int textR = 2131099864;
+			
+			// aapt resource value: 0x7f0600d9
+			public const int textView21 = 2131099865;
+			
+			// aapt resource value: 0x7f0600da
+			public const int textView22 = 2131099866;
+			
+			// aapt resource value: 0x7f0600db
+			public const int textView23 = 2131099867;
+			
+			// aapt resource value: 0x7f0600dc
+			public const int textView24 = 2131099868;
+			
+			// aapt resource value: 0x7f0600dd
+			public const int textView26 = 2131099869;
+			
+			// aapt resource value: 0x7f0600de
+			public const int textView31 = 2131099870;
+			
+			// aapt resource value: 0x7f0600df
+			public const int textViewcategory = 2131099871;
+			
+			// aapt resource value: 0x7f0600e0
+			public const int textViewlist = 2131099872;
+			
+			// aapt resource value: 0x7f0600e1
+			public const int textaddress = 2131099873;
+			
+			// aapt resource value: 0x7f0600e2
+			public const int textdesc = 2131099874;
+			
 			// aapt resource value: 0x7f06001c
 			public const int textdescription = 2131099676;
+			
+			// aapt resource value: 0x7f0600e3
+			public const int textdescription1 = 2131099875;
 			
 			// aapt resource value: 0x7f060024
 			public const int textdiscount = 2131099684;
@@ -1112,8 +1490,17 @@ namespace VelreNex {
 			// aapt resource value: 0x7f06005b
 			public const int textenddate = 2131099739;
 			
+			// aapt resource value: 0x7f0600e4
+			public const int textfine = 2131099876;
+			
 			// aapt resource value: 0x7f06001e
 			public const int textfineprint = 2131099678;
+			
+			// aapt resource value: 0x7f0600e5
+			public const int textinstruction = 2131099877;
+			
+			// aapt resource value: 0x7f0600e6
+			public const int textinstruction1 = 2131099878;
 			
 			// aapt resource value: 0x7f06001b
 			public const int textlabeldescription = 2131099675;
@@ -1136,11 +1523,26 @@ namespace VelreNex {
 			// aapt resource value: 0x7f06003a
 			public const int textoffername = 2131099706;
 			
+			// aapt resource value: 0x7f0600e7
+			public const int textoffername1 = 2131099879;
+			
+			// aapt resource value: 0x7f0600e8
+			public const int textphone = 2131099880;
+			
+			// aapt resource value: 0x7f0600e9
+			public const int textwebsite = 2131099881;
+			
 			// aapt resource value: 0x7f06002d
 			public const int title = 2131099693;
 			
+			// aapt resource value: 0x7f0600ea
+			public const int topPanel = 2131099882;
+			
 			// aapt resource value: 0x7f06003d
 			public const int txtLarge = 2131099709;
+			
+			// aapt resource value: 0x7f0600eb
+			public const int username = 2131099883;
 			
 			// aapt resource value: 0x7f06005e
 			public const int ver1 = 2131099742;
@@ -1148,14 +1550,29 @@ namespace VelreNex {
 			// aapt resource value: 0x7f06005f
 			public const int ver2 = 2131099743;
 			
+			// aapt resource value: 0x7f0600ec
+			public const int verticaltextView1 = 2131099884;
+			
+			// aapt resource value: 0x7f0600ed
+			public const int verticaltextView2 = 2131099885;
+			
+			// aapt resource value: 0x7f0600ee
+			public const int verticaltextView3 = 2131099886;
+			
 			// aapt resource value: 0x7f06001a
 			public const int view1 = 2131099674;
 			
 			// aapt resource value: 0x7f060038
 			public const int viewPager = 2131099704;
 			
+			// aapt resource value: 0x7f0600ef
+			public const int viewpager = 2131099887;
+			
 			// aapt resource value: 0x7f060057
 			public const int website = 2131099735;
+			
+			// aapt resource value: 0x7f0600f0
+			public const int websitein = 2131099888;
 			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1167,6 +1584,9 @@ namespace VelreNex {
 		
 		public class Layout {
 			
+			// aapt resource value: 0x7f03002f
+			public const int Aboutus = 2130903087;
+			
 			// aapt resource value: 0x7f030000
 			public const int AboutusLayout = 2130903040;
 			
@@ -1176,11 +1596,26 @@ namespace VelreNex {
 			// aapt resource value: 0x7f030002
 			public const int ActionBarLayout = 2130903042;
 			
+			// aapt resource value: 0x7f030030
+			public const int activity_preference = 2130903088;
+			
+			// aapt resource value: 0x7f030031
+			public const int alertsearch = 2130903089;
+			
+			// aapt resource value: 0x7f030032
+			public const int BarCode = 2130903090;
+			
+			// aapt resource value: 0x7f030033
+			public const int BarCode1 = 2130903091;
+			
 			// aapt resource value: 0x7f030003
 			public const int BarcodeLayout = 2130903043;
 			
 			// aapt resource value: 0x7f030004
 			public const int BarcodeTabletLayout = 2130903044;
+			
+			// aapt resource value: 0x7f030034
+			public const int categorylist = 2130903092;
 			
 			// aapt resource value: 0x7f030005
 			public const int CategoryListItemLayout = 2130903045;
@@ -1191,17 +1626,44 @@ namespace VelreNex {
 			// aapt resource value: 0x7f030007
 			public const int ChangeAddresLayout = 2130903047;
 			
+			// aapt resource value: 0x7f030035
+			public const int custom_dialog_userinfo = 2130903093;
+			
+			// aapt resource value: 0x7f030036
+			public const int custom_info_contents = 2130903094;
+			
 			// aapt resource value: 0x7f030008
 			public const int custommarker = 2130903048;
+			
+			// aapt resource value: 0x7f030037
+			public const int dataimage = 2130903095;
+			
+			// aapt resource value: 0x7f030038
+			public const int drawerlistitem = 2130903096;
 			
 			// aapt resource value: 0x7f030009
 			public const int FlyoutLayout = 2130903049;
 			
+			// aapt resource value: 0x7f030039
+			public const int forgetpass = 2130903097;
+			
 			// aapt resource value: 0x7f03000a
 			public const int ForgotPasswordLayout1 = 2130903050;
 			
+			// aapt resource value: 0x7f03003a
+			public const int fragmentlayout = 2130903098;
+			
+			// aapt resource value: 0x7f03003b
+			public const int fragmentlayoutpreview = 2130903099;
+			
 			// aapt resource value: 0x7f03000b
 			public const int GroupPreferenceLayout = 2130903051;
+			
+			// aapt resource value: 0x7f03003c
+			public const int imagelayouonmap = 2130903100;
+			
+			// aapt resource value: 0x7f03003d
+			public const int ImagePreview = 2130903101;
 			
 			// aapt resource value: 0x7f03000c
 			public const int ImagePreviewLayout = 2130903052;
@@ -1212,6 +1674,9 @@ namespace VelreNex {
 			// aapt resource value: 0x7f03000e
 			public const int ItemMenuLayout = 2130903054;
 			
+			// aapt resource value: 0x7f03003e
+			public const int layout_listalert = 2130903102;
+			
 			// aapt resource value: 0x7f03000f
 			public const int ListBarcodeOfferDetailLayout = 2130903055;
 			
@@ -1220,6 +1685,9 @@ namespace VelreNex {
 			
 			// aapt resource value: 0x7f030011
 			public const int ListBarcodeOfferLayout = 2130903057;
+			
+			// aapt resource value: 0x7f03003f
+			public const int listdata = 2130903103;
 			
 			// aapt resource value: 0x7f030012
 			public const int ListDetailPreferenceLayout = 2130903058;
@@ -1230,8 +1698,32 @@ namespace VelreNex {
 			// aapt resource value: 0x7f030014
 			public const int ListPreferenceLayout = 2130903060;
 			
+			// aapt resource value: 0x7f030040
+			public const int ListRow = 2130903104;
+			
+			// aapt resource value: 0x7f030041
+			public const int listview = 2130903105;
+			
+			// aapt resource value: 0x7f030042
+			public const int loginactivity = 2130903106;
+			
 			// aapt resource value: 0x7f030015
 			public const int LoginLayout = 2130903061;
+			
+			// aapt resource value: 0x7f030043
+			public const int Main = 2130903107;
+			
+			// aapt resource value: 0x7f030044
+			public const int Main2 = 2130903108;
+			
+			// aapt resource value: 0x7f030045
+			public const int Main3 = 2130903109;
+			
+			// aapt resource value: 0x7f030046
+			public const int Main4 = 2130903110;
+			
+			// aapt resource value: 0x7f030047
+			public const int mainactivitylogin = 2130903111;
 			
 			// aapt resource value: 0x7f030016
 			public const int MainActivityLoginLayout = 2130903062;
@@ -1242,8 +1734,20 @@ namespace VelreNex {
 			// aapt resource value: 0x7f030018
 			public const int MapDirection = 2130903064;
 			
+			// aapt resource value: 0x7f030048
+			public const int mapfragment = 2130903112;
+			
+			// aapt resource value: 0x7f030049
+			public const int my_action_bar_main_offerlist = 2130903113;
+			
+			// aapt resource value: 0x7f03004a
+			public const int MyHomeList = 2130903114;
+			
 			// aapt resource value: 0x7f030019
 			public const int MyOfferListLayout = 2130903065;
+			
+			// aapt resource value: 0x7f03004b
+			public const int myofferpreviewpic = 2130903115;
 			
 			// aapt resource value: 0x7f03001a
 			public const int MyoffersListGLayout = 2130903066;
@@ -1251,11 +1755,26 @@ namespace VelreNex {
 			// aapt resource value: 0x7f03001b
 			public const int MyoffersListLayout = 2130903067;
 			
+			// aapt resource value: 0x7f03004c
+			public const int mytablayout = 2130903116;
+			
 			// aapt resource value: 0x7f03001c
 			public const int mytheme_tab_indicator_holo = 2130903068;
 			
+			// aapt resource value: 0x7f03004d
+			public const int noimagelayout = 2130903117;
+			
+			// aapt resource value: 0x7f03004e
+			public const int notification_bigview = 2130903118;
+			
 			// aapt resource value: 0x7f03001d
 			public const int notification_layout_big = 2130903069;
+			
+			// aapt resource value: 0x7f03004f
+			public const int OfferdetaillandscapePhone = 2130903119;
+			
+			// aapt resource value: 0x7f030050
+			public const int Offerdetaillandscapetab = 2130903120;
 			
 			// aapt resource value: 0x7f03001e
 			public const int OfferDetailLayout = 2130903070;
@@ -1263,11 +1782,32 @@ namespace VelreNex {
 			// aapt resource value: 0x7f03001f
 			public const int OfferDetailLayoutLandscape = 2130903071;
 			
+			// aapt resource value: 0x7f030051
+			public const int offerdetailmapin = 2130903121;
+			
+			// aapt resource value: 0x7f030052
+			public const int offerdetailmapinland = 2130903122;
+			
+			// aapt resource value: 0x7f030053
+			public const int offerdetailmapinlarge = 2130903123;
+			
+			// aapt resource value: 0x7f030054
+			public const int offerdetailmapinlargeland = 2130903124;
+			
 			// aapt resource value: 0x7f030020
 			public const int OfferDetailMobileLayout = 2130903072;
 			
 			// aapt resource value: 0x7f030021
 			public const int OfferDetailMobileLayoutLandscape = 2130903073;
+			
+			// aapt resource value: 0x7f030055
+			public const int OfferdetailPhone = 2130903125;
+			
+			// aapt resource value: 0x7f030056
+			public const int Offerdetailtab = 2130903126;
+			
+			// aapt resource value: 0x7f030057
+			public const int offerlist = 2130903127;
 			
 			// aapt resource value: 0x7f030022
 			public const int OfferListActivityLayout = 2130903074;
@@ -1281,11 +1821,44 @@ namespace VelreNex {
 			// aapt resource value: 0x7f030025
 			public const int OfferListlayoutMap = 2130903077;
 			
+			// aapt resource value: 0x7f030058
+			public const int offerslist = 2130903128;
+			
+			// aapt resource value: 0x7f030059
+			public const int offerslistfrommap = 2130903129;
+			
+			// aapt resource value: 0x7f03005a
+			public const int offersrow = 2130903130;
+			
+			// aapt resource value: 0x7f03005b
+			public const int picfragment = 2130903131;
+			
 			// aapt resource value: 0x7f030026
 			public const int PicFragmentImagePreviewLayout = 2130903078;
 			
 			// aapt resource value: 0x7f030027
 			public const int PicFragmentLayout = 2130903079;
+			
+			// aapt resource value: 0x7f03005c
+			public const int picfrommyoffer = 2130903132;
+			
+			// aapt resource value: 0x7f03005d
+			public const int picpreview = 2130903133;
+			
+			// aapt resource value: 0x7f03005e
+			public const int picturelayout = 2130903134;
+			
+			// aapt resource value: 0x7f03005f
+			public const int regis = 2130903135;
+			
+			// aapt resource value: 0x7f030060
+			public const int row = 2130903136;
+			
+			// aapt resource value: 0x7f030061
+			public const int SampleRowR = 2130903137;
+			
+			// aapt resource value: 0x7f030062
+			public const int signinactivity = 2130903138;
 			
 			// aapt resource value: 0x7f030028
 			public const int SigninLayout = 2130903080;
@@ -1318,6 +1891,9 @@ namespace VelreNex {
 		
 		public class Menu {
 			
+			// aapt resource value: 0x7f090002
+			public const int main = 2131296258;
+			
 			// aapt resource value: 0x7f090000
 			public const int OptionMenu = 2131296256;
 			
@@ -1334,8 +1910,20 @@ namespace VelreNex {
 		
 		public class String {
 			
+			// aapt resource value: 0x7f05007c
+			public const int Amgoodoffer = 2131034236;
+			
 			// aapt resource value: 0x7f05001a
 			public const int ApplicationName = 2131034138;
+			
+			// aapt resource value: 0x7f05007d
+			public const int Chooseitems = 2131034237;
+			
+			// aapt resource value: 0x7f05007e
+			public const int Clickhereto = 2131034238;
+			
+			// aapt resource value: 0x7f05007f
+			public const int Clickon = 2131034239;
 			
 			// aapt resource value: 0x7f05004f
 			public const int Email_pass_message = 2131034191;
@@ -1352,17 +1940,77 @@ namespace VelreNex {
 			// aapt resource value: 0x7f05004c
 			public const int Enter_your_password = 2131034188;
 			
+			// aapt resource value: 0x7f050080
+			public const int Forfree = 2131034240;
+			
+			// aapt resource value: 0x7f050081
+			public const int Helloperson = 2131034241;
+			
+			// aapt resource value: 0x7f050082
+			public const int IThinkyouwillinterested = 2131034242;
+			
+			// aapt resource value: 0x7f050083
+			public const int Iliketo = 2131034243;
+			
 			// aapt resource value: 0x7f050049
 			public const int Invalid_email = 2131034185;
+			
+			// aapt resource value: 0x7f050084
+			public const int Loading = 2131034244;
+			
+			// aapt resource value: 0x7f050085
+			public const int No = 2131034245;
+			
+			// aapt resource value: 0x7f050086
+			public const int Nointernetconnection = 2131034246;
+			
+			// aapt resource value: 0x7f050087
+			public const int OK = 2131034247;
 			
 			// aapt resource value: 0x7f05004e
 			public const int Password_mismatch = 2131034190;
 			
+			// aapt resource value: 0x7f050088
+			public const int PleaseWait = 2131034248;
+			
+			// aapt resource value: 0x7f050089
+			public const int Pleasewait = 2131034249;
+			
+			// aapt resource value: 0x7f05008a
+			public const int Remove = 2131034250;
+			
+			// aapt resource value: 0x7f05008b
+			public const int Reward = 2131034251;
+			
+			// aapt resource value: 0x7f05008c
+			public const int Reward_use = 2131034252;
+			
 			// aapt resource value: 0x7f050044
 			public const int Save = 2131034180;
 			
+			// aapt resource value: 0x7f05008d
+			public const int Shareusing = 2131034253;
+			
+			// aapt resource value: 0x7f05008e
+			public const int Thisplace = 2131034254;
+			
+			// aapt resource value: 0x7f05008f
+			public const int Todownload = 2131034255;
+			
+			// aapt resource value: 0x7f050090
+			public const int Yes = 2131034256;
+			
 			// aapt resource value: 0x7f050071
 			public const int addressmissing = 2131034225;
+			
+			// aapt resource value: 0x7f050091
+			public const int after = 2131034257;
+			
+			// aapt resource value: 0x7f050092
+			public const int alert_for_location = 2131034258;
+			
+			// aapt resource value: 0x7f050093
+			public const int alert_for_offline = 2131034259;
 			
 			// aapt resource value: 0x7f050014
 			public const int auth_client_needs_enabling_title = 2131034132;
@@ -1388,11 +2036,17 @@ namespace VelreNex {
 			// aapt resource value: 0x7f050020
 			public const int button_signup = 2131034144;
 			
+			// aapt resource value: 0x7f050094
+			public const int buttoncancel = 2131034260;
+			
 			// aapt resource value: 0x7f050033
 			public const int category = 2131034163;
 			
 			// aapt resource value: 0x7f05006f
 			public const int changelocation = 2131034223;
+			
+			// aapt resource value: 0x7f050095
+			public const int changeprofile = 2131034261;
 			
 			// aapt resource value: 0x7f050053
 			public const int chooseoneofitems = 2131034195;
@@ -1402,6 +2056,9 @@ namespace VelreNex {
 			
 			// aapt resource value: 0x7f050059
 			public const int click = 2131034201;
+			
+			// aapt resource value: 0x7f050096
+			public const int code_send = 2131034262;
 			
 			// aapt resource value: 0x7f050006
 			public const int common_google_play_services_enable_button = 2131034118;
@@ -1466,8 +2123,20 @@ namespace VelreNex {
 			// aapt resource value: 0x7f05003a
 			public const int connection = 2131034170;
 			
+			// aapt resource value: 0x7f050097
+			public const int connectionerr = 2131034263;
+			
+			// aapt resource value: 0x7f050098
+			public const int connectionprob = 2131034264;
+			
+			// aapt resource value: 0x7f050099
+			public const int conti = 2131034265;
+			
 			// aapt resource value: 0x7f050043
 			public const int days = 2131034179;
+			
+			// aapt resource value: 0x7f05009a
+			public const int deletemessage = 2131034266;
 			
 			// aapt resource value: 0x7f050027
 			public const int detail_description = 2131034151;
@@ -1493,20 +2162,65 @@ namespace VelreNex {
 			// aapt resource value: 0x7f050052
 			public const int distance = 2131034194;
 			
+			// aapt resource value: 0x7f05009b
+			public const int downloadtheapp = 2131034267;
+			
 			// aapt resource value: 0x7f05001d
 			public const int drawer_close = 2131034141;
 			
 			// aapt resource value: 0x7f05001c
 			public const int drawer_open = 2131034140;
 			
+			// aapt resource value: 0x7f05009c
+			public const int drawerexit = 2131034268;
+			
 			// aapt resource value: 0x7f050079
 			public const int editinf = 2131034233;
+			
+			// aapt resource value: 0x7f05009d
+			public const int errofflineopen = 2131034269;
+			
+			// aapt resource value: 0x7f05009e
+			public const int error_email = 2131034270;
+			
+			// aapt resource value: 0x7f05009f
+			public const int error_email_format = 2131034271;
+			
+			// aapt resource value: 0x7f0500a0
+			public const int error_email_null = 2131034272;
+			
+			// aapt resource value: 0x7f0500a1
+			public const int error_internet = 2131034273;
+			
+			// aapt resource value: 0x7f0500a2
+			public const int error_loginname = 2131034274;
+			
+			// aapt resource value: 0x7f0500a3
+			public const int error_password_null = 2131034275;
+			
+			// aapt resource value: 0x7f0500a4
+			public const int error_repassword_notmatch = 2131034276;
+			
+			// aapt resource value: 0x7f0500a5
+			public const int error_repassword_null = 2131034277;
+			
+			// aapt resource value: 0x7f0500a6
+			public const int error_signinname = 2131034278;
+			
+			// aapt resource value: 0x7f0500a7
+			public const int errorresultoffer = 2131034279;
 			
 			// aapt resource value: 0x7f050041
 			public const int exit = 2131034177;
 			
+			// aapt resource value: 0x7f0500a8
+			public const int expired = 2131034280;
+			
 			// aapt resource value: 0x7f050032
 			public const int forgotpassword = 2131034162;
+			
+			// aapt resource value: 0x7f0500a9
+			public const int hello = 2131034281;
 			
 			// aapt resource value: 0x7f050060
 			public const int help = 2131034208;
@@ -1535,6 +2249,9 @@ namespace VelreNex {
 			// aapt resource value: 0x7f050021
 			public const int hint_retypepassword = 2131034145;
 			
+			// aapt resource value: 0x7f0500aa
+			public const int imageoffilne = 2131034282;
+			
 			// aapt resource value: 0x7f050034
 			public const int imagepreview = 2131034164;
 			
@@ -1550,6 +2267,9 @@ namespace VelreNex {
 			// aapt resource value: 0x7f050072
 			public const int internetreach = 2131034226;
 			
+			// aapt resource value: 0x7f0500ab
+			public const int intterneterror = 2131034283;
+			
 			// aapt resource value: 0x7f050035
 			public const int invalidemail = 2131034165;
 			
@@ -1558,6 +2278,9 @@ namespace VelreNex {
 			
 			// aapt resource value: 0x7f050055
 			public const int loading = 2131034197;
+			
+			// aapt resource value: 0x7f0500ac
+			public const int loading_message = 2131034284;
 			
 			// aapt resource value: 0x7f050051
 			public const int location_error = 2131034193;
@@ -1568,17 +2291,35 @@ namespace VelreNex {
 			// aapt resource value: 0x7f050076
 			public const int locationerrorrecovery = 2131034230;
 			
+			// aapt resource value: 0x7f0500ad
+			public const int locationsetting = 2131034285;
+			
+			// aapt resource value: 0x7f0500ae
+			public const int login = 2131034286;
+			
 			// aapt resource value: 0x7f05002f
 			public const int login_or = 2131034159;
 			
 			// aapt resource value: 0x7f05003e
 			public const int logout = 2131034174;
 			
+			// aapt resource value: 0x7f0500af
+			public const int manbarcode = 2131034287;
+			
 			// aapt resource value: 0x7f050045
 			public const int myoffer = 2131034181;
 			
+			// aapt resource value: 0x7f0500b0
+			public const int myok = 2131034288;
+			
+			// aapt resource value: 0x7f0500b1
+			public const int namelastnamme = 2131034289;
+			
 			// aapt resource value: 0x7f050038
 			public const int nearme = 2131034168;
+			
+			// aapt resource value: 0x7f0500b2
+			public const int networkconnection = 2131034290;
 			
 			// aapt resource value: 0x7f050056
 			public const int newoffer = 2131034198;
@@ -1586,8 +2327,26 @@ namespace VelreNex {
 			// aapt resource value: 0x7f050040
 			public const int no = 2131034176;
 			
+			// aapt resource value: 0x7f0500b3
+			public const int noconnection = 2131034291;
+			
+			// aapt resource value: 0x7f0500b4
+			public const int noconnectionoffline = 2131034292;
+			
 			// aapt resource value: 0x7f050047
 			public const int nonesearch = 2131034183;
+			
+			// aapt resource value: 0x7f0500b5
+			public const int nonetwork = 2131034293;
+			
+			// aapt resource value: 0x7f0500b6
+			public const int notconnectedtointernet = 2131034294;
+			
+			// aapt resource value: 0x7f0500b7
+			public const int notification = 2131034295;
+			
+			// aapt resource value: 0x7f0500b8
+			public const int numredeemed = 2131034296;
 			
 			// aapt resource value: 0x7f050037
 			public const int offers = 2131034167;
@@ -1595,11 +2354,20 @@ namespace VelreNex {
 			// aapt resource value: 0x7f050078
 			public const int offline = 2131034232;
 			
+			// aapt resource value: 0x7f0500b9
+			public const int offlinebutton = 2131034297;
+			
 			// aapt resource value: 0x7f05006e
 			public const int ok = 2131034222;
 			
+			// aapt resource value: 0x7f0500ba
+			public const int okprofile = 2131034298;
+			
 			// aapt resource value: 0x7f05001b
 			public const int planet_prompt = 2131034139;
+			
+			// aapt resource value: 0x7f0500bb
+			public const int please_wait = 2131034299;
 			
 			// aapt resource value: 0x7f050054
 			public const int pleasewait = 2131034196;
@@ -1613,11 +2381,23 @@ namespace VelreNex {
 			// aapt resource value: 0x7f05001f
 			public const int popup_signup = 2131034143;
 			
+			// aapt resource value: 0x7f0500bc
+			public const int preference = 2131034300;
+			
 			// aapt resource value: 0x7f050039
 			public const int preferred = 2131034169;
 			
 			// aapt resource value: 0x7f050062
 			public const int preferred_offer_types = 2131034210;
+			
+			// aapt resource value: 0x7f0500bd
+			public const int problemaccessthewebservice = 2131034301;
+			
+			// aapt resource value: 0x7f0500be
+			public const int reached = 2131034302;
+			
+			// aapt resource value: 0x7f0500bf
+			public const int readoffline = 2131034303;
 			
 			// aapt resource value: 0x7f050063
 			public const int readyredeem = 2131034211;
@@ -1625,14 +2405,35 @@ namespace VelreNex {
 			// aapt resource value: 0x7f05006d
 			public const int redeem = 2131034221;
 			
+			// aapt resource value: 0x7f0500c0
+			public const int redeem_last = 2131034304;
+			
 			// aapt resource value: 0x7f050068
 			public const int redeemagain = 2131034216;
+			
+			// aapt resource value: 0x7f0500c1
+			public const int redeemdontyes = 2131034305;
 			
 			// aapt resource value: 0x7f050061
 			public const int redeemed = 2131034209;
 			
+			// aapt resource value: 0x7f0500c2
+			public const int redeemnot = 2131034306;
+			
+			// aapt resource value: 0x7f0500c3
+			public const int redeemof = 2131034307;
+			
+			// aapt resource value: 0x7f0500c4
+			public const int redeemonce = 2131034308;
+			
+			// aapt resource value: 0x7f0500c5
+			public const int redeemtwoes = 2131034309;
+			
 			// aapt resource value: 0x7f050050
 			public const int register_error = 2131034192;
+			
+			// aapt resource value: 0x7f0500c6
+			public const int registernow = 2131034310;
 			
 			// aapt resource value: 0x7f050042
 			public const int remove = 2131034178;
@@ -1643,6 +2444,12 @@ namespace VelreNex {
 			// aapt resource value: 0x7f05007b
 			public const int removed_b = 2131034235;
 			
+			// aapt resource value: 0x7f0500c7
+			public const int removing = 2131034311;
+			
+			// aapt resource value: 0x7f0500c8
+			public const int retrivingdata = 2131034312;
+			
 			// aapt resource value: 0x7f05006c
 			public const int reward = 2131034220;
 			
@@ -1652,14 +2459,35 @@ namespace VelreNex {
 			// aapt resource value: 0x7f05007a
 			public const int saved_b = 2131034234;
 			
+			// aapt resource value: 0x7f0500c9
+			public const int saveing = 2131034313;
+			
+			// aapt resource value: 0x7f0500ca
+			public const int saveorredeem = 2131034314;
+			
 			// aapt resource value: 0x7f050036
 			public const int search = 2131034166;
+			
+			// aapt resource value: 0x7f0500cb
+			public const int searcherror = 2131034315;
 			
 			// aapt resource value: 0x7f05005d
 			public const int searchhint = 2131034205;
 			
 			// aapt resource value: 0x7f05005f
 			public const int send = 2131034207;
+			
+			// aapt resource value: 0x7f0500cc
+			public const int send_offer_click = 2131034316;
+			
+			// aapt resource value: 0x7f0500cd
+			public const int send_offer_download = 2131034317;
+			
+			// aapt resource value: 0x7f0500ce
+			public const int send_offer_intro = 2131034318;
+			
+			// aapt resource value: 0x7f0500cf
+			public const int send_offer_purpose = 2131034319;
 			
 			// aapt resource value: 0x7f050070
 			public const int setlocation = 2131034224;
@@ -1669,6 +2497,9 @@ namespace VelreNex {
 			
 			// aapt resource value: 0x7f05003d
 			public const int share = 2131034173;
+			
+			// aapt resource value: 0x7f0500d0
+			public const int share_text = 2131034320;
 			
 			// aapt resource value: 0x7f050057
 			public const int sharingtext = 2131034199;
@@ -1700,6 +2531,24 @@ namespace VelreNex {
 			// aapt resource value: 0x7f05005b
 			public const int todownload = 2131034203;
 			
+			// aapt resource value: 0x7f0500d1
+			public const int tryagain = 2131034321;
+			
+			// aapt resource value: 0x7f0500d2
+			public const int updateproblem = 2131034322;
+			
+			// aapt resource value: 0x7f0500d3
+			public const int werror1 = 2131034323;
+			
+			// aapt resource value: 0x7f0500d4
+			public const int werror3 = 2131034324;
+			
+			// aapt resource value: 0x7f0500d5
+			public const int werror4 = 2131034325;
+			
+			// aapt resource value: 0x7f0500d6
+			public const int werror5 = 2131034326;
+			
 			// aapt resource value: 0x7f05003f
 			public const int yes = 2131034175;
 			
@@ -1728,6 +2577,15 @@ namespace VelreNex {
 			// aapt resource value: 0x7f080010
 			public const int ActionBarTabStyle = 2131230736;
 			
+			// aapt resource value: 0x7f080015
+			public const int AlertDialogCustom = 2131230741;
+			
+			// aapt resource value: 0x7f080016
+			public const int AppTheme1 = 2131230742;
+			
+			// aapt resource value: 0x7f080017
+			public const int AppThemealert = 2131230743;
+			
 			// aapt resource value: 0x7f080001
 			public const int CustomAlertDialogStyle = 2131230721;
 			
@@ -1736,6 +2594,9 @@ namespace VelreNex {
 			
 			// aapt resource value: 0x7f08000a
 			public const int DropDownNav = 2131230730;
+			
+			// aapt resource value: 0x7f080018
+			public const int MyAlertDialogStyle = 2131230744;
 			
 			// aapt resource value: 0x7f080002
 			public const int MyTheme = 2131230722;
@@ -1764,6 +2625,9 @@ namespace VelreNex {
 			// aapt resource value: 0x7f080009
 			public const int SeekBarAppTheme = 2131230729;
 			
+			// aapt resource value: 0x7f080019
+			public const int StyledDialog = 2131230745;
+			
 			// aapt resource value: 0x7f080005
 			public const int TabTextmytheme = 2131230725;
 			
@@ -1775,6 +2639,9 @@ namespace VelreNex {
 			
 			// aapt resource value: 0x7f080011
 			public const int Theme_Splash = 2131230737;
+			
+			// aapt resource value: 0x7f08001a
+			public const int TransparentTheme = 2131230746;
 			
 			// aapt resource value: 0x7f08000b
 			public const int mySpinnerItemStyle = 2131230731;
