@@ -133,6 +133,7 @@ namespace VelreNex
                     // The file is deleted first, then the row is removed from the shared list.
                     new Java.IO.File(dir.Path + "/" + ListBarcodeOfflineAdapter.filterdata[args.Position].name).Delete();
                     adapter.Remove(Convert.ToInt32(args.Position));
+                    list = dir.List();
                     Listv.Adapter = adapter;
                 }
             };

@@ -276,7 +276,7 @@ namespace VelreNex
                             mystringindex_selected = mystringindex_selected.Substring(0, mystringindex_selected.Length - 1);
                            
                         }
-                        SplashActivity.myServpref.userpreferenceset_lang(SplashActivity.email, SplashActivity.androidid, mystring_selected, mystringindex_selected,var_parent,SplashActivity.lang);
+                        SplashActivity.myServpref.userpreferenceset_lang(SplashActivity.email, SplashActivity.androidid, mystring_selected, mystringindex_selected,SplashActivity.lang,var_parent);
                         
                         // Resets the category position and clears the cached filtered offers, so
                         // other screens rebuild from the saved preferences.

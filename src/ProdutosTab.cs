@@ -146,19 +146,19 @@ namespace VelreNex
 					// The tag "android:switcher:<pager id>:<index>" is how a FragmentPagerAdapter
 					// names its pages; detaching and reattaching forces that page to rebuild its
 					// view.
-					Android.Support.V4.App.Fragment fragment = OfferListActivity.act.SupportFragmentManager.FindFragmentByTag("android:switcher:" + Resource.Id.viewpager + ":" + 3);
+					Android.Support.V4.App.Fragment fragment = OfferListActivity.act.SupportFragmentManager.FindFragmentByTag("android:switcher:" + Resource.Id.pager + ":" + 3);
 					OfferListActivity.act.SupportFragmentManager.BeginTransaction().Detach(fragment).Attach(fragment).Commit();
 					// Reset to 0 so the offer list reloads from the web service on its next view
 					// creation instead of reusing the cached list.
 					OfferLists.resumeindex = 0;
 
 
-					fragment = OfferListActivity.act.SupportFragmentManager.FindFragmentByTag("android:switcher:" + Resource.Id.viewpager + ":" + 0);
+					fragment = OfferListActivity.act.SupportFragmentManager.FindFragmentByTag("android:switcher:" + Resource.Id.pager + ":" + 0);
 					if (fragment != null) {
 						OfferListActivity.act.SupportFragmentManager.BeginTransaction().Detach(fragment).Attach(fragment).Commit();
 					}
 
-					fragment = OfferListActivity.act.SupportFragmentManager.FindFragmentByTag("android:switcher:" + Resource.Id.viewpager + ":" + 1);
+					fragment = OfferListActivity.act.SupportFragmentManager.FindFragmentByTag("android:switcher:" + Resource.Id.pager + ":" + 1);
 					if (fragment != null) {
 						OfferListActivity.act.SupportFragmentManager.BeginTransaction().Detach(fragment).Attach(fragment).Commit();
 					}
@@ -329,12 +329,12 @@ namespace VelreNex
 						LatLng ll = new LatLng (address.Latitude, address.Longitude);
 
 
-						Android.Support.V4.App.Fragment fragment = OfferListActivity.act.SupportFragmentManager.FindFragmentByTag("android:switcher:" + Resource.Id.viewpager + ":" + 3);
+						Android.Support.V4.App.Fragment fragment = OfferListActivity.act.SupportFragmentManager.FindFragmentByTag("android:switcher:" + Resource.Id.pager + ":" + 3);
 						OfferListActivity.act.SupportFragmentManager.BeginTransaction().Detach(fragment).Attach(fragment).Commit();
 						OfferLists.resumeindex = 0;
 
 
-						fragment = OfferListActivity.act.SupportFragmentManager.FindFragmentByTag("android:switcher:" + Resource.Id.viewpager + ":" + 1);
+						fragment = OfferListActivity.act.SupportFragmentManager.FindFragmentByTag("android:switcher:" + Resource.Id.pager + ":" + 1);
 						if (fragment != null) {
 							OfferListActivity.act.SupportFragmentManager.BeginTransaction().Detach(fragment).Attach(fragment).Commit();
 						}
