@@ -1,0 +1,158 @@
+// Stand-in for the Android support library v4 (Android.Support.V4.Widget, Android.Support.V4.Content
+// and the compat helpers of Android.Support.V4.App): the drawer layout, the swipe-to-refresh
+// layout (the device's `refresh NAME` pulls it), the drawer toggle of the action bar, and the
+// permission helpers (the permissions the app's manifest asks for are granted on this device).
+namespace Android.Support.V4.Widget
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Android.Content;
+    using Android.Util;
+    using Android.Views;
+
+    // The first child is the content; the children after it are drawers, on screen while open.
+    public class DrawerLayout : ViewGroup
+    {
+        public interface IDrawerListener
+        {
+            void OnDrawerClosed(View drawerView);
+            void OnDrawerOpened(View drawerView);
+            void OnDrawerSlide(View drawerView, float slideOffset);
+            void OnDrawerStateChanged(int newState);
+        }
+
+        IDrawerListener listener;
+        bool open;
+
+        public DrawerLayout(Context context) : base(context) { }
+
+        public DrawerLayout(Context context, IAttributeSet attrs) : base(context) { }
+
+        View Drawer => ChildCount > 1 ? GetChildAt(ChildCount - 1) : null;
+
+        public override IEnumerable<View> Children => open ? base.Children : base.Children.Take(1);
+
+        public override string Describe() => base.Describe() + (open ? " drawer open" : " drawer closed");
+
+        public void SetDrawerListener(IDrawerListener drawerListener) => listener = drawerListener;
+
+        public bool IsDrawerOpen(int drawerGravity) => open;
+
+        public bool IsDrawerOpen(View drawer) => open;
+
+        public void OpenDrawer(int gravity)
+        {
+            if (open)
+                return;
+            open = true;
+            listener?.OnDrawerOpened(Drawer);
+        }
+
+        public void CloseDrawer(int gravity) => CloseDrawers();
+
+        public void CloseDrawers()
+        {
+            if (!open)
+                return;
+            open = false;
+            listener?.OnDrawerClosed(Drawer);
+        }
+    }
+
+    public class SwipeRefreshLayout : ViewGroup
+    {
+        public SwipeRefreshLayout(Context context) : base(context) { }
+
+        public SwipeRefreshLayout(Context context, IAttributeSet attrs) : base(context) { }
+
+        public event EventHandler Refresh;
+
+        public bool Refreshing { get; set; }
+
+        public void SetColorScheme(params int[] colorResIds) { }
+
+        public void SetColorSchemeResources(params int[] colorResIds) { }
+
+        public virtual bool CanChildScrollUp() => false;
+
+        public override string Describe() => base.Describe() + (Refreshing ? " refreshing" : "");
+
+        // The user's pull (the device's `refresh NAME`): refreshes unless a child can still scroll up.
+        public void Pull()
+        {
+            if (Refreshing || CanChildScrollUp())
+                return;
+            Refreshing = true;
+            Refresh?.Invoke(this, EventArgs.Empty);
+        }
+    }
+}
+
+namespace Android.Support.V4.App
+{
+    using Android.Content;
+    using Android.Content.PM;
+    using Android.Support.V4.Widget;
+    using Android.Views;
+
+    public class ActionBarDrawerToggle : Java.Lang.Object, DrawerLayout.IDrawerListener
+    {
+        readonly Android.App.Activity activity;
+        readonly DrawerLayout drawerLayout;
+
+        public ActionBarDrawerToggle(Android.App.Activity activity, DrawerLayout drawerLayout, int drawerImageRes, int openDrawerContentDescRes, int closeDrawerContentDescRes)
+        {
+            this.activity = activity;
+            this.drawerLayout = drawerLayout;
+        }
+
+        public virtual void OnDrawerOpened(View drawerView) { }
+        public virtual void OnDrawerClosed(View drawerView) { }
+        public virtual void OnDrawerSlide(View drawerView, float slideOffset) { }
+        public virtual void OnDrawerStateChanged(int newState) { }
+
+        public void SyncState() { }
+
+        public void OnConfigurationChanged(Android.Content.Res.Configuration newConfig) { }
+
+        // The action bar's home button opens or closes the drawer.
+        public bool OnOptionsItemSelected(IMenuItem item)
+        {
+            if (item == null || item.ItemId != Android.Resource.Id.Home)
+                return false;
+            if (drawerLayout.IsDrawerOpen((int)GravityFlags.Left))
+                drawerLayout.CloseDrawers();
+            else
+                drawerLayout.OpenDrawer((int)GravityFlags.Left);
+            return true;
+        }
+    }
+
+    public static class ActivityCompat
+    {
+        public static bool ShouldShowRequestPermissionRationale(Android.App.Activity activity, string permission) => false;
+
+        // The device grants what the app asks for; the answer comes back like Android's, after the call.
+        public static void RequestPermissions(Android.App.Activity activity, string[] permissions, int requestCode)
+        {
+            var results = new Permission[permissions.Length];
+            Android.Device.Device.Post(() => activity.GetType().GetMethod("OnRequestPermissionsResult")?.Invoke(activity, new object[] { requestCode, permissions, results }));
+        }
+    }
+
+    // Named by the app in a using alias only.
+    public class TaskStackBuilder : Java.Lang.Object
+    {
+    }
+}
+
+namespace Android.Support.V4.Content
+{
+    using Android.Content.PM;
+
+    public static class ContextCompat
+    {
+        public static int CheckSelfPermission(Android.Content.Context context, string permission) => (int)Permission.Granted;
+    }
+}
