@@ -15,6 +15,7 @@ namespace Android.Locations
         void OnLocationChanged(Location location);
         void OnProviderDisabled(string provider);
         void OnProviderEnabled(string provider);
+        void OnStatusChanged(string provider, Availability status, Android.OS.Bundle extras);
     }
 
     public enum Availability

@@ -13,6 +13,9 @@ namespace Android.Provider
         {
             public const string AndroidId = "android_id";
 
+            public static string GetString(Android.Content.ContentResolver resolver, string name)
+                => name == AndroidId ? DeviceId(0x41) : null;
+
             // 16 hex digits fixed for the device's data folder (so one folder is one device).
             internal static string DeviceId(byte salt)
             {

@@ -3,9 +3,12 @@ namespace Android.Content.Res
 {
     public class Resources : Java.Lang.Object
     {
-        public Resources() { }
-
         public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics();
         public Configuration Configuration { get; } = new Configuration();
+
+        public string GetString(int id) => Android.Device.ResourceTable.GetString(id);
+
+        public int GetIdentifier(string name, string defType, string defPackage)
+            => Android.Device.ResourceTable.GetIdentifier(name, defType, defPackage);
     }
 }
