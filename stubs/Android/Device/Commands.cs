@@ -213,7 +213,7 @@ namespace Android.Device
                 if (d.View != null) Describe(s, d.View, 1);
                 foreach (var b in d.Buttons) s.AppendLine("  button: " + b.Text);
             }
-            lock (toasts) { foreach (var t in toasts) s.AppendLine("toast: " + t); toasts.Clear(); }
+            lock (toasts) { toasts.RemoveAll(t => t.Key < DateTime.UtcNow.AddSeconds(-4)); foreach (var t in toasts) s.AppendLine("toast: " + t.Value); }
             lock (items) foreach (var kv in items.Where(kv => OnScreen(kv.Key))) s.AppendLine(kv.Value.ScreenText);
             lock (notifications) foreach (var n in notifications.Values) s.AppendLine("notification: " + n.ContentTitle + " | " + n.ContentText);
             return s.ToString().TrimEnd();

@@ -39,7 +39,8 @@ namespace Android.Device
         readonly StringBuilder output = new StringBuilder();
         readonly List<Activity> activities = new List<Activity>();
         readonly List<Dialog> dialogs = new List<Dialog>();
-        readonly List<string> toasts = new List<string>();
+        // Toasts with the time they were shown: the screen shows them for 4 seconds.
+        readonly List<KeyValuePair<DateTime, string>> toasts = new List<KeyValuePair<DateTime, string>>();
         readonly SortedDictionary<int, Notification> notifications = new SortedDictionary<int, Notification>();
         readonly List<KeyValuePair<object, IScreenItem>> items = new List<KeyValuePair<object, IScreenItem>>();
         readonly Dictionary<string, Java.Lang.Object> services = new Dictionary<string, Java.Lang.Object>();
@@ -274,7 +275,7 @@ namespace Android.Device
 
         public void ShowDialog(Dialog dialog) { lock (dialogs) { dialogs.Remove(dialog); dialogs.Add(dialog); } }
         public void DismissDialog(Dialog dialog) { bool was; lock (dialogs) was = dialogs.Remove(dialog); if (was) dialog.Dismissed(); }
-        public void ShowToast(string text) { lock (toasts) toasts.Add(text); Print("toast: " + text); }
+        public void ShowToast(string text) { lock (toasts) toasts.Add(new KeyValuePair<DateTime, string>(DateTime.UtcNow, text)); Print("toast: " + text); }
 
         public void Notify(int id, Notification notification)
         {

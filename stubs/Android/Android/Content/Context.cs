@@ -20,6 +20,7 @@ namespace Android.Content
         public virtual Context ApplicationContext => Android.App.Application.Context;
         public virtual ContentResolver ContentResolver { get; } = new ContentResolver();
         public virtual Android.Content.Res.Resources Resources { get; } = new Android.Content.Res.Resources();
+        public virtual Android.Content.PM.PackageManager PackageManager { get; } = new Android.Content.PM.PackageManager();
 
         public virtual string GetString(int resId) => Device.ResourceTable.GetString(resId);
         public virtual string GetString(int resId, params object[] formatArgs) => string.Format(GetString(resId), formatArgs);
