@@ -76,8 +76,13 @@ namespace Android.Support.V4.View
             if (adapter == null || adapter.Count <= 0)
                 return;
             item = System.Math.Max(0, System.Math.Min(item, adapter.Count - 1));
-            if (item == current && items.Count > 0)
+            // As Android, the listeners hear of a change of page only.
+            if (item == current)
+            {
+                if (items.Count == 0)
+                    SchedulePopulate();
                 return;
+            }
             current = item;
             foreach (var listener in listeners.ToList())
                 listener.OnPageSelected(item);
