@@ -25,6 +25,13 @@ namespace Android.Gms.Maps
         // The map is ready as soon as the fragment exists (nothing has to load here).
         public GoogleMap Map => map ?? (map = new GoogleMap(options, new MapView(Activity ?? Android.App.Application.Context)));
 
+        // The device forgets the markers of a map whose fragment is gone.
+        public override void OnDestroy()
+        {
+            base.OnDestroy();
+            map?.Unregister();
+        }
+
         public void GetMapAsync(IOnMapReadyCallback callback) => Android.Device.Device.Post(() => callback.OnMapReady(Map));
 
         // The map's view, taken out of its old place when the view is made again.
@@ -137,6 +144,13 @@ namespace Android.Gms.Maps
         {
             markers.Remove(marker);
             Show(marker, false);
+        }
+
+        internal void Unregister()
+        {
+            foreach (var marker in markers)
+                Android.Device.Device.Unregister(marker);
+            Android.Device.Device.Unregister(myLocationButton);
         }
 
         public void SetInfoWindowAdapter(IInfoWindowAdapter adapter) => infoWindowAdapter = adapter;

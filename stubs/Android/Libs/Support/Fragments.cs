@@ -89,6 +89,8 @@ namespace Android.Support.V4.App
                 }
                 else if (fragment.View == null)
                     manager.CreateView(fragment, null, false);
+                else
+                    (fragment.View.Parent as ViewGroup)?.RemoveView(fragment.View);
                 return fragment.View ?? new View(activity);
             };
         }
