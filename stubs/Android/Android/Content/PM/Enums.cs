@@ -22,3 +22,11 @@ namespace Android.Content.PM
         Granted = 0,
     }
 }
+
+namespace Android.Content.PM
+{
+    // The signature of an installed package (the app names the type only).
+    public class Signature : Java.Lang.Object
+    {
+    }
+}

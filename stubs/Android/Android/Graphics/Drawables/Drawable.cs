@@ -3,6 +3,10 @@ namespace Android.Graphics.Drawables
 {
     public abstract class Drawable : Java.Lang.Object
     {
+        // 0 (clear) to 255 (opaque).
+        public int Alpha { get; private set; } = 255;
+
+        public virtual void SetAlpha(int alpha) { Alpha = alpha; }
     }
 
     public class BitmapDrawable : Drawable
