@@ -161,7 +161,7 @@ namespace VelreNex
             );
 
 
-            int orientation = this.Resources.Configuration.Orientation;
+            int orientation = (int)this.Resources.Configuration.Orientation;
 
             Android.Util.DisplayMetrics metrics = Resources.DisplayMetrics;
             // Screen diagonal in inches, from pixels divided by dots per inch on each axis.

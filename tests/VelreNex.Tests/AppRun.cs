@@ -1,0 +1,57 @@
+extern alias server;
+using System;
+using System.IO;
+using Android.Device;
+using Xunit;
+using Backend = server::VelreNex.Server.Backend;
+
+// The app's static state and the device are one per process: tests run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace VelreNex.Tests
+{
+    // Runs the app as ./start.sh does: the back-end replacement on a free loopback port, then the
+    // device with the app's dll, the network map to that server, a location and a new data folder.
+    public sealed class AppRun : IDisposable
+    {
+        public Backend Server { get; private set; }
+        public Device Device { get; }
+        public string Data { get; }
+
+        public AppRun(string location = "35.70,51.40", bool server = true, bool online = true, string data = null)
+        {
+            Server = Backend.Start(0);
+            string port = Server.Port.ToString();
+            if (!server) StopServer();
+            Data = data ?? Path.Combine(Path.GetTempPath(), "velrenex-test-" + Guid.NewGuid().ToString("N"));
+            var settings = new System.Collections.Generic.List<string> {
+                "--net", "app.example=127.0.0.1:" + port, "--net", "app3.offers-service.example=127.0.0.1:" + port, "--data", Data };
+            if (location != null) settings.AddRange(new[] { "--location", location });
+            if (!online) settings.Add("--offline");
+            Device = Device.Start(typeof(Resource).Assembly.Location, settings.ToArray());
+        }
+
+        // Runs one device command and returns what it printed.
+        public string Run(string command) => Device.Run(command);
+
+        // Waits (bounded) until the screen shows the text, and returns the screen.
+        public string WaitFor(string text)
+        {
+            string screen = Run("wait " + text);
+            Assert.Contains(text, screen);
+            return screen;
+        }
+
+        public void StopServer()
+        {
+            Server?.Dispose();
+            Server = null;
+        }
+
+        public void Dispose()
+        {
+            Device.Stop();
+            StopServer();
+        }
+    }
+}
