@@ -240,7 +240,7 @@ namespace VelreNex
                                     this.StartActivity(student);
                                 });
                                 localwarning.Show();
-                                localwarning.GetButton(((int)Android.App.DialogButtonType.Positive)).SetBackgroundResource(Resource.Drawable.button_shape);
+                                localwarning.GetButton(((int)Android.Content.DialogButtonType.Positive)).SetBackgroundResource(Resource.Drawable.button_shape);
                             });
                         }
                     }
@@ -284,7 +284,7 @@ namespace VelreNex
                         OfferListActivity.offersfiltered = null;
                     });
                     builderza.Show();
-                    builderza.GetButton(((int)Android.App.DialogButtonType.Positive)).SetBackgroundResource(Resource.Drawable.button_shape);
+                    builderza.GetButton(((int)Android.Content.DialogButtonType.Positive)).SetBackgroundResource(Resource.Drawable.button_shape);
                 }
                 catch(Exception)
                 {
