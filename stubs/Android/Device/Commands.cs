@@ -196,7 +196,7 @@ namespace Android.Device
             if (top == null) s.AppendLine("no window");
             else
             {
-                s.AppendLine("activity: " + top.GetType().Name + (top.ActionBar.CustomView != null ? " (custom action bar)" : ""));
+                s.AppendLine("activity: " + top.GetType().Name);
                 Describe(s, top.Window.DecorView, 1);
                 var menu = Menu(top);
                 foreach (var i in menu.Items.Where(i => i.IsVisible))

@@ -99,16 +99,23 @@ namespace Android.Device
 
         static void ApplySettings(string[] settings)
         {
+            DeviceState.Connected = true;
+            DeviceState.Latitude = DeviceState.Longitude = null;
             for (int i = 0; i < settings.Length; i++)
             {
                 switch (settings[i])
                 {
                     case "--net":
                         var parts = settings[++i].Split('=');
-                        var target = "http://" + parts[1];
-                        WebRequestCreator creator = new WebRequestCreator(target);
-                        WebRequest.RegisterPrefix("http://" + parts[0] + "/", creator);
-                        WebRequest.RegisterPrefix("https://" + parts[0] + "/", creator);
+                        lock (hosts)
+                        {
+                            if (!hosts.ContainsKey(parts[0]))
+                            {
+                                WebRequest.RegisterPrefix("http://" + parts[0] + "/", creator);
+                                WebRequest.RegisterPrefix("https://" + parts[0] + "/", creator);
+                            }
+                            hosts[parts[0]] = "http://" + parts[1];
+                        }
                         break;
                     case "--location":
                         var ll = settings[++i].Split(',');
@@ -126,14 +133,18 @@ namespace Android.Device
             System.Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
         }
 
+        // The network map: host -> "http://127.0.0.1:PORT" (a prefix is registered once per process, so later starts only change the map).
+        static readonly Dictionary<string, string> hosts = new Dictionary<string, string>();
+        static readonly WebRequestCreator creator = new WebRequestCreator();
+
         // Sends a host's requests to the local server; fails as an offline device does.
         sealed class WebRequestCreator : IWebRequestCreate
         {
-            readonly string target;
-            public WebRequestCreator(string target) { this.target = target; }
             public WebRequest Create(Uri uri)
             {
                 if (!DeviceState.Connected) throw new WebException("Unable to resolve host \"" + uri.Host + "\": no network", WebExceptionStatus.NameResolutionFailure);
+                string target;
+                lock (hosts) target = hosts[uri.Host];
                 return WebRequest.CreateHttp(target + uri.PathAndQuery);
             }
         }
@@ -195,6 +206,8 @@ namespace Android.Device
             var activity = (Activity)Activator.CreateInstance(type);
             activity.Attach(Application.Current);
             activity.Intent = intent;
+            var label = type.GetCustomAttribute<ActivityAttribute>()?.Label;
+            if (label != null) activity.Title = label.StartsWith("@string/") ? ResourceTable.GetString(ResourceTable.IdOf("string", label.Substring(8), true)) : label;
             if (caller != null && requestCode >= 0) resultTargets[activity] = new KeyValuePair<Activity, int>(caller, requestCode);
             lock (activities) activities.Add(activity);
             activity.PerformCreate(null);

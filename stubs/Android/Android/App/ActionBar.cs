@@ -30,7 +30,14 @@ namespace Android.App
         public void SetHomeButtonEnabled(bool on) { }
         public void SetIcon(int resId) { }
         public void SetCustomView(View view, LayoutParams layoutParams) => SetCustomView(view);
-        public void SetCustomView(View view) => CustomView = view;
+        // The custom view sits in the bar beside the title, so the screen shows it.
+        public void SetCustomView(View view)
+        {
+            var bar = (ViewGroup)TitleView.Parent;
+            if (CustomView != null) bar.RemoveView(CustomView);
+            CustomView = view;
+            if (view != null) bar.AddView(view);
+        }
         public void SetCustomView(int resId) => CustomView = activity.LayoutInflater.Inflate(resId, null);
         public void Show() { }
         public void Hide() { }

@@ -27,7 +27,7 @@ namespace Android.OS
         public bool Post(Action action) { Device.Device.Post(action); return true; }
         public bool PostDelayed(Action action, long delayMillis)
         {
-            new System.Threading.Timer(_ => Device.Device.Post(action), null, delayMillis, System.Threading.Timeout.Infinite);
+            System.Threading.Tasks.Task.Delay((int)delayMillis).ContinueWith(_ => Device.Device.Post(action));
             return true;
         }
     }
