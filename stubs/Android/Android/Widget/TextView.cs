@@ -33,6 +33,7 @@ namespace Android.Widget
         }
         public void SetError(string error, Android.Graphics.Drawables.Drawable icon) => Error = error;
         public void SetTextColor(Android.Graphics.Color color) { }
+        public void SetTextSize(Android.Util.ComplexUnitType unit, float size) => TextSize = size;
         public void SetText(string value, BufferType type) => Text = value;
         public void SetText(int resId) => Text = Context.GetString(resId);
         public void SetError(string error) => Error = error;
