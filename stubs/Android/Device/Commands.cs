@@ -69,7 +69,15 @@ namespace Android.Device
                     LocationChanged?.Invoke();
                     break;
                 case "push":
-                    var message = args.Select(a => a.Split(new[] { '=' }, 2)).ToDictionary(p => p[0], p => p.Length > 1 ? p[1] : "");
+                    // KEY=VALUE pairs; a word without '=' continues the value before it.
+                    var message = new Dictionary<string, string>();
+                    string key = null;
+                    foreach (var a in args)
+                    {
+                        int eq = a.IndexOf('=');
+                        if (eq > 0) message[key = a.Substring(0, eq)] = a.Substring(eq + 1);
+                        else if (key != null) message[key] += " " + a;
+                    }
                     (PushHandler ?? throw new InvalidOperationException("the app has not registered for push messages"))(message);
                     break;
                 case "wait": Wait(rest); break;
@@ -82,7 +90,7 @@ namespace Android.Device
         void Wait(string text)
         {
             var until = DateTime.UtcNow.AddSeconds(30);
-            while (!Screen().Contains(text))
+            while (!Screen().Contains(text) && !Printed(text))
             {
                 if (DateTime.UtcNow > until) { Print("timeout: the screen does not show \"" + text + "\""); return; }
                 Action work;
@@ -91,6 +99,8 @@ namespace Android.Device
             }
             Print("shown: " + text);
         }
+
+        bool Printed(string text) { lock (output) return output.ToString().Contains(text); }
 
         // ---- finding things on the screen ----
 
@@ -149,7 +159,7 @@ namespace Android.Device
             lock (items) shown = items.Where(kv => OnScreen(kv.Key)).Select(kv => kv.Value).FirstOrDefault(i => i.Name == name);
             if (shown != null) { shown.Tap(); return; }
             KeyValuePair<int, Notification> n;
-            lock (notifications) n = notifications.FirstOrDefault(kv => kv.Value.ContentTitle == name || kv.Value.ContentText == name);
+            lock (notifications) n = notifications.FirstOrDefault(kv => kv.Value.ContentTitle?.Trim() == name || kv.Value.ContentText?.Trim() == name);
             if (n.Value != null)
             {
                 if ((n.Value.Flags & NotificationFlags.AutoCancel) != 0) lock (notifications) notifications.Remove(n.Key);
@@ -215,7 +225,7 @@ namespace Android.Device
             }
             lock (toasts) { toasts.RemoveAll(t => t.Key < DateTime.UtcNow.AddSeconds(-4)); foreach (var t in toasts) s.AppendLine("toast: " + t.Value); }
             lock (items) foreach (var kv in items.Where(kv => OnScreen(kv.Key))) s.AppendLine(kv.Value.ScreenText);
-            lock (notifications) foreach (var n in notifications.Values) s.AppendLine("notification: " + n.ContentTitle + " | " + n.ContentText);
+            lock (notifications) foreach (var n in notifications.Values) s.AppendLine("notification: " + n.ContentTitle?.Trim() + " | " + n.ContentText?.Trim());
             return s.ToString().TrimEnd();
         }
 

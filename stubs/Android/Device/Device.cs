@@ -46,6 +46,7 @@ namespace Android.Device
         readonly Dictionary<string, Java.Lang.Object> services = new Dictionary<string, Java.Lang.Object>();
         readonly Dictionary<Activity, KeyValuePair<Activity, int>> resultTargets = new Dictionary<Activity, KeyValuePair<Activity, int>>();
         bool quit;
+        int pendingLaunches;
 
         public static bool IsMainThread => Current != null && Thread.CurrentThread == Current.main;
         public Activity Top { get { lock (activities) return activities.LastOrDefault(); } }
@@ -74,9 +75,18 @@ namespace Android.Device
         public void Print(string line) { lock (output) output.AppendLine(line); }
 
         // Runs work on the main thread after what is already queued.
-        public static void Post(Action work) { if (Current == null) work(); else Current.queue.Add(work); }
+        // Work posted once the device has stopped is dropped.
+        public static void Post(Action work) => Current?.Enqueue(work);
         // Runs work now when on the main thread, else posts it.
-        public static void RunOnMain(Action work) { if (Current == null || IsMainThread) work(); else Post(work); }
+        public static void RunOnMain(Action work) { if (IsMainThread) work(); else Post(work); }
+
+        public void Enqueue(Action work)
+        {
+            try { if (!quit) queue.Add(work); }
+            catch (InvalidOperationException) { }
+        }
+        // Runs work on this device's main thread (now when already on it); nothing once it has stopped.
+        public void RunOnMainThread(Action work) { if (Thread.CurrentThread == main) work(); else Enqueue(work); }
 
         // Starts the device for an app: settings as on the command line (--net, --location, --offline, --data).
         public static Device Start(string appDllPath, params string[] settings)
@@ -130,6 +140,9 @@ namespace Android.Device
             // The app's own files (System.Environment.SpecialFolder.ApplicationData) live in the data folder too.
             var config = Path.Combine(DeviceState.DataFolder, "files");
             Directory.CreateDirectory(config);
+            // The standard public folders of external storage exist on a device.
+            Directory.CreateDirectory(Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryPictures).Path);
+            Directory.CreateDirectory(Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryDownloads).Path);
             System.Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
         }
 
@@ -189,7 +202,8 @@ namespace Android.Device
                 return;
             }
             var caller = from as Activity;
-            Post(() => Launch(type, intent, caller, requestCode));
+            Interlocked.Increment(ref pendingLaunches);
+            Post(() => { Interlocked.Decrement(ref pendingLaunches); Launch(type, intent, caller, requestCode); });
         }
 
         void Launch(Type type, Intent intent, Activity caller, int requestCode)
@@ -204,6 +218,7 @@ namespace Android.Device
             }
             if (below != null && !below.IsFinishing) below.PerformPause();
             var activity = (Activity)Activator.CreateInstance(type);
+            activity.Owner = this;
             activity.Attach(Application.Current);
             activity.Intent = intent;
             var label = type.GetCustomAttribute<ActivityAttribute>()?.Label;
@@ -231,7 +246,7 @@ namespace Android.Device
             if (wasTop && top != null) { top.PerformRestart(); top.PerformStart(); top.PerformResume(); }
             if (wasTop) activity.PerformStop();
             activity.PerformDestroy();
-            if (top == null) Print("closed: the app has no window");
+            if (top == null && pendingLaunches == 0) Print("closed: the app has no window");
         });
 
         bool Remove(Activity activity, bool keep)
@@ -293,7 +308,7 @@ namespace Android.Device
         public void Notify(int id, Notification notification)
         {
             lock (notifications) { if (notification == null) notifications.Remove(id); else notifications[id] = notification; }
-            if (notification != null) Print("notification: " + notification.ContentTitle + " | " + notification.ContentText);
+            if (notification != null) Print("notification: " + notification.ContentTitle?.Trim() + " | " + notification.ContentText?.Trim());
         }
 
         // Registers something the screen shows while its owner (an activity, a view, or null for always) is on screen.

@@ -58,10 +58,12 @@ namespace Android.App
         public virtual View FindViewById(int id) => Window.DecorView.FindViewById(id);
         public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
 
-        public virtual void Finish() { IsFinishing = true; Device.Device.Current.Finish(this); }
-        public void RunOnUiThread(Action action) => Device.Device.RunOnMain(action);
+        public virtual void Finish() { IsFinishing = true; (Owner ?? Device.Device.Current)?.Finish(this); }
+        // The device that runs this activity: work from other threads goes to its main thread.
+        internal Device.Device Owner;
+        public void RunOnUiThread(Action action) { if (Owner != null) Owner.RunOnMainThread(action); else Device.Device.RunOnMain(action); }
         public void InvalidateOptionsMenu() => OptionsMenu = null;
-        public virtual void StartActivityForResult(Intent intent, int requestCode) => Device.Device.Current.StartActivity(this, intent, requestCode);
+        public virtual void StartActivityForResult(Intent intent, int requestCode) => Device.Device.Current?.StartActivity(this, intent, requestCode);
         public void SetResult(Result resultCode) => ResultCode = resultCode;
         public void SetResult(Result resultCode, Intent data) { ResultCode = resultCode; ResultData = data; }
         internal Result ResultCode = Result.Canceled;

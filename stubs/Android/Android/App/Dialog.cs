@@ -24,8 +24,8 @@ namespace Android.App
         public void SetView(View view) => View = view;
         public void SetCancelable(bool flag) => Cancelable = flag;
         public void SetIcon(int resId) { }
-        public virtual void Show() { IsShowing = true; Device.Device.Current.ShowDialog(this); }
-        public void Dismiss() { IsShowing = false; Device.Device.Current.DismissDialog(this); }
+        public virtual void Show() { IsShowing = true; Device.Device.Current?.ShowDialog(this); }
+        public void Dismiss() { IsShowing = false; Device.Device.Current?.DismissDialog(this); }
         public void Cancel() => Dismiss();
         public void Hide() => Dismiss();
         public event EventHandler DismissEvent;

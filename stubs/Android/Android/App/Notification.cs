@@ -38,8 +38,8 @@ namespace Android.App
 
     public class NotificationManager : Java.Lang.Object
     {
-        public void Notify(int id, Notification notification) => Device.Device.Current.Notify(id, notification);
-        public void Cancel(int id) => Device.Device.Current.Notify(id, null);
+        public void Notify(int id, Notification notification) => Device.Device.Current?.Notify(id, notification);
+        public void Cancel(int id) => Device.Device.Current?.Notify(id, null);
     }
 
     public class PendingIntent : Java.Lang.Object
@@ -49,7 +49,7 @@ namespace Android.App
         public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) =>
             new PendingIntent { Context = context, Intent = intent };
         // Starts what the intent names, as the device does when the user taps.
-        public void Send() => Device.Device.Current.StartActivity(Context, new Intent(Intent).AddFlags(ActivityFlags.NewTask), -1);
+        public void Send() => Device.Device.Current?.StartActivity(Context, new Intent(Intent).AddFlags(ActivityFlags.NewTask), -1);
     }
 
     [Flags] public enum PendingIntentFlags { UpdateCurrent = 134217728, OneShot = 1073741824 }

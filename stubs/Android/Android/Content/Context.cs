@@ -29,9 +29,9 @@ namespace Android.Content
 
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => Device.SharedPreferences.Get(name);
 
-        public virtual void StartActivity(Intent intent) => Device.Device.Current.StartActivity(this, intent, -1);
-        public virtual ComponentName StartService(Intent service) => Device.Device.Current.StartService(this, service);
-        public virtual void SendBroadcast(Intent intent) => Device.Device.Current.SendBroadcast(this, intent);
+        public virtual void StartActivity(Intent intent) => Device.Device.Current?.StartActivity(this, intent, -1);
+        public virtual ComponentName StartService(Intent service) => Device.Device.Current?.StartService(this, service);
+        public virtual void SendBroadcast(Intent intent) => Device.Device.Current?.SendBroadcast(this, intent);
     }
 
     public class ContextWrapper : Context

@@ -59,7 +59,8 @@ namespace Android.Views
             if (name == "fragment")
             {
                 var hook = Device.Device.FragmentInflater ?? throw new InflateException("no fragment support for <fragment> " + Attr(e, "name"));
-                view = hook(Context, Attr(e, "name") ?? Attr(e, "class"), IdOf(Attr(e, "id")), Attr(e, "tag"));
+                var className = Attr(e, "name") ?? Attr(e, "class") ?? throw new InflateException("Binary XML file: <fragment " + Attr(e, "id") + "> has no android:name");
+                view = hook(Context, className, IdOf(Attr(e, "id")), Attr(e, "tag"));
             }
             else
                 view = CreateView(Context, name == "view" ? e.Attribute("class").Value : name, new AttributeSet(e));

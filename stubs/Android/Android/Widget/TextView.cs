@@ -135,7 +135,7 @@ namespace Android.Widget
         public string Text { get; private set; }
         public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast { Text = text };
         public static Toast MakeText(Context context, int resId, ToastLength duration) => new Toast { Text = context.GetString(resId) };
-        public void Show() => Device.Device.Current.ShowToast(Text);
+        public void Show() => Device.Device.Current?.ShowToast(Text);
     }
 
     // Views of a notification: their texts, picture and click.
