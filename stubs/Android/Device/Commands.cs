@@ -53,7 +53,7 @@ namespace Android.Device
                     break;
                 case "back":
                     Dialog open;
-                    lock (dialogs) open = dialogs.LastOrDefault();
+                    open = OpenDialogs().LastOrDefault();
                     if (open != null) { if (open.Cancelable) open.Cancel(); }
                     else Top?.OnBackPressed();
                     break;
@@ -100,6 +100,20 @@ namespace Android.Device
             Print("shown: " + text);
         }
 
+        // The dialogs shown over the top window (a dialog belongs to the activity it was made with), top-most last.
+        List<Dialog> OpenDialogs()
+        {
+            var top = Top;
+            lock (dialogs) return dialogs.Where(d => { var a = OwnerOf(d.Context); return a == null || a == top; }).ToList();
+        }
+
+        static Activity OwnerOf(Android.Content.Context context)
+        {
+            for (var c = context; c != null; c = (c as Android.Content.ContextWrapper)?.BaseContext)
+                if (c is Activity a) return a;
+            return null;
+        }
+
         bool Printed(string text) { lock (output) return output.ToString().Contains(text); }
 
         // ---- finding things on the screen ----
@@ -116,9 +130,7 @@ namespace Android.Device
         // The views of the open dialogs (top-most first), then of the top window, then the menu's action views.
         IEnumerable<View> AllViews(bool visibleOnly)
         {
-            List<Dialog> open;
-            lock (dialogs) open = dialogs.AsEnumerable().Reverse().ToList();
-            foreach (var d in open)
+            foreach (var d in OpenDialogs().AsEnumerable().Reverse())
                 foreach (var v in Tree(d.View, visibleOnly)) yield return v;
             var top = Top;
             if (top == null) yield break;
@@ -144,17 +156,18 @@ namespace Android.Device
 
         void Tap(string name)
         {
-            List<Dialog> open;
-            lock (dialogs) open = dialogs.AsEnumerable().Reverse().ToList();
-            var button = open.SelectMany(d => d.Buttons).FirstOrDefault(b => b.Text == name);
+            var button = OpenDialogs().AsEnumerable().Reverse().SelectMany(d => d.Buttons).FirstOrDefault(b => b.Text == name);
             if (button != null) { button.PerformClick(); return; }
             var byId = AllViews(true).FirstOrDefault(v => v.Id != -1 && ResourceTable.EntryName(v.Id) == name);
             if (byId != null) { Click(byId); return; }
+            // A view's text comes before a menu item's title; "menu:TITLE" names the menu item alone.
+            bool menuOnly = name.StartsWith("menu:");
+            if (menuOnly) name = name.Substring(5);
+            var byText = menuOnly ? null : AllViews(true).FirstOrDefault(v => v is TextView t && t.Text == name);
+            if (byText != null) { Click(byText); return; }
             var top = Top;
             var item = top == null ? null : Menu(top).Items.FirstOrDefault(i => i.Title == name || (i.ItemId != 0 && ResourceTable.EntryName(i.ItemId) == name));
             if (item != null) { top.OnOptionsItemSelected(item); return; }
-            var byText = AllViews(true).FirstOrDefault(v => v is TextView t && t.Text == name);
-            if (byText != null) { Click(byText); return; }
             IScreenItem shown;
             lock (items) shown = items.Where(kv => OnScreen(kv.Key)).Select(kv => kv.Value).FirstOrDefault(i => i.Name == name);
             if (shown != null) { shown.Tap(); return; }
@@ -215,9 +228,7 @@ namespace Android.Device
                     if (i.ActionView != null) Describe(s, i.ActionView, 2);
                 }
             }
-            List<Dialog> open;
-            lock (dialogs) open = dialogs.ToList();
-            foreach (var d in open)
+            foreach (var d in OpenDialogs())
             {
                 s.AppendLine("dialog:" + (d.Title != null ? " title=\"" + d.Title + "\"" : "") + (d.Message != null ? " \"" + d.Message + "\"" : ""));
                 if (d.View != null) Describe(s, d.View, 1);
@@ -242,7 +253,7 @@ namespace Android.Device
             if (v.Visibility != ViewStates.Visible) return;
             (v as AdapterView)?.LayoutRows();
             var id = v.Id != -1 ? ResourceTable.EntryName(v.Id) + " " : "";
-            var text = v.Describe();
+            var text = v.Describe().Replace("\r", "").Replace("\n", "\\n");
             // Plain containers without an id are skipped; their children show one level up.
             bool shown = id.Length > 0 || text.Length > 0 || !(v is ViewGroup);
             if (shown) s.Append(' ', depth * 2).Append(id).Append(v.GetType().Name).AppendLine(text);

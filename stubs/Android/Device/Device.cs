@@ -60,9 +60,20 @@ namespace Android.Device
 
         void Loop()
         {
+            // `await` on the main thread comes back to the main thread, as on Android.
+            SynchronizationContext.SetSynchronizationContext(new MainThreadContext(this));
             foreach (var work in queue.GetConsumingEnumerable())
                 try { work(); }
                 catch (Exception e) { Crash(e); }
+        }
+
+        sealed class MainThreadContext : SynchronizationContext
+        {
+            readonly Device device;
+            public MainThreadContext(Device device) { this.device = device; }
+            public override void Post(SendOrPostCallback d, object state) => device.Enqueue(() => d(state));
+            public override void Send(SendOrPostCallback d, object state) => device.OnMain(() => d(state));
+            public override SynchronizationContext CreateCopy() => this;
         }
 
         void Crash(Exception e)
@@ -252,7 +263,7 @@ namespace Android.Device
         bool Remove(Activity activity, bool keep)
         {
             lock (activities) if (!activities.Remove(activity)) return false;
-            lock (dialogs) dialogs.RemoveAll(d => d.Context == activity);
+            lock (dialogs) dialogs.RemoveAll(d => OwnerOf(d.Context) == activity);
             return true;
         }
 
