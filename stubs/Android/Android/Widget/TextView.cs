@@ -51,6 +51,8 @@ namespace Android.Widget
     public class EditText : TextView
     {
         public EditText(Context context) : base(context) { }
+        // Editing the text clears the field's error, as Android's editor does.
+        protected override void OnTextSet(string old) { SetError(null); base.OnTextSet(old); }
         public EditText(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
     }
 
