@@ -340,7 +340,7 @@ namespace Android.Gms.Maps.Model
         string Android.Device.IScreenItem.Name => Title;
 
         string Android.Device.IScreenItem.ScreenText =>
-            "marker: " + Title + " | " + Snippet + " at " + Position + (Icon != null ? " icon=" + Android.Device.ResourceTable.EntryName(Icon.ResourceId) : "");
+            "marker:" + (Title != null ? " " + Title : "") + (Snippet != null ? " | " + Snippet : "") + " at " + Position + (Icon != null ? " icon=" + Android.Device.ResourceTable.EntryName(Icon.ResourceId) : "");
 
         void Android.Device.IScreenItem.Tap() => map.ClickInfoWindow(this);
     }

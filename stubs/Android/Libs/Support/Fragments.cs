@@ -84,7 +84,7 @@ namespace Android.Support.V4.App
                 Fragment fragment = (id != 0 ? manager.FindFragmentById(id) : null) ?? (tag != null ? manager.FindFragmentByTag(tag) : null);
                 if (fragment == null)
                 {
-                    fragment = Fragment.Instantiate(activity, className, null);
+                    fragment = Fragment.Instantiate(activity, className ?? throw new InflateException("<fragment> without android:name"), null);
                     manager.AddFragment(fragment, id, tag, null, true);
                 }
                 else if (fragment.View == null)

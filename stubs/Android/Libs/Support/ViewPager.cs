@@ -38,8 +38,7 @@ namespace Android.Support.V4.View
 
         public int OffscreenPageLimit { get; set; } = 1;
 
-        public override string Describe() => base.Describe() + (adapter == null ? "" : " page " + current + " of " + adapter.Count
-            + (adapter.Count > 0 && adapter.GetPageTitleFormatted(current) is Java.Lang.ICharSequence title ? " \"" + title + "\"" : ""));
+        public override string Describe() => base.Describe() + (adapter == null ? "" : " page " + current + " of " + adapter.Count);
 
         public PagerAdapter Adapter
         {
