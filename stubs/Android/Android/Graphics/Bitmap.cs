@@ -14,7 +14,6 @@ namespace Android.Graphics
         public sealed class CompressFormat : Java.Lang.Object
         {
             public static readonly CompressFormat Png = new CompressFormat(Drawing.Imaging.ImageFormat.Png);
-            public static readonly CompressFormat Jpeg = new CompressFormat(Drawing.Imaging.ImageFormat.Jpeg);
             internal readonly Drawing.Imaging.ImageFormat Format;
             CompressFormat(Drawing.Imaging.ImageFormat format) { Format = format; }
         }
@@ -28,7 +27,6 @@ namespace Android.Graphics
 
         public int Width => Image.Width;
         public int Height => Image.Height;
-        public bool IsRecycled => Image == null;
 
         public static Bitmap CreateBitmap(int width, int height, Config config)
         {
@@ -37,23 +35,16 @@ namespace Android.Graphics
             return new Bitmap(new Drawing.Bitmap(width, height, Drawing.Imaging.PixelFormat.Format32bppArgb));
         }
 
-        public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter)
-        {
-            return new Bitmap(new Drawing.Bitmap(src.Image, dstWidth, dstHeight));
-        }
-
         public bool Compress(CompressFormat format, int quality, Stream stream)
         {
             Image.Save(stream, format.Format);
             return true;
         }
 
-        public void Recycle()
+        protected override void Dispose(bool disposing)
         {
             Image?.Dispose();
             Image = null;
         }
-
-        protected override void Dispose(bool disposing) => Recycle();
     }
 }

@@ -9,14 +9,9 @@ namespace Android.Graphics
 
         public Canvas(Bitmap bitmap)
         {
-            Bitmap = bitmap;
             graphics = Drawing.Graphics.FromImage(bitmap.Image);
             graphics.TextRenderingHint = Drawing.Text.TextRenderingHint.AntiAlias;
         }
-
-        public Bitmap Bitmap { get; }
-        public int Width => Bitmap.Width;
-        public int Height => Bitmap.Height;
 
         public void DrawColor(Color color) => graphics.Clear(color.ToDrawing());
 
@@ -27,17 +22,6 @@ namespace Android.Graphics
                 // Android draws text from its baseline at y.
                 graphics.DrawString(text ?? "", font, brush, x, y - paint.TextSize);
         }
-
-        public void DrawBitmap(Bitmap bitmap, float left, float top, Paint paint)
-            => graphics.DrawImage(bitmap.Image, left, top, bitmap.Width, bitmap.Height);
-
-        public void Translate(float dx, float dy) => graphics.TranslateTransform(dx, dy);
-
-        public int Save() { saved.Push(graphics.Save()); return saved.Count; }
-
-        public void Restore() => graphics.Restore(saved.Pop());
-
-        readonly System.Collections.Generic.Stack<Drawing.Drawing2D.GraphicsState> saved = new System.Collections.Generic.Stack<Drawing.Drawing2D.GraphicsState>();
 
         protected override void Dispose(bool disposing) => graphics.Dispose();
     }
