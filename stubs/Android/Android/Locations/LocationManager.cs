@@ -8,7 +8,7 @@ namespace Android.Locations
     {
         public const string GpsProvider = "gps";
         public const string NetworkProvider = "network";
-        public const string PassiveProvider = "passive";
+        const string PassiveProvider = "passive";
 
         static readonly List<ILocationListener> listeners = new List<ILocationListener>();
 
@@ -39,11 +39,6 @@ namespace Android.Locations
         {
             lock (listeners)
                 if (!listeners.Contains(listener)) listeners.Add(listener);
-        }
-
-        public void RemoveUpdates(ILocationListener listener)
-        {
-            lock (listeners) listeners.Remove(listener);
         }
 
         // The device calls this on its main thread after it changed DeviceState's location

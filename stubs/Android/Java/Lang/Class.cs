@@ -3,12 +3,13 @@ namespace Java.Lang
 {
     public sealed class Class : Object
     {
-        public System.Type Type { get; }
+        readonly System.Type type;
 
-        Class(System.Type type) { Type = type; }
+        Class(System.Type type) { this.type = type; }
 
         public static Class FromType(System.Type type) => new Class(type);
 
-        public string Name => Type.FullName;
+        // The .NET full type name, which the device resolves back to the type.
+        public string Name => type.FullName;
     }
 }

@@ -7,13 +7,6 @@ namespace Android.Text
     {
     }
 
-    public interface ITextWatcher
-    {
-        void AfterTextChanged(IEditable s);
-        void BeforeTextChanged(Java.Lang.ICharSequence s, int start, int count, int after);
-        void OnTextChanged(Java.Lang.ICharSequence s, int start, int before, int count);
-    }
-
     public class TextChangedEventArgs : EventArgs
     {
         public TextChangedEventArgs(Java.Lang.ICharSequence text, int start, int beforeCount, int afterCount)
