@@ -136,6 +136,7 @@ namespace Android.Support.V4.App
         readonly FragmentActivity activity;
         internal readonly List<Fragment> Fragments = new List<Fragment>();
         readonly List<Fragment> waitingForContainer = new List<Fragment>();
+        readonly List<FragmentTransaction> pending = new List<FragmentTransaction>();
 
         internal FragmentManager(FragmentActivity activity)
         {
@@ -144,9 +145,46 @@ namespace Android.Support.V4.App
 
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
 
-        public Fragment FindFragmentByTag(string tag) => Fragments.LastOrDefault(f => f.Tag == tag);
+        // Added fragments, then those a committed transaction is about to add.
+        public Fragment FindFragmentByTag(string tag) => Fragments.LastOrDefault(f => f.Tag == tag) ?? PendingAdds().LastOrDefault(op => op.Tag == tag)?.Fragment;
 
-        public Fragment FindFragmentById(int id) => Fragments.LastOrDefault(f => f.Id == id && f.View != null) ?? Fragments.LastOrDefault(f => f.Id == id);
+        public Fragment FindFragmentById(int id) => Fragments.LastOrDefault(f => f.Id == id && f.View != null) ?? Fragments.LastOrDefault(f => f.Id == id)
+            ?? PendingAdds().LastOrDefault(op => op.ContainerId == id)?.Fragment;
+
+        IEnumerable<FragmentTransaction.Op> PendingAdds()
+        {
+            lock (pending)
+                return pending.SelectMany(t => t.Ops).Where(op => op.Kind == FragmentTransaction.Kind.Add || op.Kind == FragmentTransaction.Kind.Replace).ToList();
+        }
+
+        internal void Enqueue(FragmentTransaction transaction)
+        {
+            lock (pending)
+            {
+                pending.Add(transaction);
+                if (pending.Count > 1)
+                    return;
+            }
+            Android.Device.Device.Post(() => ExecutePendingTransactions());
+        }
+
+        public bool ExecutePendingTransactions()
+        {
+            bool ran = false;
+            while (true)
+            {
+                FragmentTransaction next;
+                lock (pending)
+                {
+                    if (pending.Count == 0)
+                        return ran;
+                    next = pending[0];
+                    pending.RemoveAt(0);
+                }
+                next.Run();
+                ran = true;
+            }
+        }
 
         public bool PopBackStackImmediate() => false;
 
@@ -277,66 +315,69 @@ namespace Android.Support.V4.App
         }
     }
 
+    // Its operations run when committed: at the next turn of the main thread, as on Android
+    // (a pager's own transactions run at once).
     public class FragmentTransaction : Java.Lang.Object
     {
+        internal enum Kind { Add, Replace, Remove, Detach, Attach }
+
+        internal class Op
+        {
+            public Kind Kind;
+            public int ContainerId;
+            public Fragment Fragment;
+            public string Tag;
+        }
+
         readonly FragmentManager manager;
-        readonly List<Action> operations = new List<Action>();
+        internal readonly List<Op> Ops = new List<Op>();
 
         internal FragmentTransaction(FragmentManager manager)
         {
             this.manager = manager;
         }
 
-        public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag)
+        FragmentTransaction With(Kind kind, Fragment fragment, int containerId = 0, string tag = null)
         {
-            operations.Add(() => manager.AddFragment(fragment, containerViewId, tag, null, false));
+            Ops.Add(new Op { Kind = kind, Fragment = fragment, ContainerId = containerId, Tag = tag });
             return this;
         }
 
+        public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag) => With(Kind.Add, fragment, containerViewId, tag);
         public FragmentTransaction Add(int containerViewId, Fragment fragment) => Add(containerViewId, fragment, null);
-
-        public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag)
-        {
-            operations.Add(() =>
-            {
-                foreach (var old in manager.Fragments.Where(f => f.ContainerId == containerViewId && f != fragment).ToList())
-                    manager.RemoveFragment(old);
-                manager.AddFragment(fragment, containerViewId, tag, null, false);
-            });
-            return this;
-        }
-
+        public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag) => With(Kind.Replace, fragment, containerViewId, tag);
         public FragmentTransaction Replace(int containerViewId, Fragment fragment) => Replace(containerViewId, fragment, null);
-
-        public FragmentTransaction Remove(Fragment fragment)
-        {
-            operations.Add(() => manager.RemoveFragment(fragment));
-            return this;
-        }
-
-        public FragmentTransaction Detach(Fragment fragment)
-        {
-            operations.Add(() => manager.DetachFragment(fragment));
-            return this;
-        }
-
-        public FragmentTransaction Attach(Fragment fragment)
-        {
-            operations.Add(() => manager.AttachFragment(fragment));
-            return this;
-        }
-
+        public FragmentTransaction Remove(Fragment fragment) => With(Kind.Remove, fragment);
+        public FragmentTransaction Detach(Fragment fragment) => With(Kind.Detach, fragment);
+        public FragmentTransaction Attach(Fragment fragment) => With(Kind.Attach, fragment);
         public FragmentTransaction AddToBackStack(string name) => this;
 
-        // Runs the operations at once, in order (the device has no frame to wait for).
         public int Commit()
         {
-            foreach (var operation in operations)
-                operation();
-            operations.Clear();
+            manager.Enqueue(this);
             return 0;
         }
 
         public int CommitAllowingStateLoss() => Commit();
+
+        public void CommitNow() => Run();
+
+        internal void Run()
+        {
+            foreach (var op in Ops)
+                switch (op.Kind)
+                {
+                    case Kind.Add: manager.AddFragment(op.Fragment, op.ContainerId, op.Tag, null, false); break;
+                    case Kind.Replace:
+                        foreach (var old in manager.Fragments.Where(f => f.ContainerId == op.ContainerId && f != op.Fragment).ToList())
+                            manager.RemoveFragment(old);
+                        manager.AddFragment(op.Fragment, op.ContainerId, op.Tag, null, false);
+                        break;
+                    case Kind.Remove: manager.RemoveFragment(op.Fragment); break;
+                    case Kind.Detach: manager.DetachFragment(op.Fragment); break;
+                    case Kind.Attach: manager.AttachFragment(op.Fragment); break;
+                }
+            Ops.Clear();
+        }
     }
 }

@@ -245,7 +245,7 @@ namespace Android.Support.V4.App
         {
             var pending = transaction;
             transaction = null;
-            pending?.Commit();
+            pending?.CommitNow();
         }
 
         public override bool IsViewFromObject(View view, Java.Lang.Object @object) => ((Fragment)@object).View == view;
