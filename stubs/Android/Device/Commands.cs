@@ -49,7 +49,7 @@ namespace Android.Device
                     break;
                 case "refresh":
                     var refresh = FindView(args[0]);
-                    (refresh.GetType().GetMethod("Refresh", Type.EmptyTypes) ?? throw new ArgumentException(args[0] + " cannot be refreshed")).Invoke(refresh, null);
+                    (refresh.GetType().GetMethod("Pull", Type.EmptyTypes) ?? refresh.GetType().GetMethod("Refresh", Type.EmptyTypes) ?? throw new ArgumentException(args[0] + " cannot be refreshed")).Invoke(refresh, null);
                     break;
                 case "back":
                     Dialog open;
