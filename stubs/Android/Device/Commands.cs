@@ -219,7 +219,8 @@ namespace Android.Device
             if (top == null) s.AppendLine("no window");
             else
             {
-                s.AppendLine("activity: " + top.GetType().Name);
+                var title = top.ActionBar.Title;
+                s.AppendLine("activity: " + top.GetType().Name + (string.IsNullOrEmpty(title) ? "" : " \"" + title + "\""));
                 Describe(s, top.Window.DecorView, 1);
                 var menu = Menu(top);
                 foreach (var i in menu.Items.Where(i => i.IsVisible))

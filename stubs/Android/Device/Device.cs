@@ -241,6 +241,8 @@ namespace Android.Device
             activity.PerformStart();
             activity.PerformResume();
             if (below != null && !below.IsFinishing) below.PerformStop();
+            // As on Android, the options menu is made once the activity is shown.
+            if (!activity.IsFinishing) Menu(activity);
         }
 
         public void Finish(Activity activity) => Post(() =>
