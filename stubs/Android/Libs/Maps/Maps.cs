@@ -20,8 +20,6 @@ namespace Android.Gms.Maps
 
         public static SupportMapFragment NewInstance(GoogleMapOptions options) => new SupportMapFragment { options = options };
 
-        public static SupportMapFragment NewInstance() => new SupportMapFragment();
-
         // The map is ready as soon as the fragment exists (nothing has to load here).
         public GoogleMap Map => map ?? (map = new GoogleMap(options, new MapView(Activity ?? Android.App.Application.Context)));
 
@@ -32,8 +30,6 @@ namespace Android.Gms.Maps
             map?.Unregister();
         }
 
-        public void GetMapAsync(IOnMapReadyCallback callback) => Android.Device.Device.Post(() => callback.OnMapReady(Map));
-
         // The map's view, taken out of its old place when the view is made again.
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
@@ -41,11 +37,6 @@ namespace Android.Gms.Maps
             (view.Parent as ViewGroup)?.RemoveView(view);
             return view;
         }
-    }
-
-    public interface IOnMapReadyCallback
-    {
-        void OnMapReady(GoogleMap googleMap);
     }
 
     // The map's view; the device shows the map's markers and buttons while it is on screen.
@@ -140,12 +131,6 @@ namespace Android.Gms.Maps
             markers.Clear();
         }
 
-        internal void RemoveMarker(Marker marker)
-        {
-            markers.Remove(marker);
-            Show(marker, false);
-        }
-
         internal void Unregister()
         {
             foreach (var marker in markers)
@@ -158,8 +143,6 @@ namespace Android.Gms.Maps
         public void SetOnInfoWindowClickListener(IOnInfoWindowClickListener listener) => infoWindowClickListener = listener;
 
         public void AnimateCamera(CameraUpdate update) => CameraPosition = update.Apply(CameraPosition);
-
-        public void MoveCamera(CameraUpdate update) => CameraPosition = update.Apply(CameraPosition);
 
         // Marker and button are shown by the device while the map's view is on screen.
         void Show(Android.Device.IScreenItem item, bool shown)
@@ -306,12 +289,10 @@ namespace Android.Gms.Maps.Model
         public LatLng Position { get; private set; }
         public string Title { get; private set; }
         public string Snippet { get; private set; }
-        public BitmapDescriptor Icon { get; private set; }
 
         public MarkerOptions SetPosition(LatLng position) { Position = position; return this; }
         public MarkerOptions SetTitle(string title) { Title = title; return this; }
         public MarkerOptions SetSnippet(string snippet) { Snippet = snippet; return this; }
-        public MarkerOptions SetIcon(BitmapDescriptor icon) { Icon = icon; return this; }
     }
 
     // A marker of a map; the device lists it and `tap <title>` clicks its info window.
@@ -325,7 +306,6 @@ namespace Android.Gms.Maps.Model
             Position = options.Position;
             Title = options.Title;
             Snippet = options.Snippet;
-            Icon = options.Icon;
         }
 
         public LatLng Position { get; set; }
@@ -334,8 +314,6 @@ namespace Android.Gms.Maps.Model
         internal BitmapDescriptor Icon { get; private set; }
 
         public void SetIcon(BitmapDescriptor icon) => Icon = icon;
-
-        public void Remove() => map.RemoveMarker(this);
 
         string Android.Device.IScreenItem.Name => Title;
 

@@ -20,25 +20,20 @@ namespace Android.Support.V4.App
         public string Tag { get; internal set; }
         public int Id { get; internal set; }
         public Bundle Arguments { get; set; }
-        public bool IsAdded => FragmentManager != null;
-        public bool IsDetached { get; internal set; }
+        internal bool IsDetached;
         public Android.Content.Res.Resources Resources => Activity.Resources;
 
         public string GetString(int resId) => Activity.GetString(resId);
         public void StartActivity(Intent intent) => Activity.StartActivity(intent);
 
-        public virtual void OnAttach(Android.App.Activity activity) { }
         public virtual void OnCreate(Bundle savedInstanceState) { }
         public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
-        public virtual void OnViewCreated(View view, Bundle savedInstanceState) { }
         public virtual void OnActivityCreated(Bundle savedInstanceState) { }
         public virtual void OnStart() { }
         public virtual void OnResume() { }
         public virtual void OnPause() { }
         public virtual void OnStop() { }
-        public virtual void OnDestroyView() { }
         public virtual void OnDestroy() { }
-        public virtual void OnDetach() { }
 
         // Creates a fragment from its class name (a .NET type name, full or short, from any loaded assembly).
         public static Fragment Instantiate(Context context, string fname, Bundle args)
@@ -154,7 +149,7 @@ namespace Android.Support.V4.App
         IEnumerable<FragmentTransaction.Op> PendingAdds()
         {
             lock (pending)
-                return pending.SelectMany(t => t.Ops).Where(op => op.Kind == FragmentTransaction.Kind.Add || op.Kind == FragmentTransaction.Kind.Replace).ToList();
+                return pending.SelectMany(t => t.Ops).Where(op => op.Kind == FragmentTransaction.Kind.Add).ToList();
         }
 
         internal void Enqueue(FragmentTransaction transaction)
@@ -168,7 +163,7 @@ namespace Android.Support.V4.App
             Android.Device.Device.Post(() => ExecutePendingTransactions());
         }
 
-        public bool ExecutePendingTransactions()
+        internal bool ExecutePendingTransactions()
         {
             bool ran = false;
             while (true)
@@ -199,7 +194,6 @@ namespace Android.Support.V4.App
             fragment.Activity = activity;
             fragment.IsDetached = false;
             Fragments.Add(fragment);
-            fragment.OnAttach(activity);
             fragment.OnCreate(null);
             fragment.State = 1;
             if (fromLayout)
@@ -213,7 +207,6 @@ namespace Android.Support.V4.App
             DetachFragment(fragment);
             if (fragment.State == 1)
                 fragment.OnDestroy();
-            fragment.OnDetach();
             fragment.State = 0;
             Fragments.Remove(fragment);
             waitingForContainer.Remove(fragment);
@@ -230,7 +223,6 @@ namespace Android.Support.V4.App
             if (fragment.State >= 3) fragment.OnStop();
             if (fragment.State >= 2)
             {
-                fragment.OnDestroyView();
                 var view = fragment.View;
                 if (view?.Parent is ViewGroup parent)
                     parent.RemoveView(view);
@@ -291,7 +283,6 @@ namespace Android.Support.V4.App
                     pager.AddPageView(view);
                 else if (addToContainer && container != null && view.Parent == null)
                     container.AddView(view);
-                fragment.OnViewCreated(view, null);
             }
             fragment.OnActivityCreated(null);
             // Fragments added while this one made its view may have their container now.
@@ -319,7 +310,7 @@ namespace Android.Support.V4.App
     // (a pager's own transactions run at once).
     public class FragmentTransaction : Java.Lang.Object
     {
-        internal enum Kind { Add, Replace, Remove, Detach, Attach }
+        internal enum Kind { Add, Detach, Attach }
 
         internal class Op
         {
@@ -345,12 +336,8 @@ namespace Android.Support.V4.App
 
         public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag) => With(Kind.Add, fragment, containerViewId, tag);
         public FragmentTransaction Add(int containerViewId, Fragment fragment) => Add(containerViewId, fragment, null);
-        public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag) => With(Kind.Replace, fragment, containerViewId, tag);
-        public FragmentTransaction Replace(int containerViewId, Fragment fragment) => Replace(containerViewId, fragment, null);
-        public FragmentTransaction Remove(Fragment fragment) => With(Kind.Remove, fragment);
         public FragmentTransaction Detach(Fragment fragment) => With(Kind.Detach, fragment);
         public FragmentTransaction Attach(Fragment fragment) => With(Kind.Attach, fragment);
-        public FragmentTransaction AddToBackStack(string name) => this;
 
         public int Commit()
         {
@@ -358,9 +345,7 @@ namespace Android.Support.V4.App
             return 0;
         }
 
-        public int CommitAllowingStateLoss() => Commit();
-
-        public void CommitNow() => Run();
+        internal void CommitNow() => Run();
 
         internal void Run()
         {
@@ -368,12 +353,6 @@ namespace Android.Support.V4.App
                 switch (op.Kind)
                 {
                     case Kind.Add: manager.AddFragment(op.Fragment, op.ContainerId, op.Tag, null, false); break;
-                    case Kind.Replace:
-                        foreach (var old in manager.Fragments.Where(f => f.ContainerId == op.ContainerId && f != op.Fragment).ToList())
-                            manager.RemoveFragment(old);
-                        manager.AddFragment(op.Fragment, op.ContainerId, op.Tag, null, false);
-                        break;
-                    case Kind.Remove: manager.RemoveFragment(op.Fragment); break;
                     case Kind.Detach: manager.DetachFragment(op.Fragment); break;
                     case Kind.Attach: manager.AttachFragment(op.Fragment); break;
                 }

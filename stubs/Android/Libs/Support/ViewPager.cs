@@ -36,7 +36,7 @@ namespace Android.Support.V4.View
 
         public ViewPager(Context context, IAttributeSet attrs) : base(context) { }
 
-        public int OffscreenPageLimit { get; set; } = 1;
+        const int OffscreenPageLimit = 1;
 
         public override string Describe() => base.Describe() + (adapter == null ? "" : " page " + current + " of " + adapter.Count);
 
@@ -94,8 +94,6 @@ namespace Android.Support.V4.View
             if (listener != null)
                 listeners.Add(listener);
         }
-
-        public void AddOnPageChangeListener(IOnPageChangeListener listener) => listeners.Add(listener);
 
         internal void DataSetChanged() => SchedulePopulate();
 
@@ -173,8 +171,6 @@ namespace Android.Support.V4.View
 
     public abstract class PagerAdapter : Java.Lang.Object
     {
-        public const int PositionUnchanged = -1;
-        public const int PositionNone = -2;
         internal readonly List<ViewPager> Pagers = new List<ViewPager>();
 
         public abstract int Count { get; }
@@ -184,7 +180,6 @@ namespace Android.Support.V4.View
         public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) { }
         public virtual void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object @object) { }
         public virtual void FinishUpdate(ViewGroup container) { }
-        public virtual int GetItemPosition(Java.Lang.Object @object) => PositionUnchanged;
         public virtual Java.Lang.ICharSequence GetPageTitleFormatted(int position) => null;
 
         public void NotifyDataSetChanged()

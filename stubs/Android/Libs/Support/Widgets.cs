@@ -14,50 +14,22 @@ namespace Android.Support.V4.Widget
     // The first child is the content; the children after it are drawers, on screen while open.
     public class DrawerLayout : ViewGroup
     {
-        public interface IDrawerListener
-        {
-            void OnDrawerClosed(View drawerView);
-            void OnDrawerOpened(View drawerView);
-            void OnDrawerSlide(View drawerView, float slideOffset);
-            void OnDrawerStateChanged(int newState);
-        }
-
-        IDrawerListener listener;
         bool open;
 
         public DrawerLayout(Context context) : base(context) { }
 
         public DrawerLayout(Context context, IAttributeSet attrs) : base(context) { }
 
-        View Drawer => ChildCount > 1 ? GetChildAt(ChildCount - 1) : null;
-
         public override IEnumerable<View> Children => open ? base.Children : base.Children.Take(1);
 
         public override string Describe() => base.Describe() + (open ? " drawer open" : " drawer closed");
 
-        public void SetDrawerListener(IDrawerListener drawerListener) => listener = drawerListener;
-
         public bool IsDrawerOpen(int drawerGravity) => open;
 
-        public bool IsDrawerOpen(View drawer) => open;
+        // No drawer listener is set by the app, so nobody hears of these.
+        public void OpenDrawer(int gravity) => open = true;
 
-        public void OpenDrawer(int gravity)
-        {
-            if (open)
-                return;
-            open = true;
-            listener?.OnDrawerOpened(Drawer);
-        }
-
-        public void CloseDrawer(int gravity) => CloseDrawers();
-
-        public void CloseDrawers()
-        {
-            if (!open)
-                return;
-            open = false;
-            listener?.OnDrawerClosed(Drawer);
-        }
+        public void CloseDrawers() => open = false;
     }
 
     public class SwipeRefreshLayout : ViewGroup
@@ -71,8 +43,6 @@ namespace Android.Support.V4.Widget
         public bool Refreshing { get; set; }
 
         public void SetColorScheme(params int[] colorResIds) { }
-
-        public void SetColorSchemeResources(params int[] colorResIds) { }
 
         public virtual bool CanChildScrollUp() => false;
 
@@ -96,25 +66,19 @@ namespace Android.Support.V4.App
     using Android.Support.V4.Widget;
     using Android.Views;
 
-    public class ActionBarDrawerToggle : Java.Lang.Object, DrawerLayout.IDrawerListener
+    public class ActionBarDrawerToggle : Java.Lang.Object
     {
-        readonly Android.App.Activity activity;
         readonly DrawerLayout drawerLayout;
 
         public ActionBarDrawerToggle(Android.App.Activity activity, DrawerLayout drawerLayout, int drawerImageRes, int openDrawerContentDescRes, int closeDrawerContentDescRes)
         {
-            this.activity = activity;
             this.drawerLayout = drawerLayout;
         }
 
         public virtual void OnDrawerOpened(View drawerView) { }
         public virtual void OnDrawerClosed(View drawerView) { }
-        public virtual void OnDrawerSlide(View drawerView, float slideOffset) { }
-        public virtual void OnDrawerStateChanged(int newState) { }
 
         public void SyncState() { }
-
-        public void OnConfigurationChanged(Android.Content.Res.Configuration newConfig) { }
 
         // The action bar's home button opens or closes the drawer.
         public bool OnOptionsItemSelected(IMenuItem item)
@@ -137,7 +101,7 @@ namespace Android.Support.V4.App
         public static void RequestPermissions(Android.App.Activity activity, string[] permissions, int requestCode)
         {
             var results = new Permission[permissions.Length];
-            Android.Device.Device.Post(() => activity.GetType().GetMethod("OnRequestPermissionsResult")?.Invoke(activity, new object[] { requestCode, permissions, results }));
+            Android.Device.Device.Post(() => activity.OnRequestPermissionsResult(requestCode, permissions, results));
         }
     }
 
