@@ -49,11 +49,11 @@ namespace Android.Device
                     break;
                 case "refresh":
                     var refresh = FindView(args[0]);
-                    (refresh.GetType().GetMethod("Refresh", Type.EmptyTypes) ?? throw new ArgumentException(args[0] + " cannot be refreshed")).Invoke(refresh, null);
+                    (refresh.GetType().GetMethod("Pull", Type.EmptyTypes) ?? refresh.GetType().GetMethod("Refresh", Type.EmptyTypes) ?? throw new ArgumentException(args[0] + " cannot be refreshed")).Invoke(refresh, null);
                     break;
                 case "back":
                     Dialog open;
-                    lock (dialogs) open = dialogs.LastOrDefault();
+                    open = OpenDialogs().LastOrDefault();
                     if (open != null) { if (open.Cancelable) open.Cancel(); }
                     else Top?.OnBackPressed();
                     break;
@@ -69,7 +69,15 @@ namespace Android.Device
                     LocationChanged?.Invoke();
                     break;
                 case "push":
-                    var message = args.Select(a => a.Split(new[] { '=' }, 2)).ToDictionary(p => p[0], p => p.Length > 1 ? p[1] : "");
+                    // KEY=VALUE pairs; a word without '=' continues the value before it.
+                    var message = new Dictionary<string, string>();
+                    string key = null;
+                    foreach (var a in args)
+                    {
+                        int eq = a.IndexOf('=');
+                        if (eq > 0) message[key = a.Substring(0, eq)] = a.Substring(eq + 1);
+                        else if (key != null) message[key] += " " + a;
+                    }
                     (PushHandler ?? throw new InvalidOperationException("the app has not registered for push messages"))(message);
                     break;
                 case "wait": Wait(rest); break;
@@ -82,7 +90,7 @@ namespace Android.Device
         void Wait(string text)
         {
             var until = DateTime.UtcNow.AddSeconds(30);
-            while (!Screen().Contains(text))
+            while (!Screen().Contains(text) && !Printed(text))
             {
                 if (DateTime.UtcNow > until) { Print("timeout: the screen does not show \"" + text + "\""); return; }
                 Action work;
@@ -91,6 +99,22 @@ namespace Android.Device
             }
             Print("shown: " + text);
         }
+
+        // The dialogs shown over the top window (a dialog belongs to the activity it was made with), top-most last.
+        List<Dialog> OpenDialogs()
+        {
+            var top = Top;
+            lock (dialogs) return dialogs.Where(d => { var a = OwnerOf(d.Context); return a == null || a == top; }).ToList();
+        }
+
+        static Activity OwnerOf(Android.Content.Context context)
+        {
+            for (var c = context; c != null; c = (c as Android.Content.ContextWrapper)?.BaseContext)
+                if (c is Activity a) return a;
+            return null;
+        }
+
+        bool Printed(string text) { lock (output) return output.ToString().Contains(text); }
 
         // ---- finding things on the screen ----
 
@@ -106,9 +130,7 @@ namespace Android.Device
         // The views of the open dialogs (top-most first), then of the top window, then the menu's action views.
         IEnumerable<View> AllViews(bool visibleOnly)
         {
-            List<Dialog> open;
-            lock (dialogs) open = dialogs.AsEnumerable().Reverse().ToList();
-            foreach (var d in open)
+            foreach (var d in OpenDialogs().AsEnumerable().Reverse())
                 foreach (var v in Tree(d.View, visibleOnly)) yield return v;
             var top = Top;
             if (top == null) yield break;
@@ -134,22 +156,23 @@ namespace Android.Device
 
         void Tap(string name)
         {
-            List<Dialog> open;
-            lock (dialogs) open = dialogs.AsEnumerable().Reverse().ToList();
-            var button = open.SelectMany(d => d.Buttons).FirstOrDefault(b => b.Text == name);
+            var button = OpenDialogs().AsEnumerable().Reverse().SelectMany(d => d.Buttons).FirstOrDefault(b => b.Text == name);
             if (button != null) { button.PerformClick(); return; }
             var byId = AllViews(true).FirstOrDefault(v => v.Id != -1 && ResourceTable.EntryName(v.Id) == name);
             if (byId != null) { Click(byId); return; }
+            // A view's text comes before a menu item's title; "menu:TITLE" names the menu item alone.
+            bool menuOnly = name.StartsWith("menu:");
+            if (menuOnly) name = name.Substring(5);
+            var byText = menuOnly ? null : AllViews(true).FirstOrDefault(v => v is TextView t && t.Text == name);
+            if (byText != null) { Click(byText); return; }
             var top = Top;
             var item = top == null ? null : Menu(top).Items.FirstOrDefault(i => i.Title == name || (i.ItemId != 0 && ResourceTable.EntryName(i.ItemId) == name));
             if (item != null) { top.OnOptionsItemSelected(item); return; }
-            var byText = AllViews(true).FirstOrDefault(v => v is TextView t && t.Text == name);
-            if (byText != null) { Click(byText); return; }
             IScreenItem shown;
             lock (items) shown = items.Where(kv => OnScreen(kv.Key)).Select(kv => kv.Value).FirstOrDefault(i => i.Name == name);
             if (shown != null) { shown.Tap(); return; }
             KeyValuePair<int, Notification> n;
-            lock (notifications) n = notifications.FirstOrDefault(kv => kv.Value.ContentTitle == name || kv.Value.ContentText == name);
+            lock (notifications) n = notifications.FirstOrDefault(kv => kv.Value.ContentTitle?.Trim() == name || kv.Value.ContentText?.Trim() == name);
             if (n.Value != null)
             {
                 if ((n.Value.Flags & NotificationFlags.AutoCancel) != 0) lock (notifications) notifications.Remove(n.Key);
@@ -196,7 +219,8 @@ namespace Android.Device
             if (top == null) s.AppendLine("no window");
             else
             {
-                s.AppendLine("activity: " + top.GetType().Name + (top.ActionBar.CustomView != null ? " (custom action bar)" : ""));
+                var title = top.ActionBar.Title;
+                s.AppendLine("activity: " + top.GetType().Name + (string.IsNullOrEmpty(title) ? "" : " \"" + title + "\""));
                 Describe(s, top.Window.DecorView, 1);
                 var menu = Menu(top);
                 foreach (var i in menu.Items.Where(i => i.IsVisible))
@@ -205,9 +229,7 @@ namespace Android.Device
                     if (i.ActionView != null) Describe(s, i.ActionView, 2);
                 }
             }
-            List<Dialog> open;
-            lock (dialogs) open = dialogs.ToList();
-            foreach (var d in open)
+            foreach (var d in OpenDialogs())
             {
                 s.AppendLine("dialog:" + (d.Title != null ? " title=\"" + d.Title + "\"" : "") + (d.Message != null ? " \"" + d.Message + "\"" : ""));
                 if (d.View != null) Describe(s, d.View, 1);
@@ -215,7 +237,7 @@ namespace Android.Device
             }
             lock (toasts) { toasts.RemoveAll(t => t.Key < DateTime.UtcNow.AddSeconds(-4)); foreach (var t in toasts) s.AppendLine("toast: " + t.Value); }
             lock (items) foreach (var kv in items.Where(kv => OnScreen(kv.Key))) s.AppendLine(kv.Value.ScreenText);
-            lock (notifications) foreach (var n in notifications.Values) s.AppendLine("notification: " + n.ContentTitle + " | " + n.ContentText);
+            lock (notifications) foreach (var n in notifications.Values) s.AppendLine("notification: " + n.ContentTitle?.Trim() + " | " + n.ContentText?.Trim());
             return s.ToString().TrimEnd();
         }
 
@@ -232,7 +254,7 @@ namespace Android.Device
             if (v.Visibility != ViewStates.Visible) return;
             (v as AdapterView)?.LayoutRows();
             var id = v.Id != -1 ? ResourceTable.EntryName(v.Id) + " " : "";
-            var text = v.Describe();
+            var text = v.Describe().Replace("\r", "").Replace("\n", "\\n");
             // Plain containers without an id are skipped; their children show one level up.
             bool shown = id.Length > 0 || text.Length > 0 || !(v is ViewGroup);
             if (shown) s.Append(' ', depth * 2).Append(id).Append(v.GetType().Name).AppendLine(text);

@@ -46,6 +46,7 @@ namespace Android.Device
         readonly Dictionary<string, Java.Lang.Object> services = new Dictionary<string, Java.Lang.Object>();
         readonly Dictionary<Activity, KeyValuePair<Activity, int>> resultTargets = new Dictionary<Activity, KeyValuePair<Activity, int>>();
         bool quit;
+        int pendingLaunches;
 
         public static bool IsMainThread => Current != null && Thread.CurrentThread == Current.main;
         public Activity Top { get { lock (activities) return activities.LastOrDefault(); } }
@@ -59,9 +60,20 @@ namespace Android.Device
 
         void Loop()
         {
+            // `await` on the main thread comes back to the main thread, as on Android.
+            SynchronizationContext.SetSynchronizationContext(new MainThreadContext(this));
             foreach (var work in queue.GetConsumingEnumerable())
                 try { work(); }
                 catch (Exception e) { Crash(e); }
+        }
+
+        sealed class MainThreadContext : SynchronizationContext
+        {
+            readonly Device device;
+            public MainThreadContext(Device device) { this.device = device; }
+            public override void Post(SendOrPostCallback d, object state) => device.Enqueue(() => d(state));
+            public override void Send(SendOrPostCallback d, object state) => device.OnMain(() => d(state));
+            public override SynchronizationContext CreateCopy() => this;
         }
 
         void Crash(Exception e)
@@ -74,9 +86,18 @@ namespace Android.Device
         public void Print(string line) { lock (output) output.AppendLine(line); }
 
         // Runs work on the main thread after what is already queued.
-        public static void Post(Action work) { if (Current == null) work(); else Current.queue.Add(work); }
+        // Work posted once the device has stopped is dropped.
+        public static void Post(Action work) => Current?.Enqueue(work);
         // Runs work now when on the main thread, else posts it.
-        public static void RunOnMain(Action work) { if (Current == null || IsMainThread) work(); else Post(work); }
+        public static void RunOnMain(Action work) { if (IsMainThread) work(); else Post(work); }
+
+        public void Enqueue(Action work)
+        {
+            try { if (!quit) queue.Add(work); }
+            catch (InvalidOperationException) { }
+        }
+        // Runs work on this device's main thread (now when already on it); nothing once it has stopped.
+        public void RunOnMainThread(Action work) { if (Thread.CurrentThread == main) work(); else Enqueue(work); }
 
         // Starts the device for an app: settings as on the command line (--net, --location, --offline, --data).
         public static Device Start(string appDllPath, params string[] settings)
@@ -99,16 +120,23 @@ namespace Android.Device
 
         static void ApplySettings(string[] settings)
         {
+            DeviceState.Connected = true;
+            DeviceState.Latitude = DeviceState.Longitude = null;
             for (int i = 0; i < settings.Length; i++)
             {
                 switch (settings[i])
                 {
                     case "--net":
                         var parts = settings[++i].Split('=');
-                        var target = "http://" + parts[1];
-                        WebRequestCreator creator = new WebRequestCreator(target);
-                        WebRequest.RegisterPrefix("http://" + parts[0] + "/", creator);
-                        WebRequest.RegisterPrefix("https://" + parts[0] + "/", creator);
+                        lock (hosts)
+                        {
+                            if (!hosts.ContainsKey(parts[0]))
+                            {
+                                WebRequest.RegisterPrefix("http://" + parts[0] + "/", creator);
+                                WebRequest.RegisterPrefix("https://" + parts[0] + "/", creator);
+                            }
+                            hosts[parts[0]] = "http://" + parts[1];
+                        }
                         break;
                     case "--location":
                         var ll = settings[++i].Split(',');
@@ -123,17 +151,24 @@ namespace Android.Device
             // The app's own files (System.Environment.SpecialFolder.ApplicationData) live in the data folder too.
             var config = Path.Combine(DeviceState.DataFolder, "files");
             Directory.CreateDirectory(config);
+            // The standard public folders of external storage exist on a device.
+            Directory.CreateDirectory(Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryPictures).Path);
+            Directory.CreateDirectory(Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryDownloads).Path);
             System.Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
         }
+
+        // The network map: host -> "http://127.0.0.1:PORT" (a prefix is registered once per process, so later starts only change the map).
+        static readonly Dictionary<string, string> hosts = new Dictionary<string, string>();
+        static readonly WebRequestCreator creator = new WebRequestCreator();
 
         // Sends a host's requests to the local server; fails as an offline device does.
         sealed class WebRequestCreator : IWebRequestCreate
         {
-            readonly string target;
-            public WebRequestCreator(string target) { this.target = target; }
             public WebRequest Create(Uri uri)
             {
                 if (!DeviceState.Connected) throw new WebException("Unable to resolve host \"" + uri.Host + "\": no network", WebExceptionStatus.NameResolutionFailure);
+                string target;
+                lock (hosts) target = hosts[uri.Host];
                 return WebRequest.CreateHttp(target + uri.PathAndQuery);
             }
         }
@@ -178,7 +213,8 @@ namespace Android.Device
                 return;
             }
             var caller = from as Activity;
-            Post(() => Launch(type, intent, caller, requestCode));
+            Interlocked.Increment(ref pendingLaunches);
+            Post(() => { Interlocked.Decrement(ref pendingLaunches); Launch(type, intent, caller, requestCode); });
         }
 
         void Launch(Type type, Intent intent, Activity caller, int requestCode)
@@ -193,8 +229,11 @@ namespace Android.Device
             }
             if (below != null && !below.IsFinishing) below.PerformPause();
             var activity = (Activity)Activator.CreateInstance(type);
+            activity.Owner = this;
             activity.Attach(Application.Current);
             activity.Intent = intent;
+            var label = type.GetCustomAttribute<ActivityAttribute>()?.Label;
+            if (label != null) activity.Title = label.StartsWith("@string/") ? ResourceTable.GetString(ResourceTable.IdOf("string", label.Substring(8), true)) : label;
             if (caller != null && requestCode >= 0) resultTargets[activity] = new KeyValuePair<Activity, int>(caller, requestCode);
             lock (activities) activities.Add(activity);
             activity.PerformCreate(null);
@@ -202,6 +241,8 @@ namespace Android.Device
             activity.PerformStart();
             activity.PerformResume();
             if (below != null && !below.IsFinishing) below.PerformStop();
+            // As on Android, the options menu is made once the activity is shown.
+            if (!activity.IsFinishing) Menu(activity);
         }
 
         public void Finish(Activity activity) => Post(() =>
@@ -218,13 +259,13 @@ namespace Android.Device
             if (wasTop && top != null) { top.PerformRestart(); top.PerformStart(); top.PerformResume(); }
             if (wasTop) activity.PerformStop();
             activity.PerformDestroy();
-            if (top == null) Print("closed: the app has no window");
+            if (top == null && pendingLaunches == 0) Print("closed: the app has no window");
         });
 
         bool Remove(Activity activity, bool keep)
         {
             lock (activities) if (!activities.Remove(activity)) return false;
-            lock (dialogs) dialogs.RemoveAll(d => d.Context == activity);
+            lock (dialogs) dialogs.RemoveAll(d => OwnerOf(d.Context) == activity);
             return true;
         }
 
@@ -280,7 +321,7 @@ namespace Android.Device
         public void Notify(int id, Notification notification)
         {
             lock (notifications) { if (notification == null) notifications.Remove(id); else notifications[id] = notification; }
-            if (notification != null) Print("notification: " + notification.ContentTitle + " | " + notification.ContentText);
+            if (notification != null) Print("notification: " + notification.ContentTitle?.Trim() + " | " + notification.ContentText?.Trim());
         }
 
         // Registers something the screen shows while its owner (an activity, a view, or null for always) is on screen.

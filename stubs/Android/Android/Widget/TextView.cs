@@ -33,6 +33,7 @@ namespace Android.Widget
         }
         public void SetError(string error, Android.Graphics.Drawables.Drawable icon) => Error = error;
         public void SetTextColor(Android.Graphics.Color color) { }
+        public void SetTextSize(Android.Util.ComplexUnitType unit, float size) => TextSize = size;
         public void SetText(string value, BufferType type) => Text = value;
         public void SetText(int resId) => Text = Context.GetString(resId);
         public void SetError(string error) => Error = error;
@@ -50,6 +51,8 @@ namespace Android.Widget
     public class EditText : TextView
     {
         public EditText(Context context) : base(context) { }
+        // Editing the text clears the field's error, as Android's editor does.
+        protected override void OnTextSet(string old) { SetError(null); base.OnTextSet(old); }
         public EditText(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
     }
 
@@ -134,7 +137,7 @@ namespace Android.Widget
         public string Text { get; private set; }
         public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast { Text = text };
         public static Toast MakeText(Context context, int resId, ToastLength duration) => new Toast { Text = context.GetString(resId) };
-        public void Show() => Device.Device.Current.ShowToast(Text);
+        public void Show() => Device.Device.Current?.ShowToast(Text);
     }
 
     // Views of a notification: their texts, picture and click.

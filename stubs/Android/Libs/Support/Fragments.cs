@@ -20,25 +20,20 @@ namespace Android.Support.V4.App
         public string Tag { get; internal set; }
         public int Id { get; internal set; }
         public Bundle Arguments { get; set; }
-        public bool IsAdded => FragmentManager != null;
-        public bool IsDetached { get; internal set; }
+        internal bool IsDetached;
         public Android.Content.Res.Resources Resources => Activity.Resources;
 
         public string GetString(int resId) => Activity.GetString(resId);
         public void StartActivity(Intent intent) => Activity.StartActivity(intent);
 
-        public virtual void OnAttach(Android.App.Activity activity) { }
         public virtual void OnCreate(Bundle savedInstanceState) { }
         public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
-        public virtual void OnViewCreated(View view, Bundle savedInstanceState) { }
         public virtual void OnActivityCreated(Bundle savedInstanceState) { }
         public virtual void OnStart() { }
         public virtual void OnResume() { }
         public virtual void OnPause() { }
         public virtual void OnStop() { }
-        public virtual void OnDestroyView() { }
         public virtual void OnDestroy() { }
-        public virtual void OnDetach() { }
 
         // Creates a fragment from its class name (a .NET type name, full or short, from any loaded assembly).
         public static Fragment Instantiate(Context context, string fname, Bundle args)
@@ -84,7 +79,7 @@ namespace Android.Support.V4.App
                 Fragment fragment = (id != 0 ? manager.FindFragmentById(id) : null) ?? (tag != null ? manager.FindFragmentByTag(tag) : null);
                 if (fragment == null)
                 {
-                    fragment = Fragment.Instantiate(activity, className, null);
+                    fragment = Fragment.Instantiate(activity, className ?? throw new InflateException("<fragment> without android:name"), null);
                     manager.AddFragment(fragment, id, tag, null, true);
                 }
                 else if (fragment.View == null)
@@ -136,6 +131,7 @@ namespace Android.Support.V4.App
         readonly FragmentActivity activity;
         internal readonly List<Fragment> Fragments = new List<Fragment>();
         readonly List<Fragment> waitingForContainer = new List<Fragment>();
+        readonly List<FragmentTransaction> pending = new List<FragmentTransaction>();
 
         internal FragmentManager(FragmentActivity activity)
         {
@@ -144,9 +140,46 @@ namespace Android.Support.V4.App
 
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
 
-        public Fragment FindFragmentByTag(string tag) => Fragments.LastOrDefault(f => f.Tag == tag);
+        // Added fragments, then those a committed transaction is about to add.
+        public Fragment FindFragmentByTag(string tag) => Fragments.LastOrDefault(f => f.Tag == tag) ?? PendingAdds().LastOrDefault(op => op.Tag == tag)?.Fragment;
 
-        public Fragment FindFragmentById(int id) => Fragments.LastOrDefault(f => f.Id == id && f.View != null) ?? Fragments.LastOrDefault(f => f.Id == id);
+        public Fragment FindFragmentById(int id) => Fragments.LastOrDefault(f => f.Id == id && f.View != null) ?? Fragments.LastOrDefault(f => f.Id == id)
+            ?? PendingAdds().LastOrDefault(op => op.ContainerId == id)?.Fragment;
+
+        IEnumerable<FragmentTransaction.Op> PendingAdds()
+        {
+            lock (pending)
+                return pending.SelectMany(t => t.Ops).Where(op => op.Kind == FragmentTransaction.Kind.Add).ToList();
+        }
+
+        internal void Enqueue(FragmentTransaction transaction)
+        {
+            lock (pending)
+            {
+                pending.Add(transaction);
+                if (pending.Count > 1)
+                    return;
+            }
+            Android.Device.Device.Post(() => ExecutePendingTransactions());
+        }
+
+        internal bool ExecutePendingTransactions()
+        {
+            bool ran = false;
+            while (true)
+            {
+                FragmentTransaction next;
+                lock (pending)
+                {
+                    if (pending.Count == 0)
+                        return ran;
+                    next = pending[0];
+                    pending.RemoveAt(0);
+                }
+                next.Run();
+                ran = true;
+            }
+        }
 
         public bool PopBackStackImmediate() => false;
 
@@ -161,7 +194,6 @@ namespace Android.Support.V4.App
             fragment.Activity = activity;
             fragment.IsDetached = false;
             Fragments.Add(fragment);
-            fragment.OnAttach(activity);
             fragment.OnCreate(null);
             fragment.State = 1;
             if (fromLayout)
@@ -175,7 +207,6 @@ namespace Android.Support.V4.App
             DetachFragment(fragment);
             if (fragment.State == 1)
                 fragment.OnDestroy();
-            fragment.OnDetach();
             fragment.State = 0;
             Fragments.Remove(fragment);
             waitingForContainer.Remove(fragment);
@@ -192,7 +223,6 @@ namespace Android.Support.V4.App
             if (fragment.State >= 3) fragment.OnStop();
             if (fragment.State >= 2)
             {
-                fragment.OnDestroyView();
                 var view = fragment.View;
                 if (view?.Parent is ViewGroup parent)
                     parent.RemoveView(view);
@@ -253,7 +283,6 @@ namespace Android.Support.V4.App
                     pager.AddPageView(view);
                 else if (addToContainer && container != null && view.Parent == null)
                     container.AddView(view);
-                fragment.OnViewCreated(view, null);
             }
             fragment.OnActivityCreated(null);
             // Fragments added while this one made its view may have their container now.
@@ -277,66 +306,57 @@ namespace Android.Support.V4.App
         }
     }
 
+    // Its operations run when committed: at the next turn of the main thread, as on Android
+    // (a pager's own transactions run at once).
     public class FragmentTransaction : Java.Lang.Object
     {
+        internal enum Kind { Add, Detach, Attach }
+
+        internal class Op
+        {
+            public Kind Kind;
+            public int ContainerId;
+            public Fragment Fragment;
+            public string Tag;
+        }
+
         readonly FragmentManager manager;
-        readonly List<Action> operations = new List<Action>();
+        internal readonly List<Op> Ops = new List<Op>();
 
         internal FragmentTransaction(FragmentManager manager)
         {
             this.manager = manager;
         }
 
-        public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag)
+        FragmentTransaction With(Kind kind, Fragment fragment, int containerId = 0, string tag = null)
         {
-            operations.Add(() => manager.AddFragment(fragment, containerViewId, tag, null, false));
+            Ops.Add(new Op { Kind = kind, Fragment = fragment, ContainerId = containerId, Tag = tag });
             return this;
         }
 
+        public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag) => With(Kind.Add, fragment, containerViewId, tag);
         public FragmentTransaction Add(int containerViewId, Fragment fragment) => Add(containerViewId, fragment, null);
+        public FragmentTransaction Detach(Fragment fragment) => With(Kind.Detach, fragment);
+        public FragmentTransaction Attach(Fragment fragment) => With(Kind.Attach, fragment);
 
-        public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag)
-        {
-            operations.Add(() =>
-            {
-                foreach (var old in manager.Fragments.Where(f => f.ContainerId == containerViewId && f != fragment).ToList())
-                    manager.RemoveFragment(old);
-                manager.AddFragment(fragment, containerViewId, tag, null, false);
-            });
-            return this;
-        }
-
-        public FragmentTransaction Replace(int containerViewId, Fragment fragment) => Replace(containerViewId, fragment, null);
-
-        public FragmentTransaction Remove(Fragment fragment)
-        {
-            operations.Add(() => manager.RemoveFragment(fragment));
-            return this;
-        }
-
-        public FragmentTransaction Detach(Fragment fragment)
-        {
-            operations.Add(() => manager.DetachFragment(fragment));
-            return this;
-        }
-
-        public FragmentTransaction Attach(Fragment fragment)
-        {
-            operations.Add(() => manager.AttachFragment(fragment));
-            return this;
-        }
-
-        public FragmentTransaction AddToBackStack(string name) => this;
-
-        // Runs the operations at once, in order (the device has no frame to wait for).
         public int Commit()
         {
-            foreach (var operation in operations)
-                operation();
-            operations.Clear();
+            manager.Enqueue(this);
             return 0;
         }
 
-        public int CommitAllowingStateLoss() => Commit();
+        internal void CommitNow() => Run();
+
+        internal void Run()
+        {
+            foreach (var op in Ops)
+                switch (op.Kind)
+                {
+                    case Kind.Add: manager.AddFragment(op.Fragment, op.ContainerId, op.Tag, null, false); break;
+                    case Kind.Detach: manager.DetachFragment(op.Fragment); break;
+                    case Kind.Attach: manager.AttachFragment(op.Fragment); break;
+                }
+            Ops.Clear();
+        }
     }
 }

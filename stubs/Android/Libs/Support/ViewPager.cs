@@ -36,10 +36,9 @@ namespace Android.Support.V4.View
 
         public ViewPager(Context context, IAttributeSet attrs) : base(context) { }
 
-        public int OffscreenPageLimit { get; set; } = 1;
+        const int OffscreenPageLimit = 1;
 
-        public override string Describe() => base.Describe() + (adapter == null ? "" : " page " + current + " of " + adapter.Count
-            + (adapter.Count > 0 && adapter.GetPageTitleFormatted(current) is Java.Lang.ICharSequence title ? " \"" + title + "\"" : ""));
+        public override string Describe() => base.Describe() + (adapter == null ? "" : " page " + current + " of " + adapter.Count);
 
         public PagerAdapter Adapter
         {
@@ -95,8 +94,6 @@ namespace Android.Support.V4.View
             if (listener != null)
                 listeners.Add(listener);
         }
-
-        public void AddOnPageChangeListener(IOnPageChangeListener listener) => listeners.Add(listener);
 
         internal void DataSetChanged() => SchedulePopulate();
 
@@ -174,8 +171,6 @@ namespace Android.Support.V4.View
 
     public abstract class PagerAdapter : Java.Lang.Object
     {
-        public const int PositionUnchanged = -1;
-        public const int PositionNone = -2;
         internal readonly List<ViewPager> Pagers = new List<ViewPager>();
 
         public abstract int Count { get; }
@@ -185,7 +180,6 @@ namespace Android.Support.V4.View
         public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) { }
         public virtual void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object @object) { }
         public virtual void FinishUpdate(ViewGroup container) { }
-        public virtual int GetItemPosition(Java.Lang.Object @object) => PositionUnchanged;
         public virtual Java.Lang.ICharSequence GetPageTitleFormatted(int position) => null;
 
         public void NotifyDataSetChanged()
@@ -246,7 +240,7 @@ namespace Android.Support.V4.App
         {
             var pending = transaction;
             transaction = null;
-            pending?.Commit();
+            pending?.CommitNow();
         }
 
         public override bool IsViewFromObject(View view, Java.Lang.Object @object) => ((Fragment)@object).View == view;
