@@ -28,7 +28,7 @@ namespace VelreNex.Tests
                 "--net", "app.example=127.0.0.1:" + port, "--net", "app3.offers-service.example=127.0.0.1:" + port, "--data", Data };
             if (location != null) settings.AddRange(new[] { "--location", location });
             if (!online) settings.Add("--offline");
-            Device = Device.Start(typeof(Resource).Assembly.Location, settings.ToArray());
+            Device = Device.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VelreNex.dll"), settings.ToArray());
         }
 
         // Runs one device command and returns what it printed.
@@ -37,9 +37,9 @@ namespace VelreNex.Tests
         // Waits (bounded) until the screen shows the text, and returns the screen.
         public string WaitFor(string text)
         {
-            string screen = Run("wait " + text);
-            Assert.Contains(text, screen);
-            return screen;
+            string waited = Run("wait " + text);
+            Assert.True(waited.Contains("shown: " + text), waited);
+            return Run("screen");
         }
 
         public void StopServer()
