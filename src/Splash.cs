@@ -81,7 +81,7 @@ namespace VelreNex
             public static MyWebService.fendevio myServpref = new MyWebService.fendevio();
             public static string urlwebservice = "http://app.example/webservice/soap_server.php?wsdl";
             public static string urlclients = "http://app.example/client/";
-            public static string urlpublic = "app.example";
+            public static string urlpublic = "http://app.example/";
 
             public struct industrydata
             {
