@@ -61,15 +61,7 @@ namespace VelreNex.Tests
             using (var app = new AppRun())
             {
                 app.WaitFor("Two pizzas for one");
-                // A guest asking for categories registers on the login screen's second page first.
-                app.Run("up");
-                app.Run("tap دسته بندی ها");
-                app.Run("page viewpager 1");
-                app.WaitFor("btn_Signin");
-                foreach (var field in new[] { "firstname Sara", "lastname Amini", "phone 09120000000", "username sara@example.com", "password secret1", "retypepassword secret1" })
-                    app.Run("type " + field);
-                app.Run("tap btn_Signin");
-                app.WaitFor("activity: PreferencesActivity");
+                SignUpFromTheDrawer(app);
                 app.Run("back");
                 app.WaitFor("activity: OfferListActivity");
                 app.Run("page pager 1");
@@ -79,12 +71,7 @@ namespace VelreNex.Tests
                 app.Run("page pager 3");
                 app.Run("up");
                 app.Run("tap دسته بندی ها");
-                app.WaitFor("Food and drink");
-                app.Run("tap Food and drink");
-                app.Run("tap Pizza");
-                app.Run("tap OK");
-                app.Run("back");
-                app.WaitFor("activity: OfferListActivity");
+                ChoosePizza(app);
                 app.Run("page pager 1");
                 screen = app.WaitFor("Two pizzas for one");
                 Assert.DoesNotContain("Coffee stamp card", screen);
@@ -94,6 +81,30 @@ namespace VelreNex.Tests
                 screen = app.WaitFor("activity: CatagoryListFilter");
                 Assert.Contains("textoffername TextView \"Two pizzas for one\"", screen);
             }
+        }
+
+        // A guest asking for the categories registers on the login screen's second page: PreferencesActivity follows.
+        static void SignUpFromTheDrawer(AppRun app)
+        {
+            app.Run("up");
+            app.Run("tap دسته بندی ها");
+            app.Run("page viewpager 1");
+            app.WaitFor("btn_Signin");
+            foreach (var field in new[] { "firstname Sara", "lastname Amini", "phone 09120000000", "username sara@example.com", "password secret1", "retypepassword secret1" })
+                app.Run("type " + field);
+            app.Run("tap btn_Signin");
+            app.WaitFor("activity: PreferencesActivity");
+        }
+
+        // On PreferencesActivity: Food and drink -> Pizza -> OK, then back to the offer list.
+        static void ChoosePizza(AppRun app)
+        {
+            app.WaitFor("Food and drink");
+            app.Run("tap Food and drink");
+            app.Run("tap Pizza");
+            app.Run("tap OK");
+            app.Run("back");
+            app.WaitFor("activity: OfferListActivity");
         }
 
         [Fact]
@@ -124,6 +135,8 @@ namespace VelreNex.Tests
             using (var app = new AppRun())
             {
                 app.WaitFor("Two pizzas for one");
+                SignUpFromTheDrawer(app);
+                ChoosePizza(app);
                 app.Run("page pager 2");
                 app.WaitFor("findbutton");
                 app.Run("tap findbutton");
@@ -139,10 +152,14 @@ namespace VelreNex.Tests
                 app.Run("page pager 3");
                 string screen = app.WaitFor("Phone case with every phone");
                 Assert.DoesNotContain("Two pizzas for one", screen);
+                app.Run("page pager 1");
+                app.WaitFor("No offers found.");
 
                 app.Run("page pager 2");
                 app.Run("tap my location");
                 app.WaitFor("MapView camera 35.7,51.4 zoom 13");
+                app.Run("page pager 1");
+                app.WaitFor("Two pizzas for one");
                 app.Run("page pager 3");
                 screen = app.WaitFor("Two pizzas for one");
                 Assert.DoesNotContain("Phone case with every phone", screen);
