@@ -99,7 +99,8 @@ namespace VelreNex.Server
         public void Stop()
         {
             listener.Close();
-            HttpRuntime.UnloadAppDomain();
+            // Unloaded from a thread of this domain, so that the caller's thread is not aborted with it.
+            ThreadPool.QueueUserWorkItem(_ => HttpRuntime.UnloadAppDomain());
         }
 
         private void Serve()

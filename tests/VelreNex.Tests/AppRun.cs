@@ -20,9 +20,12 @@ namespace VelreNex.Tests
 
         public AppRun(string location = "35.70,51.40", bool server = true, bool online = true, string data = null)
         {
-            Server = Backend.Start(0);
-            string port = Server.Port.ToString();
-            if (!server) StopServer();
+            // Without a server the app's requests go to a loopback port that nothing listens on.
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            string port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port.ToString();
+            probe.Stop();
+            if (server) port = (Server = Backend.Start(0)).Port.ToString();
             Data = data ?? Path.Combine(Path.GetTempPath(), "velrenex-test-" + Guid.NewGuid().ToString("N"));
             var settings = new System.Collections.Generic.List<string> {
                 "--net", "app.example=127.0.0.1:" + port, "--net", "app3.offers-service.example=127.0.0.1:" + port, "--data", Data };
