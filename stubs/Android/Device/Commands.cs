@@ -87,17 +87,20 @@ namespace Android.Device
         }
 
         // Waits (up to 30 s) until the screen shows text; other threads' work runs meanwhile.
+        // Waits (up to 30 s) until the screen shows text (or a line printed since the last command has it);
+        // other threads' work runs meanwhile. Prints the screen then (after a timeout line that does not repeat text).
         void Wait(string text)
         {
             var until = DateTime.UtcNow.AddSeconds(30);
-            while (!Screen().Contains(text) && !Printed(text))
+            string screen;
+            while (!(screen = Screen()).Contains(text) && !Printed(text))
             {
-                if (DateTime.UtcNow > until) { Print("timeout: the screen does not show \"" + text + "\""); return; }
+                if (DateTime.UtcNow > until) { Print("timeout: waited 30 s"); break; }
                 Action work;
                 if (queue.TryTake(out work, 100))
                     try { work(); } catch (Exception e) { Crash(e); }
             }
-            Print("shown: " + text);
+            Print(screen);
         }
 
         // The dialogs shown over the top window (a dialog belongs to the activity it was made with), top-most last.
