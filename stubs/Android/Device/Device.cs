@@ -106,6 +106,9 @@ namespace Android.Device
             ApplySettings(settings);
             DeviceState.AppFolder = Path.GetDirectoryName(Path.GetFullPath(appDllPath));
             AppAssembly = Assembly.LoadFrom(Path.GetFullPath(appDllPath));
+            // A test runner may hand a shadow copy of the dll: the resources lie beside the original.
+            if (!Directory.Exists(Path.Combine(DeviceState.AppFolder, "Resources")))
+                DeviceState.AppFolder = Path.GetDirectoryName(new Uri(AppAssembly.CodeBase).LocalPath);
             ResourceTable.Reset();
             Android.Locations.LocationManager.Reset();
             var d = Current = new Device();
