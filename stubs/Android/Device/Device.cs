@@ -212,7 +212,8 @@ namespace Android.Device
             if (type == null || !typeof(Activity).IsAssignableFrom(type))
             {
                 var inner = intent.Extras?.GetValue(Intent.ExtraIntent) as Intent;
-                Print("opened: " + (inner != null ? intent.Action + " \"" + intent.Extras.GetString(Intent.ExtraTitle) + "\" " + inner : intent.ToString()));
+                var opened = inner != null ? intent.Action + " \"" + intent.Extras.GetString(Intent.ExtraTitle) + "\" " + inner : intent.ToString();
+                Print("opened: " + opened.Replace("\r", "").Replace("\n", "\\n"));
                 return;
             }
             var caller = from as Activity;
