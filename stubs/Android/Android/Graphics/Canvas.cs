@@ -23,6 +23,9 @@ namespace Android.Graphics
                 graphics.DrawString(text ?? "", font, brush, x, y - paint.TextSize);
         }
 
+        public void DrawBitmap(Bitmap bitmap, float left, float top, Paint paint)
+            => graphics.DrawImage(bitmap.Image, left, top, bitmap.Width, bitmap.Height);
+
         protected override void Dispose(bool disposing) => graphics.Dispose();
     }
 }
