@@ -9,22 +9,17 @@ namespace Android.Graphics
     {
         public class Options : Java.Lang.Object
         {
-            public bool InJustDecodeBounds { get; set; }
-            public int InSampleSize { get; set; }
             public int OutWidth { get; set; }
             public int OutHeight { get; set; }
         }
 
-        // Returns null when the data is no picture, as Android does.
-        public static Bitmap DecodeStream(Stream stream, Options options = null)
+        // Null when the data is no picture, as on Android.
+        static Bitmap Decode(Stream stream, Options options)
         {
             Drawing.Bitmap image;
             try
             {
-                var buffer = new MemoryStream();
-                stream.CopyTo(buffer);
-                buffer.Position = 0;
-                using (var decoded = Drawing.Image.FromStream(buffer))
+                using (var decoded = Drawing.Image.FromStream(stream))
                     image = new Drawing.Bitmap(decoded);
             }
             catch (System.ArgumentException) { return null; }
@@ -32,32 +27,25 @@ namespace Android.Graphics
             {
                 options.OutWidth = image.Width;
                 options.OutHeight = image.Height;
-                if (options.InJustDecodeBounds) { image.Dispose(); return null; }
-                if (options.InSampleSize > 1)
-                {
-                    var scaled = new Drawing.Bitmap(image, System.Math.Max(1, image.Width / options.InSampleSize), System.Math.Max(1, image.Height / options.InSampleSize));
-                    image.Dispose();
-                    image = scaled;
-                }
             }
             return new Bitmap(image);
         }
 
-        public static Bitmap DecodeByteArray(byte[] data, int offset, int length, Options options = null)
-            => DecodeStream(new MemoryStream(data, offset, length), options);
+        public static Bitmap DecodeByteArray(byte[] data, int offset, int length)
+            => Decode(new MemoryStream(data, offset, length), null);
 
         public static Bitmap DecodeFile(string pathName, Options options = null)
         {
             try
             {
-                using (var stream = File.OpenRead(pathName))
-                    return DecodeStream(stream, options);
+                using (var stream = new MemoryStream(File.ReadAllBytes(pathName)))
+                    return Decode(stream, options);
             }
             catch (IOException) { return null; }
             catch (System.UnauthorizedAccessException) { return null; }
         }
 
-        public static Task<Bitmap> DecodeFileAsync(string pathName, Options options = null)
+        public static Task<Bitmap> DecodeFileAsync(string pathName, Options options)
             => Task.Run(() => DecodeFile(pathName, options));
     }
 }

@@ -33,7 +33,7 @@ namespace Android.Locations
                 .Where(p => text.Length > 0 && p.Names.Any(n => n.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0))
                 .OrderBy(p => p.Names.Any(n => string.Equals(n, text, StringComparison.OrdinalIgnoreCase)) ? 0 : 1)
                 .Take(maxResults)
-                .Select(p => new Address { FeatureName = p.Names[0], Latitude = p.Latitude, Longitude = p.Longitude })
+                .Select(p => new Address { Latitude = p.Latitude, Longitude = p.Longitude })
                 .ToList();
         }
 
@@ -43,7 +43,6 @@ namespace Android.Locations
 
     public class Address : Java.Lang.Object
     {
-        public string FeatureName { get; set; }
         public double Latitude { get; set; }
         public double Longitude { get; set; }
     }

@@ -10,7 +10,6 @@ namespace Java.IO
 
         public File(string pathname) { Path = pathname; }
         public File(File parent, string child) : this(System.IO.Path.Combine(parent.Path, child)) { }
-        public File(string parent, string child) : this(System.IO.Path.Combine(parent, child)) { }
 
         public string Path { get; }
         public string AbsolutePath => System.IO.Path.GetFullPath(Path);

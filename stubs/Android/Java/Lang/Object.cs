@@ -10,10 +10,8 @@ namespace Java.Lang
 
         protected virtual void Dispose(bool disposing) { }
 
-        // Boxing as a java.lang.String / java.lang.Integer, and back.
+        // Boxing as a java.lang.String / java.lang.Integer.
         public static implicit operator Object(string value) => value == null ? null : new String(value);
         public static implicit operator Object(int value) => new JavaValue(value);
-        public static explicit operator string(Object value) => value?.ToString();
-        public static explicit operator int(Object value) => Convert.ToInt32(((JavaValue)value).Value);
     }
 }

@@ -11,6 +11,6 @@ namespace Android.Content.Res
     public class Configuration : Java.Lang.Object
     {
         // The device is a phone held upright.
-        public Orientation Orientation { get; set; } = Orientation.Portrait;
+        public Orientation Orientation { get; } = Orientation.Portrait;
     }
 }
