@@ -88,18 +88,19 @@ namespace Android.Device
 
         // Waits (up to 30 s) until the screen shows text; other threads' work runs meanwhile.
         // Waits (up to 30 s) until the screen shows text (or a line printed since the last command has it);
-        // other threads' work runs meanwhile. Prints the screen then (after a timeout line that does not repeat text).
+        // other threads' work runs meanwhile. Prints "shown: TEXT" and the screen, or a timeout line (without TEXT) and the screen.
         void Wait(string text)
         {
             var until = DateTime.UtcNow.AddSeconds(30);
             string screen;
             while (!(screen = Screen()).Contains(text) && !Printed(text))
             {
-                if (DateTime.UtcNow > until) { Print("timeout: waited 30 s"); break; }
+                if (DateTime.UtcNow > until) { Print("timeout: waited 30 s"); Print(screen); return; }
                 Action work;
                 if (queue.TryTake(out work, 100))
                     try { work(); } catch (Exception e) { Crash(e); }
             }
+            Print("shown: " + text);
             Print(screen);
         }
 
@@ -245,14 +246,20 @@ namespace Android.Device
         }
 
         // The screen lines of a view and the views below it.
-        public static string[] Lines(View view)
+        // The screen lines of a view and the views below it, each with the view it describes (null for a row heading).
+        public static List<KeyValuePair<string, View>> Lines(View view)
         {
-            var s = new StringBuilder();
-            Describe(s, view, 0);
-            return s.ToString().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.TrimEnd('\r')).ToArray();
+            var lines = new List<KeyValuePair<string, View>>();
+            Describe(lines, view, 0);
+            return lines;
         }
 
         static void Describe(StringBuilder s, View v, int depth)
+        {
+            foreach (var line in Lines(v)) s.Append(' ', depth * 2).AppendLine(line.Key);
+        }
+
+        static void Describe(List<KeyValuePair<string, View>> lines, View v, int depth)
         {
             if (v.Visibility != ViewStates.Visible) return;
             (v as AdapterView)?.LayoutRows();
@@ -260,12 +267,12 @@ namespace Android.Device
             var text = v.Describe().Replace("\r", "").Replace("\n", "\\n");
             // Plain containers without an id are skipped; their children show one level up.
             bool shown = id.Length > 0 || text.Length > 0 || !(v is ViewGroup);
-            if (shown) s.Append(' ', depth * 2).Append(id).Append(v.GetType().Name).AppendLine(text);
+            if (shown) lines.Add(new KeyValuePair<string, View>(new string(' ', depth * 2) + id + v.GetType().Name + text, v));
             int row = 0;
             foreach (var c in v.Children)
             {
-                if (v is AdapterView) s.Append(' ', depth * 2 + 2).AppendLine("row " + row++ + ":");
-                Describe(s, c, shown ? depth + (v is AdapterView ? 2 : 1) : depth);
+                if (v is AdapterView) lines.Add(new KeyValuePair<string, View>(new string(' ', depth * 2 + 2) + "row " + row++ + ":", null));
+                Describe(lines, c, shown ? depth + (v is AdapterView ? 2 : 1) : depth);
             }
         }
     }

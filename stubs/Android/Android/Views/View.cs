@@ -1,6 +1,7 @@
 // Stand-in for Android (Mono.Android): Android.Views.View, a view object that holds its state.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 
 namespace Android.Views
@@ -38,7 +39,7 @@ namespace Android.Views
         public float Alpha { get; set; } = 1;
         // Sizes in pixels: a fixed size from the layout, else the screen's width and the height its lines take.
         public int Width => LayoutParameters != null && LayoutParameters.Width > 0 ? LayoutParameters.Width : 1080;
-        public int Height => LayoutParameters != null && LayoutParameters.Height > 0 ? LayoutParameters.Height : 40 + 36 * Device.Device.Lines(this).Length;
+        public int Height => LayoutParameters != null && LayoutParameters.Height > 0 ? LayoutParameters.Height : DrawnHeight;
         public ViewTreeObserver ViewTreeObserver { get; } = new ViewTreeObserver();
         public Android.App.Activity ContextActivity => Context as Android.App.Activity;
 
@@ -65,7 +66,7 @@ namespace Android.Views
         public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable d) { Background = d; BackgroundResource = 0; }
         public void SetBackgroundColor(Android.Graphics.Color color) => SetBackgroundDrawable(new Android.Graphics.Drawables.ColorDrawable(color));
 
-        // Draws the texts of this view and the views below it, one line each, as a picture of the screen.
+        // Draws the lines of this view and the views below it, and an image view's bitmap below its line: a picture of the screen.
         public void Draw(Android.Graphics.Canvas canvas)
         {
             canvas.DrawColor(Android.Graphics.Color.White);
@@ -73,10 +74,19 @@ namespace Android.Views
             float y = 40;
             foreach (var line in Device.Device.Lines(this))
             {
-                canvas.DrawText(line, 10, y, paint);
+                canvas.DrawText(line.Key, 10, y, paint);
                 y += 36;
+                if ((line.Value as Android.Widget.ImageView)?.Image is Android.Graphics.Bitmap bitmap)
+                {
+                    canvas.DrawBitmap(bitmap, 10, y - 20, null);
+                    y += bitmap.Height;
+                }
             }
         }
+
+        // The height the drawn picture takes.
+        int DrawnHeight => 40 + Device.Device.Lines(this).Sum(l => 36 + ((l.Value as Android.Widget.ImageView)?.Image is Android.Graphics.Bitmap b ? b.Height : 0));
+
         public void SetPadding(int left, int top, int right, int bottom) { }
         public void SetMinimumWidth(int w) => MinimumWidth = w;
         public void SetMinimumHeight(int h) => MinimumHeight = h;
