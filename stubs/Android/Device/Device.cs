@@ -202,6 +202,9 @@ namespace Android.Device
             quit = true;
             queue.CompleteAdding();
             if (Current == this) Current = null;
+            // A main thread still stuck in the app's work (a busy wait) is ended, as Android ends the app's process.
+            if (Thread.CurrentThread != main && !main.Join(2000))
+                try { main.Abort(); } catch (PlatformNotSupportedException) { }
         }
 
         // ---- activities, services and intents ----
