@@ -7,14 +7,11 @@ namespace Android
         {
             public const int Content = 0x01020002;
             public const int Home = 0x0102002c;
-            public const int List = 0x0102000a;
             public const int TabContent = 0x01020011;
             public const int TabHost = 0x01020012;
             public const int Tabs = 0x01020013;
             public const int Text1 = 0x01020014;
-            public const int Text2 = 0x01020015;
             public const int Title = 0x01020016;
-            public const int Empty = 0x01020004;
         }
 
         public sealed class Layout
@@ -25,8 +22,6 @@ namespace Android
         public sealed class Color
         {
             public const int Transparent = 0x0106000d;
-            public const int White = 0x0106000b;
-            public const int Black = 0x0106000c;
         }
     }
 }

@@ -227,7 +227,7 @@ namespace Android.Device
                 s.AppendLine("activity: " + top.GetType().Name + (string.IsNullOrEmpty(title) ? "" : " \"" + title + "\""));
                 Describe(s, top.Window.DecorView, 1);
                 var menu = Menu(top);
-                foreach (var i in menu.Items.Where(i => i.IsVisible))
+                foreach (var i in menu.Items)
                 {
                     s.AppendLine("  menu: " + (i.Title ?? ResourceTable.EntryName(i.ItemId)));
                     if (i.ActionView != null) Describe(s, i.ActionView, 2);

@@ -44,7 +44,6 @@ namespace Android.Device
         readonly SortedDictionary<int, Notification> notifications = new SortedDictionary<int, Notification>();
         readonly List<KeyValuePair<object, IScreenItem>> items = new List<KeyValuePair<object, IScreenItem>>();
         readonly Dictionary<string, Java.Lang.Object> services = new Dictionary<string, Java.Lang.Object>();
-        readonly Dictionary<Activity, KeyValuePair<Activity, int>> resultTargets = new Dictionary<Activity, KeyValuePair<Activity, int>>();
         bool quit;
         int pendingLaunches;
 
@@ -116,7 +115,7 @@ namespace Android.Device
             {
                 var launcher = AppAssembly.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
                     ?? throw new InvalidOperationException("no activity with MainLauncher = true in " + appDllPath);
-                d.StartActivity(Application.Context, new Intent(Application.Context, launcher), -1);
+                d.StartActivity(Application.Context, new Intent(Application.Context, launcher));
             });
             return d;
         }
@@ -154,9 +153,8 @@ namespace Android.Device
             // The app's own files (System.Environment.SpecialFolder.ApplicationData) live in the data folder too.
             var config = Path.Combine(DeviceState.DataFolder, "files");
             Directory.CreateDirectory(config);
-            // The standard public folders of external storage exist on a device.
+            // The public Pictures folder of external storage exists on a device.
             Directory.CreateDirectory(Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryPictures).Path);
-            Directory.CreateDirectory(Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryDownloads).Path);
             System.Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
         }
 
@@ -209,7 +207,7 @@ namespace Android.Device
 
         // ---- activities, services and intents ----
 
-        public void StartActivity(Context from, Intent intent, int requestCode)
+        public void StartActivity(Context from, Intent intent)
         {
             var type = intent.Component;
             if (type == null || !typeof(Activity).IsAssignableFrom(type))
@@ -219,12 +217,11 @@ namespace Android.Device
                 Print("opened: " + opened.Replace("\r", "").Replace("\n", "\\n"));
                 return;
             }
-            var caller = from as Activity;
             Interlocked.Increment(ref pendingLaunches);
-            Post(() => { Interlocked.Decrement(ref pendingLaunches); Launch(type, intent, caller, requestCode); });
+            Post(() => { Interlocked.Decrement(ref pendingLaunches); Launch(type, intent); });
         }
 
-        void Launch(Type type, Intent intent, Activity caller, int requestCode)
+        void Launch(Type type, Intent intent)
         {
             var below = Top;
             if ((intent.Flags & ActivityFlags.ClearTop) != 0)
@@ -241,7 +238,6 @@ namespace Android.Device
             activity.Intent = intent;
             var label = type.GetCustomAttribute<ActivityAttribute>()?.Label;
             if (label != null) activity.Title = label.StartsWith("@string/") ? ResourceTable.GetString(ResourceTable.IdOf("string", label.Substring(8), true)) : label;
-            if (caller != null && requestCode >= 0) resultTargets[activity] = new KeyValuePair<Activity, int>(caller, requestCode);
             lock (activities) activities.Add(activity);
             activity.PerformCreate(null);
             if (activity.IsFinishing) return;
@@ -257,11 +253,6 @@ namespace Android.Device
             bool wasTop = Top == activity;
             if (!Remove(activity, true)) return;
             if (wasTop) activity.PerformPause();
-            if (resultTargets.TryGetValue(activity, out var target))
-            {
-                resultTargets.Remove(activity);
-                target.Key.PerformActivityResult(target.Value, activity.ResultCode, activity.ResultData);
-            }
             var top = Top;
             if (wasTop && top != null) { top.PerformRestart(); top.PerformStart(); top.PerformResume(); }
             if (wasTop) activity.PerformStop();
@@ -289,21 +280,12 @@ namespace Android.Device
             return new ComponentName(from, type);
         }
 
-        public void SendBroadcast(Context from, Intent intent)
-        {
-            var type = intent.Component;
-            if (type != null && typeof(BroadcastReceiver).IsAssignableFrom(type))
-                Post(() => ((BroadcastReceiver)Activator.CreateInstance(type)).OnReceive(Application.Context, intent));
-        }
-
         static readonly Dictionary<string, string> serviceTypes = new Dictionary<string, string>
         {
             [Context.ConnectivityService] = "Android.Net.ConnectivityManager",
             [Context.LocationService] = "Android.Locations.LocationManager",
             [Context.WifiService] = "Android.Net.Wifi.WifiManager",
-            [Context.TelephonyService] = "Android.Telephony.TelephonyManager",
             [Context.NotificationService] = "Android.App.NotificationManager",
-            [Context.InputMethodService] = "Android.Views.InputMethods.InputMethodManager",
         };
 
         // The system services, one of each, made from the device's own classes.
@@ -322,7 +304,7 @@ namespace Android.Device
         // ---- what the screen shows ----
 
         public void ShowDialog(Dialog dialog) { lock (dialogs) { dialogs.Remove(dialog); dialogs.Add(dialog); } }
-        public void DismissDialog(Dialog dialog) { bool was; lock (dialogs) was = dialogs.Remove(dialog); if (was) dialog.Dismissed(); }
+        public void DismissDialog(Dialog dialog) { lock (dialogs) dialogs.Remove(dialog); }
         public void ShowToast(string text) { lock (toasts) toasts.Add(new KeyValuePair<DateTime, string>(DateTime.UtcNow, text)); Print("toast: " + text); }
 
         public void Notify(int id, Notification notification)

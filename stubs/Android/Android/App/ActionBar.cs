@@ -25,7 +25,6 @@ namespace Android.App
         public void SetDisplayHomeAsUpEnabled(bool on) => Option(ActionBarDisplayOptions.HomeAsUp, on);
         public void SetDisplayShowHomeEnabled(bool on) => Option(ActionBarDisplayOptions.ShowHome, on);
         public void SetDisplayShowTitleEnabled(bool on) => Option(ActionBarDisplayOptions.ShowTitle, on);
-        public void SetDisplayShowCustomEnabled(bool on) => Option(ActionBarDisplayOptions.ShowCustom, on);
         public void SetDisplayUseLogoEnabled(bool on) => Option(ActionBarDisplayOptions.UseLogo, on);
         public void SetHomeButtonEnabled(bool on) { }
         public void SetIcon(int resId) { }
@@ -38,9 +37,6 @@ namespace Android.App
             CustomView = view;
             if (view != null) bar.AddView(view);
         }
-        public void SetCustomView(int resId) => CustomView = activity.LayoutInflater.Inflate(resId, null);
-        public void Show() { }
-        public void Hide() { }
 
         public class LayoutParams : ViewGroup.MarginLayoutParams
         {

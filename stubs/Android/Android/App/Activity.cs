@@ -21,7 +21,6 @@ namespace Android.App
         public virtual LayoutInflater LayoutInflater => new LayoutInflater(this);
         public MenuInflater MenuInflater => new MenuInflater(this);
         public FragmentManager FragmentManager { get; } = new FragmentManager();
-        public Application Application => Application.Current;
         // The options menu the device built for this activity (null until shown).
         public IMenu OptionsMenu { get; internal set; }
         public string Title { get => ActionBar.Title; set => ActionBar.Title = value; }
@@ -38,7 +37,6 @@ namespace Android.App
         protected virtual void OnStop() { }
         protected virtual void OnDestroy() { }
         protected virtual void OnSaveInstanceState(Bundle outState) { }
-        protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
         public virtual void OnBackPressed() => Finish();
         public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
         public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
@@ -51,7 +49,6 @@ namespace Android.App
         internal void PerformPause() => OnPause();
         internal void PerformStop() => OnStop();
         internal void PerformDestroy() => OnDestroy();
-        internal void PerformActivityResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
 
         public virtual void SetContentView(int layoutResId) => Window.SetContentView(LayoutInflater.Inflate(layoutResId, null));
         public virtual void SetContentView(View view) => Window.SetContentView(view);
@@ -63,14 +60,7 @@ namespace Android.App
         internal Device.Device Owner;
         public void RunOnUiThread(Action action) { if (Owner != null) Owner.RunOnMainThread(action); else Device.Device.RunOnMain(action); }
         public void InvalidateOptionsMenu() => OptionsMenu = null;
-        public virtual void StartActivityForResult(Intent intent, int requestCode) => Device.Device.Current?.StartActivity(this, intent, requestCode);
-        public void SetResult(Result resultCode) => ResultCode = resultCode;
-        public void SetResult(Result resultCode, Intent data) { ResultCode = resultCode; ResultData = data; }
-        internal Result ResultCode = Result.Canceled;
-        internal Intent ResultData;
     }
-
-    public enum Result { Canceled = 0, Ok = -1, FirstUser = 1 }
 
     public class Application : ContextWrapper
     {
@@ -103,5 +93,4 @@ namespace Android.App
 namespace Android.OS
 {
     public interface IBinder { }
-    public class Binder : Java.Lang.Object, IBinder { }
 }

@@ -27,9 +27,6 @@ namespace Android.App
         public virtual void Show() { IsShowing = true; Device.Device.Current?.ShowDialog(this); }
         public void Dismiss() { IsShowing = false; Device.Device.Current?.DismissDialog(this); }
         public void Cancel() => Dismiss();
-        public void Hide() => Dismiss();
-        public event EventHandler DismissEvent;
-        internal void Dismissed() => DismissEvent?.Invoke(this, EventArgs.Empty);
         // Buttons in the order the device lists them; an empty list for a plain dialog.
         internal virtual IEnumerable<Button> Buttons => new Button[0];
     }
@@ -51,7 +48,6 @@ namespace Android.App
         }
         public void SetButton(string text, EventHandler<DialogClickEventArgs> handler) => SetButton((int)DialogButtonType.Positive, text, handler);
         public void SetButton2(string text, EventHandler<DialogClickEventArgs> handler) => SetButton((int)DialogButtonType.Negative, text, handler);
-        public void SetButton3(string text, EventHandler<DialogClickEventArgs> handler) => SetButton((int)DialogButtonType.Neutral, text, handler);
 
         public class Builder : Java.Lang.Object
         {
@@ -59,15 +55,10 @@ namespace Android.App
             public Builder(Context context) { dialog = new AlertDialog(context); }
             public Builder(Context context, int themeResId) : this(context) { }
             public Builder SetTitle(string title) { dialog.Title = title; return this; }
-            public Builder SetTitle(int resId) { dialog.Title = dialog.Context.GetString(resId); return this; }
             public Builder SetMessage(string message) { dialog.Message = message; return this; }
-            public Builder SetMessage(int resId) { dialog.Message = dialog.Context.GetString(resId); return this; }
             public Builder SetView(View view) { dialog.View = view; return this; }
             public Builder SetIcon(int resId) => this;
             public Builder SetCancelable(bool cancelable) { dialog.Cancelable = cancelable; return this; }
-            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton((int)DialogButtonType.Positive, text, handler); return this; }
-            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton((int)DialogButtonType.Negative, text, handler); return this; }
-            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton((int)DialogButtonType.Neutral, text, handler); return this; }
             public AlertDialog Create() => dialog;
             public AlertDialog Show() { dialog.Show(); return dialog; }
         }

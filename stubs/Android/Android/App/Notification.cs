@@ -5,8 +5,8 @@ using Android.Widget;
 
 namespace Android.App
 {
-    [Flags] public enum NotificationFlags { AutoCancel = 16, OngoingEvent = 2 }
-    [Flags] public enum NotificationDefaults { Sound = 1, Vibrate = 2, Lights = 4, All = -1 }
+    [Flags] public enum NotificationFlags { AutoCancel = 16 }
+    [Flags] public enum NotificationDefaults { Sound = 1 }
 
     public class Notification : Java.Lang.Object
     {
@@ -15,7 +15,6 @@ namespace Android.App
         public NotificationFlags Flags { get; set; }
         public NotificationDefaults Defaults { get; set; }
         public RemoteViews BigContentView { get; set; }
-        public RemoteViews ContentView { get; set; }
         public PendingIntent ContentIntent { get; set; }
 
         public void SetLatestEventInfo(Context context, string contentTitle, string contentText, PendingIntent contentIntent)
@@ -30,8 +29,6 @@ namespace Android.App
             public Builder SetContentTitle(string title) { n.ContentTitle = title; return this; }
             public Builder SetContentText(string text) { n.ContentText = text; return this; }
             public Builder SetSmallIcon(int icon) { n.SmallIcon = icon; return this; }
-            public Builder SetContentIntent(PendingIntent intent) { n.ContentIntent = intent; return this; }
-            public Builder SetAutoCancel(bool autoCancel) { if (autoCancel) n.Flags |= NotificationFlags.AutoCancel; return this; }
             public Notification Build() => n;
         }
     }
@@ -39,7 +36,6 @@ namespace Android.App
     public class NotificationManager : Java.Lang.Object
     {
         public void Notify(int id, Notification notification) => Device.Device.Current?.Notify(id, notification);
-        public void Cancel(int id) => Device.Device.Current?.Notify(id, null);
     }
 
     public class PendingIntent : Java.Lang.Object
@@ -49,8 +45,8 @@ namespace Android.App
         public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) =>
             new PendingIntent { Context = context, Intent = intent };
         // Starts what the intent names, as the device does when the user taps.
-        public void Send() => Device.Device.Current?.StartActivity(Context, new Intent(Intent).AddFlags(ActivityFlags.NewTask), -1);
+        public void Send() => Device.Device.Current?.StartActivity(Context, new Intent(Intent).AddFlags(ActivityFlags.NewTask));
     }
 
-    [Flags] public enum PendingIntentFlags { UpdateCurrent = 134217728, OneShot = 1073741824 }
+    [Flags] public enum PendingIntentFlags { UpdateCurrent = 134217728 }
 }

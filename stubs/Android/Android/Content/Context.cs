@@ -12,9 +12,6 @@ namespace Android.Content
         public const string LocationService = "location";
         public const string WifiService = "wifi";
         public const string NotificationService = "notification";
-        public const string TelephonyService = "phone";
-        public const string LayoutInflaterService = "layout_inflater";
-        public const string InputMethodService = "input_method";
 
         public virtual string PackageName => "com.velrenex";
         public virtual Context ApplicationContext => Android.App.Application.Context;
@@ -29,9 +26,8 @@ namespace Android.Content
 
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => Device.SharedPreferences.Get(name);
 
-        public virtual void StartActivity(Intent intent) => Device.Device.Current?.StartActivity(this, intent, -1);
+        public virtual void StartActivity(Intent intent) => Device.Device.Current?.StartActivity(this, intent);
         public virtual ComponentName StartService(Intent service) => Device.Device.Current?.StartService(this, service);
-        public virtual void SendBroadcast(Intent intent) => Device.Device.Current?.SendBroadcast(this, intent);
     }
 
     public class ContextWrapper : Context

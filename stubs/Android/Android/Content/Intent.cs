@@ -13,10 +13,8 @@ namespace Android.Content
         public const string ActionView = "android.intent.action.VIEW";
         public const string ActionSend = "android.intent.action.SEND";
         public const string ActionChooser = "android.intent.action.CHOOSER";
-        public const string ActionMain = "android.intent.action.MAIN";
         public const string ExtraText = "android.intent.extra.TEXT";
         public const string ExtraStream = "android.intent.extra.STREAM";
-        public const string ExtraSubject = "android.intent.extra.SUBJECT";
         public const string ExtraIntent = "android.intent.extra.INTENT";
         public const string ExtraTitle = "android.intent.extra.TITLE";
 
@@ -38,23 +36,17 @@ namespace Android.Content
 
         Bundle Put(string name, object value) { (extras ?? (extras = new Bundle())).Put(name, value); return extras; }
         public Intent PutExtra(string name, string value) { Put(name, value); return this; }
-        public Intent PutExtra(string name, int value) { Put(name, value); return this; }
-        public Intent PutExtra(string name, bool value) { Put(name, value); return this; }
         public Intent PutExtra(string name, Java.Lang.Object value) { Put(name, value); return this; }
         public Intent PutExtra(string name, Java.Lang.ICharSequence value) { Put(name, value?.ToString()); return this; }
         public Android.Net.Uri Data { get; set; }
         public Intent SetData(Android.Net.Uri data) { Data = data; DataString = data?.ToString(); return this; }
         public Intent SetDataAndType(Android.Net.Uri data, string type) { SetData(data); Type = type; return this; }
-        public Intent PutExtras(Bundle bundle) { foreach (var k in bundle.KeySet()) Put(k, bundle.GetValue(k)); return this; }
         public string GetStringExtra(string name) => extras?.GetString(name);
-        public int GetIntExtra(string name, int defaultValue) => extras?.GetInt(name, defaultValue) ?? defaultValue;
-        public bool GetBooleanExtra(string name, bool defaultValue) => extras?.GetBoolean(name, defaultValue) ?? defaultValue;
         public bool HasExtra(string name) => extras != null && extras.ContainsKey(name);
 
         public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
         public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
         public Intent SetType(string type) { Type = type; return this; }
-        public Intent SetAction(string action) { Action = action; return this; }
         public Intent SetClass(Context packageContext, Type type) { Component = type; return this; }
 
         public static Intent CreateChooser(Intent target, string title) =>

@@ -17,9 +17,5 @@ namespace Android.OS
         public object GetValue(string key) => values.TryGetValue(key, out var v) ? v : null;
         public void PutString(string key, string value) => values[key] = value;
         public string GetString(string key) => values.TryGetValue(key, out var v) ? v?.ToString() : null;
-        public void PutInt(string key, int value) => values[key] = value;
-        public int GetInt(string key, int defaultValue = 0) => values.TryGetValue(key, out var v) && v is int i ? i : defaultValue;
-        public void PutBoolean(string key, bool value) => values[key] = value;
-        public bool GetBoolean(string key, bool defaultValue = false) => values.TryGetValue(key, out var v) && v is bool b ? b : defaultValue;
     }
 }

@@ -85,7 +85,6 @@ namespace Android.Views
                 if ((a = Attr(e, "text")) != null) text.Text = Text(Context, a);
                 if ((a = Attr(e, "hint")) != null) text.Hint = Text(Context, a);
             }
-            if (view is CompoundButton check && (a = Attr(e, "checked")) != null) check.Checked = a == "true";
             if (view is ImageView image && (a = Attr(e, "src")) != null && a.StartsWith("@drawable/")) image.SetImageResource(Device.ResourceTable.IdOf("drawable", a.Substring(10), true));
             if (view is GridView grid && (a = Attr(e, "numColumns")) != null && int.TryParse(a, out var n)) grid.SetNumColumns(n);
             if (view is LinearLayout linear && Attr(e, "orientation") == "vertical") linear.Orientation = Orientation.Vertical;

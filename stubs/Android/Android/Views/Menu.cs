@@ -15,10 +15,8 @@ namespace Android.Views
         string Title { get; }
         Java.Lang.ICharSequence TitleFormatted { get; }
         View ActionView { get; }
-        bool IsVisible { get; }
         IMenuItem SetIcon(int iconRes);
         IMenuItem SetTitle(string title);
-        IMenuItem SetVisible(bool visible);
         IMenuItem SetActionView(View view);
         void SetShowAsAction(ShowAsAction actionEnum);
     }
@@ -33,9 +31,6 @@ namespace Android.Views
         IMenuItem Add(string title);
         IMenuItem Add(int groupId, int itemId, int order, string title);
         IMenuItem FindItem(int id);
-        IMenuItem GetItem(int index);
-        int Size();
-        void Clear();
     }
 
     // The device's menu: a list of items.
@@ -50,9 +45,6 @@ namespace Android.Views
             return item;
         }
         public IMenuItem FindItem(int id) => Items.FirstOrDefault(i => i.ItemId == id);
-        public IMenuItem GetItem(int index) => Items[index];
-        public int Size() => Items.Count;
-        public void Clear() => Items.Clear();
     }
 
     public class MenuItem : Java.Lang.Object, IMenuItem
@@ -61,11 +53,9 @@ namespace Android.Views
         public string Title { get; internal set; }
         public Java.Lang.ICharSequence TitleFormatted => Title == null ? null : new Java.Lang.String(Title);
         public View ActionView { get; private set; }
-        public bool IsVisible { get; private set; } = true;
         public ShowAsAction ShowAsAction { get; private set; }
         public IMenuItem SetIcon(int iconRes) => this;
         public IMenuItem SetTitle(string title) { Title = title; return this; }
-        public IMenuItem SetVisible(bool visible) { IsVisible = visible; return this; }
         public IMenuItem SetActionView(View view) { ActionView = view; return this; }
         public void SetShowAsAction(ShowAsAction actionEnum) => ShowAsAction = actionEnum;
     }

@@ -24,29 +24,19 @@ namespace Android.Views
         public virtual int Id { get; set; } = -1;
         public virtual ViewStates Visibility { get; set; }
         public virtual bool Enabled { get; set; } = true;
-        public bool Clickable { get; set; }
-        public bool LongClickable { get; set; }
-        public bool Focusable { get; set; }
         public bool Selected { get; set; }
         public Java.Lang.Object Tag { get; set; }
         public IViewParent Parent { get; internal set; }
         public ViewGroup.LayoutParams LayoutParameters { get; set; }
         public int BackgroundResource { get; private set; }
-        public int MinimumWidth { get; private set; }
-        public int MinimumHeight { get; private set; }
-        public int ScrollX { get; private set; }
-        public int ScrollY { get; private set; }
-        public float Alpha { get; set; } = 1;
         // Sizes in pixels: a fixed size from the layout, else the screen's width and the height its lines take.
         public int Width => LayoutParameters != null && LayoutParameters.Width > 0 ? LayoutParameters.Width : 1080;
         public int Height => LayoutParameters != null && LayoutParameters.Height > 0 ? LayoutParameters.Height : DrawnHeight;
         public ViewTreeObserver ViewTreeObserver { get; } = new ViewTreeObserver();
-        public Android.App.Activity ContextActivity => Context as Android.App.Activity;
 
         public event EventHandler Click;
         public event EventHandler<LongClickEventArgs> LongClick;
 
-        public void SetOnClickListener(IOnClickListener l) => Click += (s, e) => l.OnClick(this);
         public virtual bool PerformClick()
         {
             if (Click == null) return false;
@@ -88,13 +78,10 @@ namespace Android.Views
         int DrawnHeight => 40 + Device.Device.Lines(this).Sum(l => 36 + ((l.Value as Android.Widget.ImageView)?.Image is Android.Graphics.Bitmap b ? b.Height : 0));
 
         public void SetPadding(int left, int top, int right, int bottom) { }
-        public void SetMinimumWidth(int w) => MinimumWidth = w;
-        public void SetMinimumHeight(int h) => MinimumHeight = h;
-        public void ScrollTo(int x, int y) { ScrollX = x; ScrollY = y; }
-        public bool RequestFocus() => Focusable = true;
-        public void Invalidate() { }
-        public bool Post(Action action) { Device.Device.Post(action); return true; }
-        public bool IsShown => Visibility == ViewStates.Visible;
+        public void SetMinimumWidth(int w) { }
+        public void SetMinimumHeight(int h) { }
+        public void ScrollTo(int x, int y) { }
+        public bool RequestFocus() => true;
 
         public View FindViewById(int id) => id == -1 ? null : FindViewTraversal(id);
         public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
@@ -112,8 +99,6 @@ namespace Android.Views
             return s;
         }
 
-        public interface IOnClickListener { void OnClick(View v); }
-
         public class LongClickEventArgs : EventArgs
         {
             public LongClickEventArgs(bool handled) { Handled = handled; }
@@ -125,8 +110,6 @@ namespace Android.Views
     {
         public bool IsAlive => true;
         public void AddOnGlobalLayoutListener(IOnGlobalLayoutListener listener) => Device.Device.Post(listener.OnGlobalLayout);
-        public void RemoveOnGlobalLayoutListener(IOnGlobalLayoutListener listener) { }
-        public void RemoveGlobalOnLayoutListener(IOnGlobalLayoutListener listener) { }
         public interface IOnGlobalLayoutListener { void OnGlobalLayout(); }
     }
 

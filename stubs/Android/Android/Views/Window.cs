@@ -29,10 +29,5 @@ namespace Android.Views
             content.AddView(view, new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
         }
         public void SetWindowAnimations(int resId) { }
-        public void AddFlags(WindowManagerFlags flags) { }
-        public void SetSoftInputMode(SoftInput mode) { }
     }
-
-    [System.Flags] public enum WindowManagerFlags { KeepScreenOn = 128, Fullscreen = 1024 }
-    [System.Flags] public enum SoftInput { StateHidden = 2, AdjustResize = 16, AdjustPan = 32 }
 }

@@ -16,9 +16,8 @@ namespace Android.Widget
     }
 
     public interface IListAdapter : IAdapter { }
-    public interface ISpinnerAdapter : IAdapter { }
 
-    public abstract class BaseAdapter : Java.Lang.Object, IListAdapter, ISpinnerAdapter
+    public abstract class BaseAdapter : Java.Lang.Object, IListAdapter
     {
         // The adapter views showing this adapter; they rebuild their rows when the data changes.
         internal event Action Changed;
@@ -27,7 +26,6 @@ namespace Android.Widget
         public abstract long GetItemId(int position);
         public abstract View GetView(int position, View convertView, ViewGroup parent);
         public virtual void NotifyDataSetChanged() => Changed?.Invoke();
-        public virtual void NotifyDataSetInvalidated() => Changed?.Invoke();
     }
 
     public abstract class BaseAdapter<T> : BaseAdapter
@@ -166,7 +164,6 @@ namespace Android.Widget
         public bool TextFilterEnabled { get; set; }
         public void SetItemChecked(int position, bool value) { if (value) checkedItems.Add(position); else checkedItems.Remove(position); }
         public bool IsItemChecked(int position) => checkedItems.Contains(position);
-        public int CheckedItemCount => checkedItems.Count;
 
         // A click in multiple-choice mode toggles the row first, as Android does.
         public override bool PerformItemClick(View view, int position, long id)
@@ -190,11 +187,5 @@ namespace Android.Widget
         public GridView(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
         public int NumColumns { get; private set; } = 1;
         public void SetNumColumns(int numColumns) => NumColumns = numColumns;
-    }
-
-    public class Spinner : AdapterView
-    {
-        public Spinner(Context context) : base(context) { }
-        public Spinner(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
     }
 }

@@ -33,34 +33,12 @@ namespace Android.Widget
         }
     }
 
-    public class RelativeLayout : ViewGroup
-    {
-        public RelativeLayout(Context context) : base(context) { }
-        public RelativeLayout(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
-    }
-
     public class ScrollView : FrameLayout
     {
         public ScrollView(Context context) : base(context) { }
         public ScrollView(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
-        public bool FullScroll(FocusSearchDirection direction) => true;
-        public void SmoothScrollTo(int x, int y) => ScrollTo(x, y);
     }
 
-    public class HorizontalScrollView : FrameLayout
-    {
-        public HorizontalScrollView(Context context) : base(context) { }
-        public HorizontalScrollView(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
-    }
-}
-
-namespace Android.Views
-{
-    public enum FocusSearchDirection { Up = 33, Down = 130, Left = 17, Right = 66 }
-}
-
-namespace Android.Widget
-{
     // The share action of a menu item; the app only declares one.
     public class ShareActionProvider : Java.Lang.Object
     {

@@ -54,20 +54,12 @@ namespace Android.Widget
                 if (view != null && view.Parent == null) content.AddView(view);
                 for (int i = 0; i < tabs.Count; i++) tabs[i].Indicator.Selected = i == value;
                 listener?.OnTabChanged(tabs[value].Tag);
-                TabChanged?.Invoke(this, new TabChangeEventArgs(tabs[value].Tag));
             }
         }
         public string CurrentTabTag => current >= 0 ? tabs[current].Tag : null;
         public void SetCurrentTabByTag(string tag) { int i = tabs.FindIndex(t => t.Tag == tag); if (i >= 0) CurrentTab = i; }
         public void SetOnTabChangedListener(IOnTabChangeListener l) => listener = l;
-        public event EventHandler<TabChangeEventArgs> TabChanged;
         public override string Describe() => " tab=" + current + base.Describe();
-
-        public class TabChangeEventArgs : EventArgs
-        {
-            public TabChangeEventArgs(string tabId) { TabId = tabId; }
-            public string TabId { get; }
-        }
 
         public interface IOnTabChangeListener { void OnTabChanged(string tabId); }
         public interface ITabContentFactory { View CreateTabContent(string tag); }
@@ -79,7 +71,6 @@ namespace Android.Widget
             internal View Indicator;
             internal ITabContentFactory Factory;
             public TabSpec SetIndicator(View view) { Indicator = view; return this; }
-            public TabSpec SetIndicator(string label) { Indicator = new TextView(Android.App.Application.Context) { Text = label }; return this; }
             public TabSpec SetContent(ITabContentFactory factory) { Factory = factory; return this; }
         }
     }
@@ -99,19 +90,15 @@ namespace Android.Widget
         public void SetQueryHint(string hint) => QueryHint = hint;
         public void SetOnQueryTextListener(IOnQueryTextListener listener) => queryListener = listener;
         public void SetOnSuggestionListener(IOnSuggestionListener listener) { }
-        public event EventHandler<QueryTextSubmitEventArgs> QueryTextSubmit;
-        public event EventHandler<QueryTextChangeEventArgs> QueryTextChange;
 
         // Sets the query text (the listener hears the change) and, when submit is true, submits it.
         public void SetQuery(string query, bool submit)
         {
             Query = query ?? "";
             queryListener?.OnQueryTextChange(Query);
-            QueryTextChange?.Invoke(this, new QueryTextChangeEventArgs(Query));
             if (submit && Query.Length > 0)
             {
                 queryListener?.OnQueryTextSubmit(Query);
-                QueryTextSubmit?.Invoke(this, new QueryTextSubmitEventArgs(Query));
             }
         }
 
@@ -127,20 +114,6 @@ namespace Android.Widget
         {
             bool OnSuggestionClick(int position);
             bool OnSuggestionSelect(int position);
-        }
-
-        public class QueryTextSubmitEventArgs : EventArgs
-        {
-            public QueryTextSubmitEventArgs(string query) { Query = query; }
-            public string Query { get; }
-            public bool Handled { get; set; }
-        }
-
-        public class QueryTextChangeEventArgs : EventArgs
-        {
-            public QueryTextChangeEventArgs(string newText) { NewText = newText; }
-            public string NewText { get; }
-            public bool Handled { get; set; }
         }
     }
 }

@@ -23,7 +23,6 @@ namespace Android.Widget
 
         public event EventHandler<Android.Text.TextChangedEventArgs> TextChanged;
         public event EventHandler<Android.Text.AfterTextChangedEventArgs> AfterTextChanged;
-        public Java.Lang.ICharSequence TextFormatted { get => new Java.Lang.String(Text); set => Text = value?.ToString(); }
 
         // Set text: the text-changed listeners hear it as Android tells them.
         protected virtual void OnTextSet(string old)
@@ -35,7 +34,6 @@ namespace Android.Widget
         public void SetTextColor(Android.Graphics.Color color) { }
         public void SetTextSize(Android.Util.ComplexUnitType unit, float size) => TextSize = size;
         public void SetText(string value, BufferType type) => Text = value;
-        public void SetText(int resId) => Text = Context.GetString(resId);
         public void SetError(string error) => Error = error;
 
         public override string Describe()
@@ -45,7 +43,7 @@ namespace Android.Widget
             return s + base.Describe();
         }
 
-        public enum BufferType { Normal, Spannable, Editable }
+        public enum BufferType { Normal }
     }
 
     public class EditText : TextView
@@ -60,21 +58,6 @@ namespace Android.Widget
     {
         public Button(Context context) : base(context) { }
         public Button(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
-    }
-
-    public abstract class CompoundButton : Button
-    {
-        protected CompoundButton(Context context) : base(context) { }
-        protected CompoundButton(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
-        public bool Checked { get; set; }
-        public override bool PerformClick() { Checked = !Checked; base.PerformClick(); return true; }
-        public override string Describe() => (Checked ? " checked" : "") + base.Describe();
-    }
-
-    public class CheckBox : CompoundButton
-    {
-        public CheckBox(Context context) : base(context) { }
-        public CheckBox(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
     }
 
     public class ImageView : View
@@ -92,8 +75,12 @@ namespace Android.Widget
         public void SetAlpha(int alpha) => ImageAlpha = alpha;
         public void SetScaleType(ScaleType scaleType) => ImageScaleType = scaleType;
         public void SetImageBitmap(Android.Graphics.Bitmap bitmap) { Image = bitmap; ImageResource = 0; }
-        public void SetImageDrawable(Android.Graphics.Drawables.Drawable drawable) { Image = drawable; ImageResource = 0; }
-        public Android.Graphics.Drawables.Drawable Drawable => Image as Android.Graphics.Drawables.Drawable ?? (Image is Android.Graphics.Bitmap b ? new Android.Graphics.Drawables.BitmapDrawable(b) : ImageResource != 0 ? new Device.ResourceDrawable(ImageResource) : null);
+        // The picture as a drawable: a bitmap, or a drawable resource (a PNG resource is a bitmap, as on Android).
+        public Android.Graphics.Drawables.Drawable Drawable =>
+            Image is Android.Graphics.Bitmap b ? new Android.Graphics.Drawables.BitmapDrawable(b)
+            : ImageResource == 0 ? null
+            : Device.ResourceTable.DrawablePath(ImageResource).EndsWith(".xml") ? new Device.ResourceDrawable(ImageResource)
+            : (Android.Graphics.Drawables.Drawable)new Android.Graphics.Drawables.BitmapDrawable(Android.Graphics.BitmapFactory.DecodeFile(Device.ResourceTable.DrawablePath(ImageResource)));
 
         public override string Describe()
         {
@@ -106,28 +93,14 @@ namespace Android.Widget
             readonly string name;
             ScaleType(string name) { this.name = name; }
             public override string ToString() => name;
-            public static readonly ScaleType FitXy = new ScaleType("FIT_XY"), CenterCrop = new ScaleType("CENTER_CROP"), FitCenter = new ScaleType("FIT_CENTER"), Center = new ScaleType("CENTER");
+            public static readonly ScaleType FitXy = new ScaleType("FIT_XY");
         }
     }
 
-    public class ImageButton : ImageView
-    {
-        public ImageButton(Context context) : base(context) { }
-        public ImageButton(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
-    }
-
-    public class ProgressBar : View
-    {
-        public ProgressBar(Context context) : base(context) { }
-        public ProgressBar(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
-        public int Progress { get; set; }
-        public int Max { get; set; } = 100;
-    }
-
-    public class SeekBar : ProgressBar
+    // Named by the app only as a parameter type.
+    public class SeekBar : View
     {
         public SeekBar(Context context) : base(context) { }
-        public SeekBar(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
     }
 
     public enum ToastLength { Short = 0, Long = 1 }
@@ -136,7 +109,6 @@ namespace Android.Widget
     {
         public string Text { get; private set; }
         public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast { Text = text };
-        public static Toast MakeText(Context context, int resId, ToastLength duration) => new Toast { Text = context.GetString(resId) };
         public void Show() => Device.Device.Current?.ShowToast(Text);
     }
 
