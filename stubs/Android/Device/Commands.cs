@@ -25,7 +25,10 @@ namespace Android.Device
                 case "screen": Print(Screen()); break;
                 case "tap": Tap(rest); break;
                 case "type":
-                    var edit = (TextView)FindView(args[0]);
+                    // A field by id name, else (a field without an id) by its hint.
+                    var edit = (TextView)(AllViews(true).FirstOrDefault(v => v.Id != -1 && ResourceTable.EntryName(v.Id) == args[0])
+                        ?? AllViews(true).OfType<EditText>().FirstOrDefault(v => v.Id == -1 && v.Hint == args[0])
+                        ?? throw new ArgumentException("no field " + args[0] + " on the screen"));
                     edit.Text = rest.Substring(args[0].Length).Trim();
                     break;
                 case "item": case "hold":
