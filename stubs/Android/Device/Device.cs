@@ -106,6 +106,9 @@ namespace Android.Device
             ApplySettings(settings);
             DeviceState.AppFolder = Path.GetDirectoryName(Path.GetFullPath(appDllPath));
             AppAssembly = Assembly.LoadFrom(Path.GetFullPath(appDllPath));
+            // A test runner may hand a shadow copy of the dll: the resources lie beside the original.
+            if (!Directory.Exists(Path.Combine(DeviceState.AppFolder, "Resources")))
+                DeviceState.AppFolder = Path.GetDirectoryName(new Uri(AppAssembly.CodeBase).LocalPath);
             ResourceTable.Reset();
             Android.Locations.LocationManager.Reset();
             var d = Current = new Device();
@@ -209,7 +212,8 @@ namespace Android.Device
             if (type == null || !typeof(Activity).IsAssignableFrom(type))
             {
                 var inner = intent.Extras?.GetValue(Intent.ExtraIntent) as Intent;
-                Print("opened: " + (inner != null ? intent.Action + " \"" + intent.Extras.GetString(Intent.ExtraTitle) + "\" " + inner : intent.ToString()));
+                var opened = inner != null ? intent.Action + " \"" + intent.Extras.GetString(Intent.ExtraTitle) + "\" " + inner : intent.ToString();
+                Print("opened: " + opened.Replace("\r", "").Replace("\n", "\\n"));
                 return;
             }
             var caller = from as Activity;
