@@ -179,7 +179,8 @@ namespace Xamarin.Auth
         }
     }
 
-    // The device's plain sign-in screen of the sign-in service.
+    // The device's plain sign-in screen of the sign-in service: `type email ...`, `type firstname ...`,
+    // `type lastname ...`, then `tap Sign in` (or `back` to cancel).
     [Activity(Label = "Sign in")]
     public class WebAuthenticatorActivity : Activity
     {
@@ -199,9 +200,9 @@ namespace Xamarin.Auth
             }
             var layout = new LinearLayout(this) { Orientation = Orientation.Vertical };
             var email = new EditText(this) { Hint = "email" };
-            var firstName = new EditText(this) { Hint = "first name" };
-            var lastName = new EditText(this) { Hint = "last name" };
-            var signIn = new Button(this) { Text = "sign in" };
+            var firstName = new EditText(this) { Hint = "firstname" };
+            var lastName = new EditText(this) { Hint = "lastname" };
+            var signIn = new Button(this) { Text = "Sign in" };
             var error = new TextView(this);
             signIn.Click += delegate
             {
