@@ -181,7 +181,7 @@ namespace Xamarin.Auth
 
     // The device's plain sign-in screen of the sign-in service: `type email ...`, `type firstname ...`,
     // `type lastname ...`, then `tap Sign in` (or `back` to cancel).
-    [Activity(Label = "Sign in")]
+    [Activity(Label = "Google")]
     public class WebAuthenticatorActivity : Activity
     {
         internal const string KeyExtra = "xamarin.auth.key";
@@ -191,7 +191,7 @@ namespace Xamarin.Auth
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            Title = "Sign in";
+            Title = "Google";
             string key = Intent.GetStringExtra(KeyExtra) ?? "";
             lock (OAuth2Authenticator.Waiting)
             {
