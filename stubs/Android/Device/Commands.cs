@@ -61,15 +61,11 @@ namespace Android.Device
                     else Top?.OnBackPressed();
                     break;
                 case "up": Top?.OnOptionsItemSelected(new MenuItem { ItemId = Resource.Id.Home, Title = "home" }); break;
-                case "net":
-                    DeviceState.Connected = rest == "on";
-                    ConnectivityChanged?.Invoke();
-                    break;
+                case "net": DeviceState.Connected = rest == "on"; break;
                 case "location":
                     DeviceState.Latitude = double.Parse(args[0], CultureInfo.InvariantCulture);
                     DeviceState.Longitude = double.Parse(args[1], CultureInfo.InvariantCulture);
                     Android.Locations.LocationManager.NotifyLocationChanged();
-                    LocationChanged?.Invoke();
                     break;
                 case "push":
                     // KEY=VALUE pairs; a word without '=' continues the value before it.

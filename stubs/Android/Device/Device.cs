@@ -31,8 +31,6 @@ namespace Android.Device
         public static Func<Context, string, int, string, View> FragmentInflater;
         // Set by the push service stand-in: delivers a `push KEY=VALUE ...` message to the app.
         public static Action<IDictionary<string, string>> PushHandler;
-        // Raised on the main thread when the `location` or `net` command changes the device.
-        public static event Action LocationChanged, ConnectivityChanged;
 
         readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
         readonly Thread main;
