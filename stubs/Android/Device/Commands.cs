@@ -20,20 +20,23 @@ namespace Android.Device
             var verb = space < 0 ? line : line.Substring(0, space);
             var rest = space < 0 ? "" : line.Substring(space + 1).Trim();
             string[] args = rest.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            string Arg(int i) => i < args.Length ? args[i] : throw new ArgumentException("usage: " + verb + (verb == "location" ? " LAT LON" : verb == "type" ? " NAME TEXT" : " NAME N"));
+            int Number(int i) => int.TryParse(Arg(i), out var v) ? v : throw new ArgumentException(args[i] + " is not a number");
+            double Degrees(int i) => double.TryParse(Arg(i), NumberStyles.Float, CultureInfo.InvariantCulture, out var v) ? v : throw new ArgumentException(args[i] + " is not a number");
             switch (verb)
             {
                 case "screen": Print(Screen()); break;
                 case "tap": Tap(rest); break;
                 case "type":
                     // A field by id name, else (a field without an id) by its hint.
-                    var edit = (TextView)(AllViews(true).FirstOrDefault(v => v.Id != -1 && ResourceTable.EntryName(v.Id) == args[0])
+                    var edit = AllViews(true).FirstOrDefault(v => v.Id != -1 && ResourceTable.EntryName(v.Id) == Arg(0)) as TextView
                         ?? AllViews(true).OfType<EditText>().FirstOrDefault(v => v.Id == -1 && v.Hint == args[0])
-                        ?? throw new ArgumentException("no field " + args[0] + " on the screen"));
+                        ?? throw new ArgumentException("no field " + args[0] + " on the screen");
                     edit.Text = rest.Substring(args[0].Length).Trim();
                     break;
                 case "item": case "hold":
-                    var list = (AdapterView)FindView(args[0]);
-                    int n = int.Parse(args[1]);
+                    var list = FindView(Arg(0)) as AdapterView ?? throw new ArgumentException(args[0] + " is not a list or grid");
+                    int n = Number(1);
                     list.LayoutRows();
                     if (n >= list.Count) throw new ArgumentException(args[0] + " has " + list.Count + " rows, no row " + n);
                     var row = list.GetChildAt(n);
@@ -41,30 +44,28 @@ namespace Android.Device
                     else list.PerformItemLongClick(row, n, list.GetItemIdAtPosition(n));
                     break;
                 case "page":
-                    var pager = FindView(args[0]);
-                    var set = pager.GetType().GetMethod("SetCurrentItem", new[] { typeof(int), typeof(bool) });
-                    if (set != null) set.Invoke(pager, new object[] { int.Parse(args[1]), false });
-                    else pager.GetType().GetProperty("CurrentItem").SetValue(pager, int.Parse(args[1]));
+                    var pager = FindView(Arg(0));
+                    (pager.GetType().GetMethod("SetCurrentItem", new[] { typeof(int), typeof(bool) }) ?? throw new ArgumentException(args[0] + " is not a pager"))
+                        .Invoke(pager, new object[] { Number(1), false });
                     break;
                 case "query":
                     var search = AllViews(true).OfType<SearchView>().FirstOrDefault() ?? throw new ArgumentException("no search view on the screen");
                     search.SetQuery(rest, rest.Length > 0);
                     break;
                 case "refresh":
-                    var refresh = FindView(args[0]);
+                    var refresh = FindView(Arg(0));
                     (refresh.GetType().GetMethod("Pull", Type.EmptyTypes) ?? refresh.GetType().GetMethod("Refresh", Type.EmptyTypes) ?? throw new ArgumentException(args[0] + " cannot be refreshed")).Invoke(refresh, null);
                     break;
                 case "back":
-                    Dialog open;
-                    open = OpenDialogs().LastOrDefault();
+                    var open = OpenDialogs().LastOrDefault();
                     if (open != null) { if (open.Cancelable) open.Cancel(); }
                     else Top?.OnBackPressed();
                     break;
                 case "up": Top?.OnOptionsItemSelected(new MenuItem { ItemId = Resource.Id.Home, Title = "home" }); break;
                 case "net": DeviceState.Connected = rest == "on"; break;
                 case "location":
-                    DeviceState.Latitude = double.Parse(args[0], CultureInfo.InvariantCulture);
-                    DeviceState.Longitude = double.Parse(args[1], CultureInfo.InvariantCulture);
+                    DeviceState.Latitude = Degrees(0);
+                    DeviceState.Longitude = Degrees(1);
                     Android.Locations.LocationManager.NotifyLocationChanged();
                     break;
                 case "push":
@@ -85,7 +86,6 @@ namespace Android.Device
             }
         }
 
-        // Waits (up to 30 s) until the screen shows text; other threads' work runs meanwhile.
         // Waits (up to 30 s) until the screen shows text (or a line printed since the last command has it);
         // other threads' work runs meanwhile. Prints "shown: TEXT" and the screen, or a timeout line (without TEXT) and the screen.
         void Wait(string text)

@@ -226,7 +226,7 @@ namespace Android.Device
             {
                 int i;
                 lock (activities) i = activities.FindIndex(a => a.GetType() == type);
-                if (i >= 0) while (Top != null && activities.Count > i) { var a = Top; Remove(a, false); a.PerformDestroy(); }
+                if (i >= 0) while (Top != null && activities.Count > i) { var a = Top; Remove(a); a.PerformDestroy(); }
                 below = Top;
             }
             if (below != null && !below.IsFinishing) below.PerformPause();
@@ -249,7 +249,7 @@ namespace Android.Device
         public void Finish(Activity activity) => Post(() =>
         {
             bool wasTop = Top == activity;
-            if (!Remove(activity, true)) return;
+            if (!Remove(activity)) return;
             if (wasTop) activity.PerformPause();
             var top = Top;
             if (wasTop && top != null) { top.PerformRestart(); top.PerformStart(); top.PerformResume(); }
@@ -258,7 +258,7 @@ namespace Android.Device
             if (top == null && pendingLaunches == 0) Print("closed: the app has no window");
         });
 
-        bool Remove(Activity activity, bool keep)
+        bool Remove(Activity activity)
         {
             lock (activities) if (!activities.Remove(activity)) return false;
             lock (dialogs) dialogs.RemoveAll(d => OwnerOf(d.Context) == activity);
@@ -290,6 +290,7 @@ namespace Android.Device
         public static Java.Lang.Object GetSystemService(string name)
         {
             var d = Current;
+            if (d == null) return null;
             lock (d.services)
             {
                 if (d.services.TryGetValue(name, out var s)) return s;
@@ -307,12 +308,12 @@ namespace Android.Device
 
         public void Notify(int id, Notification notification)
         {
-            lock (notifications) { if (notification == null) notifications.Remove(id); else notifications[id] = notification; }
-            if (notification != null) Print("notification: " + notification.ContentTitle?.Trim() + " | " + notification.ContentText?.Trim());
+            lock (notifications) notifications[id] = notification;
+            Print("notification: " + notification.ContentTitle?.Trim() + " | " + notification.ContentText?.Trim());
         }
 
         // Registers something the screen shows while its owner (an activity, a view, or null for always) is on screen.
-        public static void Register(object owner, IScreenItem item) { var d = Current; lock (d.items) d.items.Add(new KeyValuePair<object, IScreenItem>(owner, item)); }
-        public static void Unregister(IScreenItem item) { var d = Current; lock (d.items) d.items.RemoveAll(kv => kv.Value == item); }
+        public static void Register(object owner, IScreenItem item) { var d = Current; if (d != null) lock (d.items) d.items.Add(new KeyValuePair<object, IScreenItem>(owner, item)); }
+        public static void Unregister(IScreenItem item) { var d = Current; if (d != null) lock (d.items) d.items.RemoveAll(kv => kv.Value == item); }
     }
 }
