@@ -215,6 +215,13 @@ namespace Android.Device
 
         // ---- the screen ----
 
+        // "notification: TITLE | TEXT", and the picture of its expanded view when it has one.
+        static string Describe(Notification n)
+        {
+            var picture = n.BigContentView?.Images.Values.OfType<Android.Graphics.Bitmap>().FirstOrDefault();
+            return "notification: " + n.ContentTitle?.Trim() + " | " + n.ContentText?.Trim() + (picture != null ? " | picture " + picture.Width + "x" + picture.Height : "");
+        }
+
         public string Screen()
         {
             var s = new StringBuilder();
@@ -240,7 +247,7 @@ namespace Android.Device
             }
             lock (toasts) { toasts.RemoveAll(t => t.Key < DateTime.UtcNow.AddSeconds(-4)); foreach (var t in toasts) s.AppendLine("toast: " + t.Value); }
             lock (items) foreach (var kv in items.Where(kv => OnScreen(kv.Key))) s.AppendLine(kv.Value.ScreenText);
-            lock (notifications) foreach (var n in notifications.Values) s.AppendLine("notification: " + n.ContentTitle?.Trim() + " | " + n.ContentText?.Trim());
+            lock (notifications) foreach (var n in notifications.Values) s.AppendLine(Describe(n));
             return s.ToString().TrimEnd();
         }
 

@@ -309,7 +309,7 @@ namespace Android.Device
         public void Notify(int id, Notification notification)
         {
             lock (notifications) notifications[id] = notification;
-            Print("notification: " + notification.ContentTitle?.Trim() + " | " + notification.ContentText?.Trim());
+            Print(Describe(notification));
         }
 
         // Registers something the screen shows while its owner (an activity, a view, or null for always) is on screen.

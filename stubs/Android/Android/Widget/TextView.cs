@@ -84,7 +84,9 @@ namespace Android.Widget
 
         public override string Describe()
         {
-            var s = ImageResource != 0 ? " image=" + Device.ResourceTable.NameOf(ImageResource) : Image != null ? " image=" + Image.GetType().Name : "";
+            var s = ImageResource != 0 ? " image=" + Device.ResourceTable.NameOf(ImageResource)
+                : Image is Android.Graphics.Bitmap b ? " image=Bitmap " + b.Width + "x" + b.Height
+                : Image != null ? " image=" + Image.GetType().Name : "";
             return s + (ImageAlpha != 255 ? " alpha=" + ImageAlpha : "") + base.Describe();
         }
 
