@@ -152,11 +152,17 @@ namespace Android.Gms.Maps
                 Android.Device.Device.Register(View, item);
         }
 
-        // The marker's info window is made by the app's adapter (as when the marker is touched), then clicked.
+        // The marker's info window is made by the app's adapter (as when the marker is touched) and
+        // printed, then clicked.
         internal void ClickInfoWindow(Marker marker)
         {
-            if (infoWindowAdapter != null && infoWindowAdapter.GetInfoWindow(marker) == null)
-                infoWindowAdapter.GetInfoContents(marker);
+            var window = infoWindowAdapter?.GetInfoWindow(marker) ?? infoWindowAdapter?.GetInfoContents(marker);
+            if (window != null)
+            {
+                Android.Device.Device.Current.Print("info window:");
+                foreach (var line in Android.Device.Device.Lines(window))
+                    Android.Device.Device.Current.Print("  " + line.Key);
+            }
             infoWindowClickListener?.OnInfoWindowClick(marker);
         }
 
