@@ -20,17 +20,23 @@ namespace Android.Device
             var verb = space < 0 ? line : line.Substring(0, space);
             var rest = space < 0 ? "" : line.Substring(space + 1).Trim();
             string[] args = rest.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            string Arg(int i) => i < args.Length ? args[i] : throw new ArgumentException("usage: " + verb + (verb == "location" ? " LAT LON" : verb == "type" ? " NAME TEXT" : " NAME N"));
+            int Number(int i) => int.TryParse(Arg(i), out var v) ? v : throw new ArgumentException(args[i] + " is not a number");
+            double Degrees(int i) => double.TryParse(Arg(i), NumberStyles.Float, CultureInfo.InvariantCulture, out var v) ? v : throw new ArgumentException(args[i] + " is not a number");
             switch (verb)
             {
                 case "screen": Print(Screen()); break;
                 case "tap": Tap(rest); break;
                 case "type":
-                    var edit = (TextView)FindView(args[0]);
+                    // A field by id name, else (a field without an id) by its hint.
+                    var edit = AllViews(true).FirstOrDefault(v => v.Id != -1 && ResourceTable.EntryName(v.Id) == Arg(0)) as TextView
+                        ?? AllViews(true).OfType<EditText>().FirstOrDefault(v => v.Id == -1 && v.Hint == args[0])
+                        ?? throw new ArgumentException("no field " + args[0] + " on the screen");
                     edit.Text = rest.Substring(args[0].Length).Trim();
                     break;
                 case "item": case "hold":
-                    var list = (AdapterView)FindView(args[0]);
-                    int n = int.Parse(args[1]);
+                    var list = FindView(Arg(0)) as AdapterView ?? throw new ArgumentException(args[0] + " is not a list or grid");
+                    int n = Number(1);
                     list.LayoutRows();
                     if (n >= list.Count) throw new ArgumentException(args[0] + " has " + list.Count + " rows, no row " + n);
                     var row = list.GetChildAt(n);
@@ -38,35 +44,29 @@ namespace Android.Device
                     else list.PerformItemLongClick(row, n, list.GetItemIdAtPosition(n));
                     break;
                 case "page":
-                    var pager = FindView(args[0]);
-                    var set = pager.GetType().GetMethod("SetCurrentItem", new[] { typeof(int), typeof(bool) });
-                    if (set != null) set.Invoke(pager, new object[] { int.Parse(args[1]), false });
-                    else pager.GetType().GetProperty("CurrentItem").SetValue(pager, int.Parse(args[1]));
+                    var pager = FindView(Arg(0));
+                    (pager.GetType().GetMethod("SetCurrentItem", new[] { typeof(int), typeof(bool) }) ?? throw new ArgumentException(args[0] + " is not a pager"))
+                        .Invoke(pager, new object[] { Number(1), false });
                     break;
                 case "query":
                     var search = AllViews(true).OfType<SearchView>().FirstOrDefault() ?? throw new ArgumentException("no search view on the screen");
                     search.SetQuery(rest, rest.Length > 0);
                     break;
                 case "refresh":
-                    var refresh = FindView(args[0]);
+                    var refresh = FindView(Arg(0));
                     (refresh.GetType().GetMethod("Pull", Type.EmptyTypes) ?? refresh.GetType().GetMethod("Refresh", Type.EmptyTypes) ?? throw new ArgumentException(args[0] + " cannot be refreshed")).Invoke(refresh, null);
                     break;
                 case "back":
-                    Dialog open;
-                    open = OpenDialogs().LastOrDefault();
+                    var open = OpenDialogs().LastOrDefault();
                     if (open != null) { if (open.Cancelable) open.Cancel(); }
                     else Top?.OnBackPressed();
                     break;
                 case "up": Top?.OnOptionsItemSelected(new MenuItem { ItemId = Resource.Id.Home, Title = "home" }); break;
-                case "net":
-                    DeviceState.Connected = rest == "on";
-                    ConnectivityChanged?.Invoke();
-                    break;
+                case "net": DeviceState.Connected = rest == "on"; break;
                 case "location":
-                    DeviceState.Latitude = double.Parse(args[0], CultureInfo.InvariantCulture);
-                    DeviceState.Longitude = double.Parse(args[1], CultureInfo.InvariantCulture);
+                    DeviceState.Latitude = Degrees(0);
+                    DeviceState.Longitude = Degrees(1);
                     Android.Locations.LocationManager.NotifyLocationChanged();
-                    LocationChanged?.Invoke();
                     break;
                 case "push":
                     // KEY=VALUE pairs; a word without '=' continues the value before it.
@@ -86,18 +86,21 @@ namespace Android.Device
             }
         }
 
-        // Waits (up to 30 s) until the screen shows text; other threads' work runs meanwhile.
+        // Waits (up to 30 s) until the screen shows text (or a line printed since the last command has it);
+        // other threads' work runs meanwhile. Prints "shown: TEXT" and the screen, or a timeout line (without TEXT) and the screen.
         void Wait(string text)
         {
             var until = DateTime.UtcNow.AddSeconds(30);
-            while (!Screen().Contains(text) && !Printed(text))
+            string screen;
+            while (!(screen = Screen()).Contains(text) && !Printed(text))
             {
-                if (DateTime.UtcNow > until) { Print("timeout: the screen does not show \"" + text + "\""); return; }
+                if (DateTime.UtcNow > until) { Print("timeout: waited 30 s"); Print(screen); return; }
                 Action work;
                 if (queue.TryTake(out work, 100))
                     try { work(); } catch (Exception e) { Crash(e); }
             }
             Print("shown: " + text);
+            Print(screen);
         }
 
         // The dialogs shown over the top window (a dialog belongs to the activity it was made with), top-most last.
@@ -212,6 +215,13 @@ namespace Android.Device
 
         // ---- the screen ----
 
+        // "notification: TITLE | TEXT", and the picture of its expanded view when it has one.
+        static string Describe(Notification n)
+        {
+            var picture = n.BigContentView?.Images.Values.OfType<Android.Graphics.Bitmap>().FirstOrDefault();
+            return "notification: " + n.ContentTitle?.Trim() + " | " + n.ContentText?.Trim() + (picture != null ? " | picture " + picture.Width + "x" + picture.Height : "");
+        }
+
         public string Screen()
         {
             var s = new StringBuilder();
@@ -223,7 +233,7 @@ namespace Android.Device
                 s.AppendLine("activity: " + top.GetType().Name + (string.IsNullOrEmpty(title) ? "" : " \"" + title + "\""));
                 Describe(s, top.Window.DecorView, 1);
                 var menu = Menu(top);
-                foreach (var i in menu.Items.Where(i => i.IsVisible))
+                foreach (var i in menu.Items)
                 {
                     s.AppendLine("  menu: " + (i.Title ?? ResourceTable.EntryName(i.ItemId)));
                     if (i.ActionView != null) Describe(s, i.ActionView, 2);
@@ -237,19 +247,25 @@ namespace Android.Device
             }
             lock (toasts) { toasts.RemoveAll(t => t.Key < DateTime.UtcNow.AddSeconds(-4)); foreach (var t in toasts) s.AppendLine("toast: " + t.Value); }
             lock (items) foreach (var kv in items.Where(kv => OnScreen(kv.Key))) s.AppendLine(kv.Value.ScreenText);
-            lock (notifications) foreach (var n in notifications.Values) s.AppendLine("notification: " + n.ContentTitle?.Trim() + " | " + n.ContentText?.Trim());
+            lock (notifications) foreach (var n in notifications.Values) s.AppendLine(Describe(n));
             return s.ToString().TrimEnd();
         }
 
         // The screen lines of a view and the views below it.
-        public static string[] Lines(View view)
+        // The screen lines of a view and the views below it, each with the view it describes (null for a row heading).
+        public static List<KeyValuePair<string, View>> Lines(View view)
         {
-            var s = new StringBuilder();
-            Describe(s, view, 0);
-            return s.ToString().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.TrimEnd('\r')).ToArray();
+            var lines = new List<KeyValuePair<string, View>>();
+            Describe(lines, view, 0);
+            return lines;
         }
 
         static void Describe(StringBuilder s, View v, int depth)
+        {
+            foreach (var line in Lines(v)) s.Append(' ', depth * 2).AppendLine(line.Key);
+        }
+
+        static void Describe(List<KeyValuePair<string, View>> lines, View v, int depth)
         {
             if (v.Visibility != ViewStates.Visible) return;
             (v as AdapterView)?.LayoutRows();
@@ -257,12 +273,12 @@ namespace Android.Device
             var text = v.Describe().Replace("\r", "").Replace("\n", "\\n");
             // Plain containers without an id are skipped; their children show one level up.
             bool shown = id.Length > 0 || text.Length > 0 || !(v is ViewGroup);
-            if (shown) s.Append(' ', depth * 2).Append(id).Append(v.GetType().Name).AppendLine(text);
+            if (shown) lines.Add(new KeyValuePair<string, View>(new string(' ', depth * 2) + id + v.GetType().Name + text, v));
             int row = 0;
             foreach (var c in v.Children)
             {
-                if (v is AdapterView) s.Append(' ', depth * 2 + 2).AppendLine("row " + row++ + ":");
-                Describe(s, c, shown ? depth + (v is AdapterView ? 2 : 1) : depth);
+                if (v is AdapterView) lines.Add(new KeyValuePair<string, View>(new string(' ', depth * 2 + 2) + "row " + row++ + ":", null));
+                Describe(lines, c, shown ? depth + (v is AdapterView ? 2 : 1) : depth);
             }
         }
     }

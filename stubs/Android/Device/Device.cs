@@ -31,8 +31,6 @@ namespace Android.Device
         public static Func<Context, string, int, string, View> FragmentInflater;
         // Set by the push service stand-in: delivers a `push KEY=VALUE ...` message to the app.
         public static Action<IDictionary<string, string>> PushHandler;
-        // Raised on the main thread when the `location` or `net` command changes the device.
-        public static event Action LocationChanged, ConnectivityChanged;
 
         readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
         readonly Thread main;
@@ -44,7 +42,6 @@ namespace Android.Device
         readonly SortedDictionary<int, Notification> notifications = new SortedDictionary<int, Notification>();
         readonly List<KeyValuePair<object, IScreenItem>> items = new List<KeyValuePair<object, IScreenItem>>();
         readonly Dictionary<string, Java.Lang.Object> services = new Dictionary<string, Java.Lang.Object>();
-        readonly Dictionary<Activity, KeyValuePair<Activity, int>> resultTargets = new Dictionary<Activity, KeyValuePair<Activity, int>>();
         bool quit;
         int pendingLaunches;
 
@@ -106,6 +103,9 @@ namespace Android.Device
             ApplySettings(settings);
             DeviceState.AppFolder = Path.GetDirectoryName(Path.GetFullPath(appDllPath));
             AppAssembly = Assembly.LoadFrom(Path.GetFullPath(appDllPath));
+            // A test runner may hand a shadow copy of the dll: the resources lie beside the original.
+            if (!Directory.Exists(Path.Combine(DeviceState.AppFolder, "Resources")))
+                DeviceState.AppFolder = Path.GetDirectoryName(new Uri(AppAssembly.CodeBase).LocalPath);
             ResourceTable.Reset();
             Android.Locations.LocationManager.Reset();
             var d = Current = new Device();
@@ -113,7 +113,7 @@ namespace Android.Device
             {
                 var launcher = AppAssembly.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
                     ?? throw new InvalidOperationException("no activity with MainLauncher = true in " + appDllPath);
-                d.StartActivity(Application.Context, new Intent(Application.Context, launcher), -1);
+                d.StartActivity(Application.Context, new Intent(Application.Context, launcher));
             });
             return d;
         }
@@ -151,9 +151,8 @@ namespace Android.Device
             // The app's own files (System.Environment.SpecialFolder.ApplicationData) live in the data folder too.
             var config = Path.Combine(DeviceState.DataFolder, "files");
             Directory.CreateDirectory(config);
-            // The standard public folders of external storage exist on a device.
+            // The public Pictures folder of external storage exists on a device.
             Directory.CreateDirectory(Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryPictures).Path);
-            Directory.CreateDirectory(Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryDownloads).Path);
             System.Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
         }
 
@@ -199,32 +198,35 @@ namespace Android.Device
             quit = true;
             queue.CompleteAdding();
             if (Current == this) Current = null;
+            // A main thread still stuck in the app's work (a busy wait) is ended, as Android ends the app's process.
+            if (Thread.CurrentThread != main && !main.Join(2000))
+                try { main.Abort(); } catch (PlatformNotSupportedException) { }
         }
 
         // ---- activities, services and intents ----
 
-        public void StartActivity(Context from, Intent intent, int requestCode)
+        public void StartActivity(Context from, Intent intent)
         {
             var type = intent.Component;
             if (type == null || !typeof(Activity).IsAssignableFrom(type))
             {
                 var inner = intent.Extras?.GetValue(Intent.ExtraIntent) as Intent;
-                Print("opened: " + (inner != null ? intent.Action + " \"" + intent.Extras.GetString(Intent.ExtraTitle) + "\" " + inner : intent.ToString()));
+                var opened = inner != null ? intent.Action + " \"" + intent.Extras.GetString(Intent.ExtraTitle) + "\" " + inner : intent.ToString();
+                Print("opened: " + opened.Replace("\r", "").Replace("\n", "\\n"));
                 return;
             }
-            var caller = from as Activity;
             Interlocked.Increment(ref pendingLaunches);
-            Post(() => { Interlocked.Decrement(ref pendingLaunches); Launch(type, intent, caller, requestCode); });
+            Post(() => { Interlocked.Decrement(ref pendingLaunches); Launch(type, intent); });
         }
 
-        void Launch(Type type, Intent intent, Activity caller, int requestCode)
+        void Launch(Type type, Intent intent)
         {
             var below = Top;
             if ((intent.Flags & ActivityFlags.ClearTop) != 0)
             {
                 int i;
                 lock (activities) i = activities.FindIndex(a => a.GetType() == type);
-                if (i >= 0) while (Top != null && activities.Count > i) { var a = Top; Remove(a, false); a.PerformDestroy(); }
+                if (i >= 0) while (Top != null && activities.Count > i) { var a = Top; Remove(a); a.PerformDestroy(); }
                 below = Top;
             }
             if (below != null && !below.IsFinishing) below.PerformPause();
@@ -234,7 +236,6 @@ namespace Android.Device
             activity.Intent = intent;
             var label = type.GetCustomAttribute<ActivityAttribute>()?.Label;
             if (label != null) activity.Title = label.StartsWith("@string/") ? ResourceTable.GetString(ResourceTable.IdOf("string", label.Substring(8), true)) : label;
-            if (caller != null && requestCode >= 0) resultTargets[activity] = new KeyValuePair<Activity, int>(caller, requestCode);
             lock (activities) activities.Add(activity);
             activity.PerformCreate(null);
             if (activity.IsFinishing) return;
@@ -248,13 +249,8 @@ namespace Android.Device
         public void Finish(Activity activity) => Post(() =>
         {
             bool wasTop = Top == activity;
-            if (!Remove(activity, true)) return;
+            if (!Remove(activity)) return;
             if (wasTop) activity.PerformPause();
-            if (resultTargets.TryGetValue(activity, out var target))
-            {
-                resultTargets.Remove(activity);
-                target.Key.PerformActivityResult(target.Value, activity.ResultCode, activity.ResultData);
-            }
             var top = Top;
             if (wasTop && top != null) { top.PerformRestart(); top.PerformStart(); top.PerformResume(); }
             if (wasTop) activity.PerformStop();
@@ -262,7 +258,7 @@ namespace Android.Device
             if (top == null && pendingLaunches == 0) Print("closed: the app has no window");
         });
 
-        bool Remove(Activity activity, bool keep)
+        bool Remove(Activity activity)
         {
             lock (activities) if (!activities.Remove(activity)) return false;
             lock (dialogs) dialogs.RemoveAll(d => OwnerOf(d.Context) == activity);
@@ -282,27 +278,19 @@ namespace Android.Device
             return new ComponentName(from, type);
         }
 
-        public void SendBroadcast(Context from, Intent intent)
-        {
-            var type = intent.Component;
-            if (type != null && typeof(BroadcastReceiver).IsAssignableFrom(type))
-                Post(() => ((BroadcastReceiver)Activator.CreateInstance(type)).OnReceive(Application.Context, intent));
-        }
-
         static readonly Dictionary<string, string> serviceTypes = new Dictionary<string, string>
         {
             [Context.ConnectivityService] = "Android.Net.ConnectivityManager",
             [Context.LocationService] = "Android.Locations.LocationManager",
             [Context.WifiService] = "Android.Net.Wifi.WifiManager",
-            [Context.TelephonyService] = "Android.Telephony.TelephonyManager",
             [Context.NotificationService] = "Android.App.NotificationManager",
-            [Context.InputMethodService] = "Android.Views.InputMethods.InputMethodManager",
         };
 
         // The system services, one of each, made from the device's own classes.
         public static Java.Lang.Object GetSystemService(string name)
         {
             var d = Current;
+            if (d == null) return null;
             lock (d.services)
             {
                 if (d.services.TryGetValue(name, out var s)) return s;
@@ -315,17 +303,17 @@ namespace Android.Device
         // ---- what the screen shows ----
 
         public void ShowDialog(Dialog dialog) { lock (dialogs) { dialogs.Remove(dialog); dialogs.Add(dialog); } }
-        public void DismissDialog(Dialog dialog) { bool was; lock (dialogs) was = dialogs.Remove(dialog); if (was) dialog.Dismissed(); }
+        public void DismissDialog(Dialog dialog) { lock (dialogs) dialogs.Remove(dialog); }
         public void ShowToast(string text) { lock (toasts) toasts.Add(new KeyValuePair<DateTime, string>(DateTime.UtcNow, text)); Print("toast: " + text); }
 
         public void Notify(int id, Notification notification)
         {
-            lock (notifications) { if (notification == null) notifications.Remove(id); else notifications[id] = notification; }
-            if (notification != null) Print("notification: " + notification.ContentTitle?.Trim() + " | " + notification.ContentText?.Trim());
+            lock (notifications) notifications[id] = notification;
+            Print(Describe(notification));
         }
 
         // Registers something the screen shows while its owner (an activity, a view, or null for always) is on screen.
-        public static void Register(object owner, IScreenItem item) { var d = Current; lock (d.items) d.items.Add(new KeyValuePair<object, IScreenItem>(owner, item)); }
-        public static void Unregister(IScreenItem item) { var d = Current; lock (d.items) d.items.RemoveAll(kv => kv.Value == item); }
+        public static void Register(object owner, IScreenItem item) { var d = Current; if (d != null) lock (d.items) d.items.Add(new KeyValuePair<object, IScreenItem>(owner, item)); }
+        public static void Unregister(IScreenItem item) { var d = Current; if (d != null) lock (d.items) d.items.RemoveAll(kv => kv.Value == item); }
     }
 }
