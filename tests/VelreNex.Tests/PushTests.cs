@@ -26,7 +26,7 @@ namespace VelreNex.Tests
                 app.Run("push t=Only a title");
                 app.Run("push t=Weekend deals m=Half price pizza i=http://app.example/client/shop1/viewimage.php?maxwidth=100&maxheight=70&image=xibo_library/shop1/pizza1.png");
                 string screen = app.Run("screen");
-                Assert.Contains("notification: Weekend deals | Half price pizza", screen);
+                Assert.Contains("notification: Weekend deals | Half price pizza | picture 100x66", screen);
                 Assert.DoesNotContain("Only a title", screen);
                 // Offline, the launch the notification opens stops at its dialog: SplashActivity ran.
                 app.Run("net off");
