@@ -118,7 +118,12 @@ namespace VelreNex.Tests
                 Assert.Equal(8, Regex.Matches(screen, "marker: ").Count);
                 Assert.Contains("marker: Phone House | D1061", screen);
 
-                app.Run("tap Pizza Roma Vanak");
+                // The info window (the app's adapter): outlet code, business and the logo thumbnail.
+                string window = app.Run("tap Pizza Roma Vanak");
+                Assert.Contains("info window:", window);
+                Assert.Contains("display_stores TextView \"D1012\"", window);
+                Assert.Contains("display_offers TextView \"Pizza Roma Vanak\"", window);
+                Assert.Contains("display_thumbnail ImageView image=Bitmap", window);
                 screen = app.WaitFor("activity: OfferListfromMap");
                 Assert.Contains("Two pizzas for one", screen);
                 Assert.DoesNotContain("Burger lunch deal", screen);
@@ -126,6 +131,12 @@ namespace VelreNex.Tests
                 app.Run("item mylist 0");
                 screen = app.WaitFor("activity: OfferDetailMap");
                 Assert.Contains("addressin TextView \"Vanak Square 4\"", screen);
+
+                // An outlet without a logo shows the offer's own picture as its thumbnail.
+                app.Run("back");
+                app.Run("back");
+                app.WaitFor("marker: Bean Coffee");
+                Assert.Contains("display_thumbnail ImageView image=Bitmap", app.Run("tap Bean Coffee"));
             }
         }
 
