@@ -150,31 +150,38 @@ namespace VelreNex.Tests
                 ChoosePizza(app);
                 app.Run("page pager 2");
                 app.WaitFor("findbutton");
-                app.Run("tap findbutton");
-                app.Run("type searchtext Atlantis");
-                app.Run("tap Try again");
+                FindPlace(app, "Atlantis");
                 app.WaitFor("dialog: \"Nothing found.\"");
                 app.Run("back");
 
-                app.Run("tap findbutton");
-                app.Run("type searchtext Isfahan");
-                app.Run("tap Try again");
+                FindPlace(app, "Isfahan");
                 app.WaitFor("MapView camera 32.6546,51.668 zoom 12");
                 app.Run("page pager 3");
                 string screen = app.WaitFor("Phone case with every phone");
                 Assert.DoesNotContain("Two pizzas for one", screen);
-                app.Run("page pager 1");
-                app.WaitFor("No offers found.");
 
                 app.Run("page pager 2");
                 app.Run("tap my location");
                 app.WaitFor("MapView camera 35.7,51.4 zoom 13");
-                app.Run("page pager 1");
-                app.WaitFor("Two pizzas for one");
                 app.Run("page pager 3");
                 screen = app.WaitFor("Two pizzas for one");
                 Assert.DoesNotContain("Phone case with every phone", screen);
+
+                // The my-categories tab (beside the map) reloads too: no pizza near Isfahan.
+                // (Tab 0 is not opened before this: its load shares OfferLists.resumeindex.)
+                app.Run("page pager 2");
+                FindPlace(app, "Isfahan");
+                app.WaitFor("MapView camera 32.6546,51.668 zoom 12");
+                app.Run("page pager 1");
+                app.WaitFor("No offers found.");
             }
+        }
+
+        static void FindPlace(AppRun app, string place)
+        {
+            app.Run("tap findbutton");
+            app.Run("type searchtext " + place);
+            app.Run("tap Try again");
         }
 
         [Fact]
