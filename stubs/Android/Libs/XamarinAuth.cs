@@ -179,8 +179,9 @@ namespace Xamarin.Auth
         }
     }
 
-    // The device's plain sign-in screen of the sign-in service.
-    [Activity(Label = "Sign in")]
+    // The device's plain sign-in screen of the sign-in service: `type email ...`, `type firstname ...`,
+    // `type lastname ...`, then `tap Sign in` (or `back` to cancel).
+    [Activity(Label = "Google")]
     public class WebAuthenticatorActivity : Activity
     {
         internal const string KeyExtra = "xamarin.auth.key";
@@ -190,7 +191,7 @@ namespace Xamarin.Auth
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            Title = "Sign in";
+            Title = "Google";
             string key = Intent.GetStringExtra(KeyExtra) ?? "";
             lock (OAuth2Authenticator.Waiting)
             {
@@ -199,9 +200,9 @@ namespace Xamarin.Auth
             }
             var layout = new LinearLayout(this) { Orientation = Orientation.Vertical };
             var email = new EditText(this) { Hint = "email" };
-            var firstName = new EditText(this) { Hint = "first name" };
-            var lastName = new EditText(this) { Hint = "last name" };
-            var signIn = new Button(this) { Text = "sign in" };
+            var firstName = new EditText(this) { Hint = "firstname" };
+            var lastName = new EditText(this) { Hint = "lastname" };
+            var signIn = new Button(this) { Text = "Sign in" };
             var error = new TextView(this);
             signIn.Click += delegate
             {
