@@ -68,7 +68,7 @@ namespace VelreNex.Tests
                 OpenCouponAsNewUser(app, 0);
                 string screen = SaveAndGoBack(app, "101");
                 Assert.Contains("tabhost TabHost tab=0", screen);
-                Assert.Contains("customerImage ImageView image=Bitmap\n                customerName TextView \"Two pizzas for one\"", screen.Replace("\r", ""));
+                Assert.Contains("customerImage ImageView image=Bitmap 600x400\n                customerName TextView \"Two pizzas for one\"", screen.Replace("\r", ""));
             }
         }
 
@@ -110,7 +110,7 @@ namespace VelreNex.Tests
                 app.Run("tap barcodebutton");
                 screen = app.WaitFor("activity: BarcodeActivity");  // checkredeem "NO", "0"
                 Assert.Contains("buttonredeem Button \"Redeemed once\" disabled", screen);
-                Assert.Contains("barcode ImageView image=Bitmap\n", screen.Replace("\r", ""));
+                Assert.Contains("barcode ImageView image=Bitmap 200x200\n", screen.Replace("\r", ""));
             }
         }
 
@@ -131,7 +131,7 @@ namespace VelreNex.Tests
                     app.Run("tap barcodebutton");
                     string screen = app.WaitFor("Keep this offer as redeemed?");
                     Assert.Contains("buttonredeem Button \"Redeemed\" disabled", screen);
-                    Assert.Contains("barcode ImageView image=Bitmap alpha=40", screen);
+                    Assert.Contains("barcode ImageView image=Bitmap 200x200 alpha=40", screen);
                     app.Run("tap No");
                     app.WaitFor("activity: OfferDetail");
                     app.Run("tap barcodebutton");
@@ -190,18 +190,16 @@ namespace VelreNex.Tests
                 string screen = app.WaitFor("activity: ListBarcodeOffline");
                 Assert.Contains("\"Movie club\"", screen);
 
-                app.Run("type editTextfilter CO");
-                screen = app.Run("screen");
+                app.Run("type editTextfilter CO");  // the filter runs on another thread, as on Android
+                Assert.True(SpinWait.SpinUntil(() => !(screen = app.Run("screen")).Contains("\"Movie club\""), 5000));
                 Assert.Contains("\"Coffee stamp card\"", screen);
-                Assert.DoesNotContain("\"Movie club\"", screen);
                 app.Run("hold myList 0");  // filtered: nothing is deleted
                 Assert.Equal(3, Directory.GetFiles(folder).Length);
                 app.Run("item myList 0");
-                app.WaitFor("image=Bitmap");
-                Assert.Equal(60, ((Android.Graphics.Bitmap)Device.Current.Top.FindViewById<Android.Widget.ImageView>(Resource.Id.image).Image).Height);
+                app.WaitFor("image ImageView image=Bitmap 40x60");
                 app.Run("back");
                 app.Run("type editTextfilter");
-                Assert.Contains("\"Burger lunch deal\"", app.Run("screen"));
+                app.WaitFor("\"Burger lunch deal\"");
 
                 app.Run("hold myList 0");
                 app.Run("hold myList 0");
