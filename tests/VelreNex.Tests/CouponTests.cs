@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Threading;
 using Android.Device;
 using Xunit;
@@ -53,10 +52,8 @@ namespace VelreNex.Tests
                 var qr = new ZXing.BarcodeReader().Decode(((Android.Graphics.Bitmap)view.Image).Image);
                 Assert.Equal(ZXing.BarcodeFormat.QR_CODE, qr.BarcodeFormat);
                 string[] lines = qr.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
-                Assert.Equal(new[] { "c:CF-102-2027", "o:102", "n:Coffee stamp card", "c:xibo_shop2", "e:12/31/2027" }, lines.Take(5));
-                Assert.StartsWith("m:", lines[5]);
-                Assert.StartsWith("nu:", lines[6]);
-                Assert.Equal(new[] { "na:Sara Ahmadi", "em:sara@example.com", SplashActivity.latitmain, SplashActivity.longitmain, "" }, lines.Skip(8));
+                Assert.Equal(new[] { "c:CF-102-2027", "o:102", "n:Coffee stamp card", "c:xibo_shop2", "e:12/31/2027", "m:coffee1.png", "nu:D1021", "b:Bean Coffee",
+                    "na:Sara Ahmadi", "em:sara@example.com", SplashActivity.latitmain, SplashActivity.longitmain, "" }, lines);
             }
         }
 
