@@ -100,8 +100,11 @@ namespace VelreNex.Tests
                 string screen = app.Run("screen");
                 Assert.Contains("buttonredeem Button \"Redeemed once\" disabled", screen);
                 Assert.DoesNotContain("textleft", screen);  // no reward row
-                using (var png = System.Drawing.Image.FromFile(Path.Combine(app.Data, "sdcard", "Pictures", "VelreNex", "Burger lunch deal")))
+                using (var png = new System.Drawing.Bitmap(Path.Combine(app.Data, "sdcard", "Pictures", "VelreNex", "Burger lunch deal")))
+                {
                     Assert.Equal(System.Drawing.Imaging.ImageFormat.Png.Guid, png.RawFormat.Guid);
+                    Assert.StartsWith("c:BG-103-2028", new ZXing.BarcodeReader().Decode(png).Text);  // the coupon's QR code is in it
+                }
 
                 app.Run("back");
                 app.Run("tap barcodebutton");
