@@ -11,7 +11,7 @@ namespace VelreNex.Tests
     {
         // Opens row `row` of the offers around as a guest, takes the coupon and registers on the
         // login screen's second page: the app then shows the coupon screen.
-        static string OpenCouponAsNewUser(AppRun app, int row, string email = "sara@example.com")
+        static string OpenCouponAsNewUser(AppRun app, int row)
         {
             app.WaitFor("Two pizzas for one");
             app.Run("item mylist " + row);
@@ -20,7 +20,7 @@ namespace VelreNex.Tests
             app.WaitFor("btn_login");
             app.Run("page viewpager 1");
             app.WaitFor("btn_Signin");
-            foreach (var field in new[] { "firstname Sara", "lastname Ahmadi", "phone 09120000000", "username " + email, "password secret1", "retypepassword secret1" })
+            foreach (var field in new[] { "firstname Sara", "lastname Ahmadi", "phone 09120000000", "username sara@example.com", "password secret1", "retypepassword secret1" })
                 app.Run("type " + field);
             app.Run("tap btn_Signin");
             return app.WaitFor("activity: BarcodeActivity");
