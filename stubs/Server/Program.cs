@@ -98,9 +98,8 @@ namespace VelreNex.Server
 
         public void Stop()
         {
+            // The ASP.NET domain stays: unloading domains under Mono can abort other threads or the process.
             listener.Close();
-            // Unloaded from a thread of this domain, so that the caller's thread is not aborted with it.
-            ThreadPool.QueueUserWorkItem(_ => HttpRuntime.UnloadAppDomain());
         }
 
         private void Serve()
