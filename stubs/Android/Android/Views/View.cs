@@ -53,8 +53,6 @@ namespace Android.Views
 
         public Android.Graphics.Drawables.Drawable Background { get; set; }
         public void SetBackgroundResource(int resId) { BackgroundResource = resId; Background = new Device.ResourceDrawable(resId); }
-        public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable d) { Background = d; BackgroundResource = 0; }
-        public void SetBackgroundColor(Android.Graphics.Color color) => SetBackgroundDrawable(new Android.Graphics.Drawables.ColorDrawable(color));
 
         // Draws the lines of this view and the views below it, and an image view's bitmap below its line: a picture of the screen.
         public void Draw(Android.Graphics.Canvas canvas)
