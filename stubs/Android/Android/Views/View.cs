@@ -35,7 +35,6 @@ namespace Android.Views
         public ViewTreeObserver ViewTreeObserver { get; } = new ViewTreeObserver();
 
         public event EventHandler Click;
-        public event EventHandler<LongClickEventArgs> LongClick;
 
         public virtual bool PerformClick()
         {
@@ -43,13 +42,7 @@ namespace Android.Views
             Click(this, EventArgs.Empty);
             return true;
         }
-        public virtual bool PerformLongClick()
-        {
-            if (LongClick == null) return false;
-            LongClick(this, new LongClickEventArgs(true));
-            return true;
-        }
-        internal bool HasClick => Click != null || LongClick != null;
+        internal bool HasClick => Click != null;
 
         public Android.Graphics.Drawables.Drawable Background { get; set; }
         public void SetBackgroundResource(int resId) { BackgroundResource = resId; Background = new Device.ResourceDrawable(resId); }
@@ -96,18 +89,11 @@ namespace Android.Views
             if (BackgroundResource != 0) s += " background=" + Device.ResourceTable.NameOf(BackgroundResource);
             return s;
         }
-
-        public class LongClickEventArgs : EventArgs
-        {
-            public LongClickEventArgs(bool handled) { Handled = handled; }
-            public bool Handled { get; set; }
-        }
     }
 
     public class ViewTreeObserver : Java.Lang.Object
     {
         public bool IsAlive => true;
-        public void AddOnGlobalLayoutListener(IOnGlobalLayoutListener listener) => Device.Device.Post(listener.OnGlobalLayout);
         public interface IOnGlobalLayoutListener { void OnGlobalLayout(); }
     }
 

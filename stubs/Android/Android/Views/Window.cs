@@ -20,8 +20,6 @@ namespace Android.Views
         }
 
         public View DecorView { get; }
-        // The app's content view (the one child of the content frame).
-        public View ContentView => content.GetChildAt(0);
 
         public void SetContentView(View view)
         {

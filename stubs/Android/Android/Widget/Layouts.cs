@@ -40,9 +40,5 @@ namespace Android.Widget
     }
 
     // The share action of a menu item; the app only declares one.
-    public class ShareActionProvider : Java.Lang.Object
-    {
-        public ShareActionProvider(Android.Content.Context context) { }
-        public void SetShareIntent(Android.Content.Intent shareIntent) { }
-    }
+    public class ShareActionProvider : Java.Lang.Object { }
 }
