@@ -160,7 +160,7 @@ namespace Android.Device
         void Tap(string name)
         {
             var button = OpenDialogs().AsEnumerable().Reverse().SelectMany(d => d.Buttons).FirstOrDefault(b => b.Text == name);
-            if (button != null) { button.PerformClick(); return; }
+            if (button != null) { if (button.Enabled) button.PerformClick(); return; }
             var byId = AllViews(true).FirstOrDefault(v => v.Id != -1 && ResourceTable.EntryName(v.Id) == name);
             if (byId != null) { Click(byId); return; }
             // A view's text comes before a menu item's title; "menu:TITLE" names the menu item alone.
@@ -243,7 +243,7 @@ namespace Android.Device
             {
                 s.AppendLine("dialog:" + (d.Title != null ? " title=\"" + d.Title + "\"" : "") + (d.Message != null ? " \"" + d.Message + "\"" : ""));
                 if (d.View != null) Describe(s, d.View, 1);
-                foreach (var b in d.Buttons) s.AppendLine("  button: " + b.Text);
+                foreach (var b in d.Buttons) s.AppendLine("  button: " + b.Text + (b.Enabled ? "" : " disabled"));
             }
             lock (toasts) { toasts.RemoveAll(t => t.Key < DateTime.UtcNow.AddSeconds(-4)); foreach (var t in toasts) s.AppendLine("toast: " + t.Value); }
             lock (items) foreach (var kv in items.Where(kv => OnScreen(kv.Key))) s.AppendLine(kv.Value.ScreenText);
