@@ -43,7 +43,8 @@ namespace Android.App
         public void SetButton(int which, string text, EventHandler<DialogClickEventArgs> handler)
         {
             var button = new Button(Context) { Text = text };
-            button.Click += (s, e) => { Dismiss(); handler?.Invoke(this, new DialogClickEventArgs(which)); };
+            // As on Android, the listener runs, then the dialog goes.
+            button.Click += (s, e) => { handler?.Invoke(this, new DialogClickEventArgs(which)); Dismiss(); };
             buttons[which] = button;
         }
         public void SetButton(string text, EventHandler<DialogClickEventArgs> handler) => SetButton((int)DialogButtonType.Positive, text, handler);
