@@ -160,7 +160,7 @@ namespace Android.Device
         void Tap(string name)
         {
             var button = OpenDialogs().AsEnumerable().Reverse().SelectMany(d => d.Buttons).FirstOrDefault(b => b.Text == name);
-            if (button != null) { button.PerformClick(); return; }
+            if (button != null) { if (button.Enabled) button.PerformClick(); return; }
             var byId = AllViews(true).FirstOrDefault(v => v.Id != -1 && ResourceTable.EntryName(v.Id) == name);
             if (byId != null) { Click(byId); return; }
             // A view's text comes before a menu item's title; "menu:TITLE" names the menu item alone.
@@ -215,6 +215,13 @@ namespace Android.Device
 
         // ---- the screen ----
 
+        // "notification: TITLE | TEXT", and the picture of its expanded view when it has one.
+        static string Describe(Notification n)
+        {
+            var picture = n.BigContentView?.Images.Values.OfType<Android.Graphics.Bitmap>().FirstOrDefault();
+            return "notification: " + n.ContentTitle?.Trim() + " | " + n.ContentText?.Trim() + (picture != null ? " | picture " + picture.Width + "x" + picture.Height : "");
+        }
+
         public string Screen()
         {
             var s = new StringBuilder();
@@ -236,11 +243,11 @@ namespace Android.Device
             {
                 s.AppendLine("dialog:" + (d.Title != null ? " title=\"" + d.Title + "\"" : "") + (d.Message != null ? " \"" + d.Message + "\"" : ""));
                 if (d.View != null) Describe(s, d.View, 1);
-                foreach (var b in d.Buttons) s.AppendLine("  button: " + b.Text);
+                foreach (var b in d.Buttons) s.AppendLine("  button: " + b.Text + (b.Enabled ? "" : " disabled"));
             }
             lock (toasts) { toasts.RemoveAll(t => t.Key < DateTime.UtcNow.AddSeconds(-4)); foreach (var t in toasts) s.AppendLine("toast: " + t.Value); }
             lock (items) foreach (var kv in items.Where(kv => OnScreen(kv.Key))) s.AppendLine(kv.Value.ScreenText);
-            lock (notifications) foreach (var n in notifications.Values) s.AppendLine("notification: " + n.ContentTitle?.Trim() + " | " + n.ContentText?.Trim());
+            lock (notifications) foreach (var n in notifications.Values) s.AppendLine(Describe(n));
             return s.ToString().TrimEnd();
         }
 
