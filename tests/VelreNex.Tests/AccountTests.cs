@@ -194,8 +194,12 @@ namespace VelreNex.Tests
                 app.Run("tap خروج");
                 Assert.Null(SignedIn());
                 app.Run("up");
+                app.Run("tap اطلاعات کاربر");
+                Assert.Contains("button: Change profile disabled", app.Run("screen"));
+                app.Run("tap OK");
+                app.Run("up");
                 app.Run("tap ورود");
-                Assert.Contains("btn_login Button", app.Run("screen"));
+                Assert.Contains(Open("MainActivityLogin"), app.Run("screen"));
             }
         }
 
