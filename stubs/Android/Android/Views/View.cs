@@ -35,7 +35,6 @@ namespace Android.Views
         public ViewTreeObserver ViewTreeObserver { get; } = new ViewTreeObserver();
 
         public event EventHandler Click;
-        public event EventHandler<LongClickEventArgs> LongClick;
 
         public virtual bool PerformClick()
         {
@@ -43,18 +42,10 @@ namespace Android.Views
             Click(this, EventArgs.Empty);
             return true;
         }
-        public virtual bool PerformLongClick()
-        {
-            if (LongClick == null) return false;
-            LongClick(this, new LongClickEventArgs(true));
-            return true;
-        }
-        internal bool HasClick => Click != null || LongClick != null;
+        internal bool HasClick => Click != null;
 
         public Android.Graphics.Drawables.Drawable Background { get; set; }
         public void SetBackgroundResource(int resId) { BackgroundResource = resId; Background = new Device.ResourceDrawable(resId); }
-        public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable d) { Background = d; BackgroundResource = 0; }
-        public void SetBackgroundColor(Android.Graphics.Color color) => SetBackgroundDrawable(new Android.Graphics.Drawables.ColorDrawable(color));
 
         // Draws the lines of this view and the views below it, and an image view's bitmap below its line: a picture of the screen.
         public void Draw(Android.Graphics.Canvas canvas)
@@ -98,18 +89,11 @@ namespace Android.Views
             if (BackgroundResource != 0) s += " background=" + Device.ResourceTable.NameOf(BackgroundResource);
             return s;
         }
-
-        public class LongClickEventArgs : EventArgs
-        {
-            public LongClickEventArgs(bool handled) { Handled = handled; }
-            public bool Handled { get; set; }
-        }
     }
 
     public class ViewTreeObserver : Java.Lang.Object
     {
         public bool IsAlive => true;
-        public void AddOnGlobalLayoutListener(IOnGlobalLayoutListener listener) => Device.Device.Post(listener.OnGlobalLayout);
         public interface IOnGlobalLayoutListener { void OnGlobalLayout(); }
     }
 
