@@ -585,14 +585,12 @@ cu = CameraUpdateFactory.NewLatLngZoom(new LatLng(latim, longim), 15);
             TimeSpan difference = mydate - e.SignalTime;
 
             string str = "";
-            // Only one field gets a leading zero per tick. A minute below ten is padded and the
-            // seconds are then left as they are. Seconds are padded only when the minute already
-            // has two digits. So 2 h 5 min 7 s shows as "2:05:7, 1روز" with one day left, while 2
-            // h 15 min 7 s shows as "2:15:07". Hours are never padded.
+            // Minutes and seconds below ten get a leading zero, so 2 h 5 min 7 s shows as
+            // "2:05:07, 1روز" with one day left. Hours are never padded.
             if (difference.Minutes.ToString().Length == 1)
             {
                 string temp = "0" + difference.Minutes.ToString();
-                str = String.Format("{0}:{1}:{2}, {3} ", difference.Hours, temp, difference.Seconds, difference.Days + "روز");
+                str = String.Format("{0}:{1}:{2}, {3} ", difference.Hours, temp, (difference.Seconds.ToString().Length == 1 ? "0" : "") + difference.Seconds, difference.Days + "روز");
             }
             else if (difference.Seconds.ToString().Length == 1)
             {
