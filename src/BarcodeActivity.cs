@@ -193,13 +193,14 @@ namespace VelreNex
             this.filterpart = this.Intent.GetStringExtra("Code") ?? "Data not available";
             this.myoffers = this.Intent.GetStringExtra("offerorcategory") ?? "Data not available";
 
-            // A static value set elsewhere overrides the Code extra, so this screen shows the
-            // offerfordisplay list whatever the intent carries, and only in that case is a title
-            // set.
+            // The login screen passes on only the title, so its static copy of the map detail's
+            // Code picks the offerfordisplay list here (and the title). It is used once: later
+            // openings from the other detail screens follow their own Code.
             if (MainActivityLogin.text == "offerfordisplay")
             {
                 this.filterpart = "offerfordisplay";
                 this.Title = MainActivityLogin.codetitle;
+                MainActivityLogin.text = null;
             }
 
             Button buttonsave = FindViewById<Button>(Resource.Id.buttonsave);

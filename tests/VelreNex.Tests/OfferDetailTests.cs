@@ -160,6 +160,10 @@ namespace VelreNex.Tests
                 app.Run("back");
                 app.Run("tap buttonin");
                 Assert.Contains("activity: BarcodeActivity", app.WaitFor("textname TextView \"Burger lunch deal\""));
+                // Signed in, the offer from around me gets its own coupon, not the one the login began with.
+                foreach (string command in new[] { "back", "back", "back", "tap اطراف من", "item mylist 0", "tap barcodebutton" })
+                    app.Run(command);
+                Assert.Contains("activity: BarcodeActivity", app.WaitFor("textname TextView \"Two pizzas for one\""));
             }
         }
 
