@@ -77,7 +77,7 @@ namespace VelreNex.Tests
                     app.Run(command);
                 app.WaitFor("tabhost");
                 app.Run("tap علاقه مندی ها");
-                app.WaitFor("gridViewcategory GridView");
+                app.WaitFor("offername TextView \"Two pizzas for one\"");
                 app.Run("item gridViewcategory 0");
                 string screen = app.WaitFor(Days(2027, 6, 30));
                 AssertShows(screen, "activity: CatagoryListFilter", "textoffername TextView \"Two pizzas for one\"",
