@@ -1,6 +1,7 @@
 extern alias server;
 using System;
 using System.IO;
+using System.Reflection;
 using Android.Device;
 using Xunit;
 using Backend = server::VelreNex.Server.Backend;
@@ -31,7 +32,20 @@ namespace VelreNex.Tests
                 "--net", "app.example=127.0.0.1:" + port, "--net", "app3.offers-service.example=127.0.0.1:" + port, "--data", Data };
             if (location != null) settings.AddRange(new[] { "--location", location });
             if (!online) settings.Add("--offline");
+            NewProcess();
             Device = Device.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VelreNex.dll"), settings.ToArray());
+        }
+
+        // Each launch is a new process of the app, as on a phone: the app's static fields start afresh.
+        static void NewProcess()
+        {
+            foreach (var type in typeof(Resource).Assembly.GetTypes())
+            {
+                if (type.IsGenericTypeDefinition) continue;
+                foreach (var field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                    if (!field.IsLiteral) field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+                type.TypeInitializer?.Invoke(null, null);
+            }
         }
 
         // Runs one device command and returns what it printed.
