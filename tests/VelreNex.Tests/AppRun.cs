@@ -19,6 +19,9 @@ namespace VelreNex.Tests
         public Device Device { get; }
         public string Data { get; }
 
+        // Devices of earlier tests leave threads behind (timers, picture loads): keep pool threads at hand.
+        static AppRun() => System.Threading.ThreadPool.SetMinThreads(64, 64);
+
         public AppRun(string location = "35.70,51.40", bool server = true, bool online = true, string data = null)
         {
             // Without a server the app's requests go to a loopback port that nothing listens on.
