@@ -92,7 +92,8 @@ namespace VelreNex.Tests
                 app.Run("tap btnavigetoclient");
                 Assert.Contains("activity: BarcodeActivity", app.WaitFor("textname TextView \"Two pizzas for one\""));
 
-                app.Run("tap buttonsave");
+                app.Run("tap buttonsave");  // saved on another thread: wait until the server has it
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => { SplashActivity.myServpref.getmyoffer(SplashActivity.email, System.DateTime.Now.ToString("MM/dd/yyyy"), out string ids); return ("|" + ids + "|").Contains("|101|"); }, 5000));
                 app.Run("back");
                 app.Run("back");
                 app.Run("tap دریافت ها");
