@@ -25,11 +25,12 @@ namespace VelreNex.Tests
         public AppRun(string location = "35.70,51.40", bool server = true, bool online = true, string data = null)
         {
             // Without a server the app's requests go to a loopback port that nothing listens on.
-            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            probe.Start();
-            string port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port.ToString();
-            probe.Stop();
-            if (server) port = (Server = Backend.Start(0)).Port.ToString();
+            string port = NewPort().ToString();
+            if (server) Server = Backend.Start(int.Parse(port));
+            // The first request to a new server's ASP.NET domain can stall: wait until the server answers.
+            for (int i = 0; server; i++)
+                try { new MyWebService.fendevio { Url = Server.Url + "webservice/soap_server.php", Timeout = 5000 }.userinf1("warm-up"); break; }
+                catch (System.Net.WebException) when (i < 5) { }
             Data = data ?? Path.Combine(Path.GetTempPath(), "velrenex-test-" + Guid.NewGuid().ToString("N"));
             var settings = new System.Collections.Generic.List<string> {
                 "--net", "app.example=127.0.0.1:" + port, "--net", "app3.offers-service.example=127.0.0.1:" + port, "--data", Data };
@@ -37,6 +38,21 @@ namespace VelreNex.Tests
             if (!online) settings.Add("--offline");
             NewProcess();
             Device = Device.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VelreNex.dll"), settings.ToArray());
+        }
+
+        // A free loopback port that no earlier test used: the client's pooled connections to a
+        // stopped server's port must not meet a new server there.
+        static readonly System.Collections.Generic.HashSet<int> usedPorts = new System.Collections.Generic.HashSet<int>();
+        static int NewPort()
+        {
+            while (true)
+            {
+                var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                probe.Start();
+                int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                if (usedPorts.Add(port)) return port;
+            }
         }
 
         // Each launch is a new process of the app, as on a phone: the app's static fields start afresh.
