@@ -343,6 +343,8 @@ namespace VelreNex
 					{
 						Intent intent = new Intent(this, typeof(MainActivityLogin));
 						intent.PutExtra("whereback", "catagorylistfilter");
+						intent.PutExtra("Code", "offersfiltered");
+						intent.PutExtra("offerorcategory", offerorcategory);
 						intent.PutExtra("Codetitle", ActionBar.Title);
 						CatagoryListFilter.offerdetaildetect = true;
 						StartActivity(intent);

@@ -91,8 +91,6 @@ namespace VelreNex
 						email_login = editTextEmail.Text;
 						string pohoneno="";
 
-						// Stays "" when offline, so after the no-internet alert the code falls
-						// into the success branch below.
 						string answer = "";
 
 
@@ -106,6 +104,7 @@ namespace VelreNex
 									.SetMessage (GetString (Resource.String.error_internet))
 									.Show ();
 							});
+							return;
 						}
 
 
@@ -154,8 +153,6 @@ namespace VelreNex
 							// user instead of showing cached results.
 							OfferLists.resumeindex=1;
 							CategoryList.resumeindexcategory = 0;
-							OfferListActivity.offersfiltered = null;
-							OfferListActivity.myoffer = null;
 
 							// These origins lead to the barcode screen, and the offer title is
 							// passed along so it knows which offer to show.
@@ -164,10 +161,15 @@ namespace VelreNex
 								Activity.Finish();
 								var preferencesActivity = new Intent(this.Activity, typeof(BarcodeActivity));
 								preferencesActivity.PutExtra("Codetitle",this.Activity.Intent.GetStringExtra ("Codetitle") ?? "Data not available");
+								preferencesActivity.PutExtra("Code", this.Activity.Intent.GetStringExtra("Code"));
+								preferencesActivity.PutExtra("offerorcategory", this.Activity.Intent.GetStringExtra("offerorcategory"));
 								StartActivity (preferencesActivity);
 							}
 							else
 							{
+								// Not before the coupon screen above, which reads its offer from these lists.
+								OfferListActivity.offersfiltered = null;
+								OfferListActivity.myoffer = null;
 								// Anything thrown while navigating still closes the activity, so
 								// the user is not left on the login screen.
 								try{
@@ -469,8 +471,6 @@ namespace VelreNex
 						SplashActivity.phone = phone;
 						OfferLists.resumeindex = 1;
 						CategoryList.resumeindexcategory = 0;
-						OfferListActivity.offersfiltered = null;
-						OfferListActivity.myoffer = null;
 
 						usertrust = true;
 
@@ -480,8 +480,12 @@ namespace VelreNex
 						if (text == "offerdetail" || text=="offerdetailmap" || text=="catagorylistfilter") {
 							Activity.Finish ();
 							var preferencesActivity = new Intent (this.Activity, typeof(BarcodeActivity));
+							preferencesActivity.PutExtra ("Code", this.Activity.Intent.GetStringExtra ("Code"));
+							preferencesActivity.PutExtra ("offerorcategory", this.Activity.Intent.GetStringExtra ("offerorcategory"));
 							StartActivity (preferencesActivity);
 						} else {
+							OfferListActivity.offersfiltered = null;
+							OfferListActivity.myoffer = null;
 
 							if (text == "preference") {
 								var preferencesActivity = new Intent (this.Activity, typeof(PreferencesActivity));

@@ -481,7 +481,7 @@ namespace VelreNex
 
 						if (SplashActivity.email != null)
 						{
-							
+							tabHost.CurrentTab = 3;
 							Intent intent1 = new Intent(this, typeof(PreferencesActivity));
 							backgroundhomeflag = true;
 							this.StartActivity(intent1);

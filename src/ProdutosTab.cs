@@ -54,9 +54,7 @@ namespace VelreNex
 			}
 
 			try {
-				// At resumeindex 3 or more nothing is inflated and the previously kept view
-				// (possibly null) is returned.
-				if (OfferLists.resumeindex < 3) {	
+				if (view == null) {	
 					view = inflater.Inflate (Resource.Layout.mapfragment, container, false);
 
 					var btnSet0 = view.FindViewById<Button> (Resource.Id.findbutton);

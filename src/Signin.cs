@@ -91,7 +91,7 @@ namespace VelreNex
 				}
 
 				// The first name, last name and phone are not checked; they may be sent empty.
-				if (editTextEmail.Text!="" && editTextPassword.Text!="" && editTextRetypepassword.Text!="" && editTextPassword.Text==editTextRetypepassword.Text) 
+				if (editTextEmail.Text!="" && editTextPassword.Text!="" && editTextRetypepassword.Text!="" && editTextPassword.Text==editTextRetypepassword.Text && emailValidator (editTextEmail.Text)) 
 				{
 
 					try{
@@ -120,6 +120,7 @@ namespace VelreNex
 									.SetMessage (GetString (Resource.String.error_internet))
 									.Show ();
 							});
+							return;
 						}
 
 
@@ -127,7 +128,6 @@ namespace VelreNex
 
 
 
-						// Offline leaves answer "", which is treated as a successful registration.
 						if (answer == "ERROR") {
 							Android.App.AlertDialog alertSignin = new Android.App.AlertDialog.Builder(view.Context).Create();
 							alertSignin.SetMessage(GetString(Resource.String.error_signinname));
@@ -160,6 +160,8 @@ namespace VelreNex
 								Activity.Finish();
 								var preferencesActivity = new Intent(this.Activity, typeof(BarcodeActivity));
 								preferencesActivity.PutExtra("Codetitle",this.Activity.Intent.GetStringExtra ("Codetitle") ?? "Data not available");
+								preferencesActivity.PutExtra("Code", this.Activity.Intent.GetStringExtra("Code"));
+								preferencesActivity.PutExtra("offerorcategory", this.Activity.Intent.GetStringExtra("offerorcategory"));
 								StartActivity (preferencesActivity);
 
 							}

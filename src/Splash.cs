@@ -189,6 +189,8 @@ namespace VelreNex
                                     longit = xnl.Item(0).Attributes.Item(1).Value;
                                     latitmain = latit;
                                     longitmain = longit;
+                                    country = "Iran";
+                                    lang = "6";
                                     checkrecovery = true;
                                     checklocation = true;
                                 }
@@ -472,6 +474,8 @@ namespace VelreNex
                                     longit = xnl.Item(0).Attributes.Item(1).Value;
                                     latitmain = latit;
                                     longitmain = longit;
+                                    country = "Iran";
+                                    lang = "6";
                                     checkrecovery = true;
                                     checklocation = true;
                                 }

@@ -34,6 +34,18 @@ namespace VelreNex.Tests
                 out string shortmessage, out string user, out string message);
         }
 
+        // Offline, the button only tells so: the login screen stays, then the connection comes back.
+        private static void OfflineStaysSignedOut(AppRun app, string button)
+        {
+            app.Run("net off");
+            app.Run("tap " + button);
+            string screen = app.Run("screen");
+            Assert.Contains("dialog: \"No internet connection.\"", screen);
+            Assert.Contains(Open("MainActivityLogin"), screen);
+            app.Run("back");
+            app.Run("net on");
+        }
+
         [Fact]
         public void LoginChecksItsFieldsRefusesAWrongPasswordAndSignsInBackToTheList()
         {
@@ -56,6 +68,7 @@ namespace VelreNex.Tests
                 Assert.Null(SignedIn());
 
                 app.Run("type username sara@example.com");
+                OfflineStaysSignedOut(app, "btn_login");
                 app.Run("type password wrong");
                 app.Run("tap btn_login");
                 Assert.Contains("dialog: \"Wrong e-mail or password.\"", app.Run("screen"));
@@ -78,7 +91,13 @@ namespace VelreNex.Tests
                 string screen = Register(app, "sara@example.com", "pw1", "pw2");
                 Assert.Contains("retypepassword EditText \"pw2\" hint=\"تکرار رمز عبور\" error=\"The passwords do not match.\"", screen);
                 Assert.Null(SignedIn());
+                app.Run("type username sara.example.com");
                 app.Run("type retypepassword pw1");
+                app.Run("tap btn_Signin");
+                Assert.Contains("error=\"Invalid e-mail.\"", app.Run("screen"));
+                Assert.Null(SignedIn());
+                app.Run("type username sara@example.com");
+                OfflineStaysSignedOut(app, "btn_Signin");
                 app.Run("tap btn_Signin");
                 Assert.Contains(Open("OfferListActivity"), app.Run("screen"));
                 Assert.Equal("Sara", SignedIn().firstname);

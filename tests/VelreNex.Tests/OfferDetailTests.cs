@@ -107,6 +107,13 @@ namespace VelreNex.Tests
                 Assert.Contains("activity: ImagePreviewMyofferActivity", app.WaitFor("image=Bitmap 600x400"));
                 app.Run("tap buttonpreviewImage");
                 Assert.Contains("activity: CatagoryListFilter", app.Run("screen"));
+
+                // A guest's coupon from the saved offer's detail: after the login, that saved offer.
+                foreach (string command in new[] { "back", "up", "tap خروج", "tap دریافت ها", "item gridview 0", "tap btnavigetoclient",
+                    "type username ann@example.com", "type password secret", "tap btn_login" })
+                    app.Run(command);
+                screen = app.WaitFor("activity: BarcodeActivity");
+                AssertShows(screen, "textname TextView \"Two pizzas for one\"", "buttonsave Button \"Remove\"");
             }
         }
 

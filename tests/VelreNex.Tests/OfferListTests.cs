@@ -68,7 +68,6 @@ namespace VelreNex.Tests
                 string screen = app.WaitFor("textViewcategory TextView \"No offers found.\"");
                 Assert.DoesNotContain("gridViewcategory", screen);
 
-                app.Run("page pager 3");
                 app.Run("up");
                 app.Run("tap دسته بندی ها");
                 ChoosePizza(app);
@@ -117,6 +116,9 @@ namespace VelreNex.Tests
                 string screen = app.WaitFor("marker: Pizza Roma Vanak | D1012 at 35.7575,51.41 icon=Pizza");
                 Assert.Equal(8, Regex.Matches(screen, "marker: ").Count);
                 Assert.Contains("marker: Phone House | D1061", screen);
+                // The map tab keeps its map when its page is built again.
+                app.Run("page pager 0");
+                app.Run("page pager 2");
 
                 // The info window (the app's adapter): outlet code, business and the logo thumbnail.
                 string window = app.Run("tap Pizza Roma Vanak");

@@ -17,7 +17,13 @@ namespace VelreNex.Tests
                 app.Device.Stop();
                 // Without a location the next launch takes the one cached in myFile.xml.
                 using (var again = new AppRun(location: null, data: app.Data))
+                {
                     Assert.Contains("activity: OfferListActivity", again.WaitFor("Two pizzas for one"));
+                    // The login screen in the location's language.
+                    again.Run("up");
+                    again.Run("tap ورود");
+                    Assert.Contains("username EditText hint=\"ایمیل\"", again.Run("screen"));
+                }
             }
         }
 
