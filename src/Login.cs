@@ -250,6 +250,7 @@ namespace VelreNex
 						if (CrossConnectivity.Current.IsConnected) 
 						{
 							SplashActivity.myServpref.sendemail(emailuser.Text);
+							Toast.MakeText (Activity.BaseContext, GetString(Resource.String.code_send), ToastLength.Long).Show ();
 						} else {
 							Activity.RunOnUiThread (() => {
 								new Android.App.AlertDialog.Builder (Activity)
@@ -257,8 +258,6 @@ namespace VelreNex
 									.Show ();
 							});
 						}
-						// This toast shows even when offline, right after the no-internet alert.
-						Toast.MakeText (Activity.BaseContext, GetString(Resource.String.code_send), ToastLength.Long).Show ();
 					}
 					else
 					{
@@ -439,6 +438,7 @@ namespace VelreNex
 								.SetMessage (GetString (Resource.String.error_internet))
 								.Show ();
 						});
+						return;
 					}
 
 

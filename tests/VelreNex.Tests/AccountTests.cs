@@ -124,6 +124,13 @@ namespace VelreNex.Tests
                 Assert.Contains("toast: Invalid e-mail.", app.Run("tap OK"));
                 app.Run("tap btn_forgetpassword");
                 app.Run("type username sara@example.com");
+                app.Run("net off");
+                Assert.DoesNotContain("toast:", app.Run("tap OK"));
+                Assert.Contains("dialog: \"No internet connection.\"", app.Run("screen"));
+                app.Run("back");
+                app.Run("net on");
+                app.Run("tap btn_forgetpassword");
+                app.Run("type username sara@example.com");
                 Assert.Contains("toast: The code was sent to your e-mail.", app.Run("tap OK"));
             }
         }
@@ -134,14 +141,20 @@ namespace VelreNex.Tests
             using (var app = new AppRun())
             {
                 app.WaitFor("Two pizzas for one");
-                app.Run("up");
-                app.Run("tap ورود");
-                app.Run("tap btn_logingoogle");
-                app.Run("type email ali@example.com");
-                app.Run("type firstname Ali");
-                app.Run("type lastname Rezaei");
-                app.Run("tap Sign in");
-                app.WaitFor(Open("OfferListActivity"));
+                foreach (string net in new[] { "off", "on" })
+                {
+                    app.Run("up");
+                    // Offline, the sign-in ends at the alert and the user stays a guest.
+                    Assert.Contains("TextView \"ورود\"", app.Run("screen"));
+                    app.Run("tap ورود");
+                    app.Run("net " + net);
+                    app.Run("tap btn_logingoogle");
+                    app.Run("type email ali@example.com");
+                    app.Run("type firstname Ali");
+                    app.Run("type lastname Rezaei");
+                    app.Run("tap Sign in");
+                    app.WaitFor(net == "off" ? "dialog: \"No internet connection.\"" : Open("OfferListActivity"));
+                }
                 app.Run("up");
                 app.Run("tap اطلاعات کاربر");
                 Assert.Contains("display_namelastname TextView \"Ali Rezaei\"", app.Run("screen"));

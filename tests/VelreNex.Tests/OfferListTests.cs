@@ -152,6 +152,15 @@ namespace VelreNex.Tests
                 ChoosePizza(app);
                 app.Run("page pager 2");
                 app.WaitFor("findbutton");
+                // Offline the geocoder fails: nothing found, and the offers stay.
+                app.Run("net off");
+                FindPlace(app, "Tehran");
+                app.WaitFor("dialog: \"Nothing found.\"");
+                app.Run("back");
+                app.Run("net on");
+                app.Run("page pager 3");
+                Assert.Contains("Two pizzas for one", app.Run("screen"));
+                app.Run("page pager 2");
                 FindPlace(app, "Atlantis");
                 app.WaitFor("dialog: \"Nothing found.\"");
                 app.Run("back");

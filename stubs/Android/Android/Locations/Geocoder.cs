@@ -25,9 +25,10 @@ namespace Android.Locations
 
         public Geocoder(Android.Content.Context context) { }
 
-        // The places whose name holds the given text (case ignored), best first.
+        // The places whose name holds the given text (case ignored), best first; needs the network, as on a device.
         public IList<Address> GetFromLocationName(string locationName, int maxResults)
         {
+            if (!Android.Device.DeviceState.Connected) throw new System.IO.IOException("Service not Available");
             var text = (locationName ?? "").Trim();
             return places
                 .Where(p => text.Length > 0 && p.Names.Any(n => n.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0))
