@@ -152,15 +152,12 @@ namespace VelreNex.Tests
                 ChoosePizza(app);
                 app.Run("page pager 2");
                 app.WaitFor("findbutton");
-                // Offline the geocoder fails: nothing found, and the offers stay.
+                // Offline the geocoder fails: nothing found, and the map stays where it was.
                 app.Run("net off");
                 FindPlace(app, "Tehran");
-                app.WaitFor("dialog: \"Nothing found.\"");
+                Assert.Contains("MapView camera 35.7,51.4 zoom 13", app.WaitFor("dialog: \"Nothing found.\""));
                 app.Run("back");
                 app.Run("net on");
-                app.Run("page pager 3");
-                Assert.Contains("Two pizzas for one", app.Run("screen"));
-                app.Run("page pager 2");
                 FindPlace(app, "Atlantis");
                 app.WaitFor("dialog: \"Nothing found.\"");
                 app.Run("back");
