@@ -126,7 +126,7 @@ namespace VelreNex.Tests
                 app.Run("type username sara@example.com");
                 app.Run("net off");
                 Assert.DoesNotContain("toast:", app.Run("tap OK"));
-                Assert.Contains("dialog: \"No internet connection.\"", app.Run("screen"));
+                app.WaitFor("dialog: \"No internet connection.\"");
                 app.Run("back");
                 app.Run("net on");
                 app.Run("tap btn_forgetpassword");
@@ -153,7 +153,7 @@ namespace VelreNex.Tests
                     app.Run("type firstname Ali");
                     app.Run("type lastname Rezaei");
                     app.Run("tap Sign in");
-                    app.WaitFor(net == "off" ? "dialog: \"No internet connection.\"" : Open("OfferListActivity"));
+                    app.WaitFor(Open("OfferListActivity"));
                 }
                 app.Run("up");
                 app.Run("tap اطلاعات کاربر");
