@@ -144,7 +144,7 @@ namespace VelreNex.Tests
                 foreach (string net in new[] { "off", "on" })
                 {
                     app.Run("up");
-                    // Offline, the sign-in ends at the alert and the user stays a guest.
+                    // After the offline try (its alert closes with the login screen) the user is still a guest.
                     Assert.Contains("TextView \"ورود\"", app.Run("screen"));
                     app.Run("tap ورود");
                     app.Run("net " + net);
