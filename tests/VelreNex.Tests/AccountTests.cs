@@ -35,15 +35,17 @@ namespace VelreNex.Tests
         }
 
         // Offline, the button only tells so: the login screen stays, then the connection comes back.
-        private static void OfflineStaysSignedOut(AppRun app, string button)
+        // Returns what the tap itself showed (e.g. toasts).
+        private static string OfflineStaysSignedOut(AppRun app, string button)
         {
             app.Run("net off");
-            app.Run("tap " + button);
+            string tapped = app.Run("tap " + button);
             string screen = app.Run("screen");
             Assert.Contains("dialog: \"No internet connection.\"", screen);
             Assert.Contains(Open("MainActivityLogin"), screen);
             app.Run("back");
             app.Run("net on");
+            return tapped;
         }
 
         [Fact]
@@ -124,11 +126,7 @@ namespace VelreNex.Tests
                 Assert.Contains("toast: Invalid e-mail.", app.Run("tap OK"));
                 app.Run("tap btn_forgetpassword");
                 app.Run("type username sara@example.com");
-                app.Run("net off");
-                Assert.DoesNotContain("toast:", app.Run("tap OK"));
-                app.WaitFor("dialog: \"No internet connection.\"");
-                app.Run("back");
-                app.Run("net on");
+                Assert.DoesNotContain("toast:", OfflineStaysSignedOut(app, "OK"));
                 app.Run("tap btn_forgetpassword");
                 app.Run("type username sara@example.com");
                 Assert.Contains("toast: The code was sent to your e-mail.", app.Run("tap OK"));
