@@ -167,7 +167,7 @@ namespace VelreNex
 
 				// The collapsed view shows title and desc with the version-dependent small icon;
 				// BigContentView replaces the expanded view with the custom layout built above.
-				var notification2 = new Android.App.Notification.Builder(this).SetContentTitle(title).SetContentText(desc).SetSmallIcon(getNotificationIcon()).Build();
+				var notification2 = new Android.App.Notification.Builder(this).SetContentTitle(title).SetContentText(desc).SetSmallIcon(getNotificationIcon()).SetContentIntent(PendingIntent.GetActivity(this, 0, notificaIntent, 0)).Build();
 				// AutoCancel removes the notification when it is tapped; Defaults plays only the
 				// default sound.
 				notification2.Flags = NotificationFlags.AutoCancel;
@@ -175,7 +175,6 @@ namespace VelreNex
 				notification2.BigContentView = contentViewS;
 
 				var nm = GetSystemService(Context.NotificationService) as NotificationManager;
-				notification2.SetLatestEventInfo(this, title, desc, PendingIntent.GetActivity(this, 0, notificaIntent, 0));
 				// The fixed id 1 means each new message replaces the previous notification instead
 				// of adding another.
 				nm.Notify(1, notification2);

@@ -27,6 +27,7 @@ namespace VelreNex
 	public class Login : Android.Support.V4.App.Fragment
 	{
 		private string access_token;
+		ProgressDialog loading;
 		/// <summary>
 		/// Static so other screens can read the signed-in state after this fragment is gone; set
 		/// true only after a non-"ERROR" answer.
@@ -209,7 +210,7 @@ namespace VelreNex
 						}
 					}catch(Exception)
 					{
-
+						fj();
 					}
 				}
 			};
@@ -356,9 +357,9 @@ namespace VelreNex
 				e.Account.Properties.TryGetValue("access_token", out access_token);
 
 				getInfo(view);
-					// The loading dialog cannot be cancelled and is never dismissed here; it goes
-					// away only with the activity.
-					ProgressDialog loading = new ProgressDialog (this.Activity,Resource.Style.MyAlertDialogStyle);
+					// The loading dialog cannot be cancelled; getInfo dismisses it once the profile
+					// download has ended.
+					loading = new ProgressDialog (this.Activity,Resource.Style.MyAlertDialogStyle);
 					loading.SetMessage (GetString (Resource.String.loading_message));
 					loading.SetCancelable (false);
 					loading.Show ();
@@ -387,6 +388,7 @@ namespace VelreNex
 
 
 			var result = await GetDataFromGoogle(access_token);
+			loading?.Dismiss ();
 
 
 
@@ -404,9 +406,8 @@ namespace VelreNex
 				lastname = googleInfo.family_name;
 				var phone = googleInfo.phone;
 				email =  googleInfo.email;
-				// The activity is finished before the social sign-in call; the code after still
-				// uses Activity to read settings and show dialogs.
-				this.Activity.Finish ();
+				// The activity stays open until the social sign-in succeeds, so the dialogs below
+				// show on it.
 
 
 
@@ -453,6 +454,7 @@ namespace VelreNex
 						alertLogin.Show ();
 						((Android.Views.View)alertLogin.GetButton ((int)(DialogButtonType.Positive))).SetBackgroundResource (Resource.Drawable.shape);
 					} else {
+						this.Activity.Finish ();
 						usertrust = true;
 						loginflag = true;
 						SplashActivity.email = email_login;
@@ -508,6 +510,7 @@ namespace VelreNex
 					}
 				}catch(Exception)
 				{
+					fj();
 				}
 			} else {
 				Console.WriteLine ("exception");

@@ -100,9 +100,8 @@ namespace VelreNex
 
 						if (CrossConnectivity.Current.IsConnected) {
 
-							// With `||` this condition is always true, so the comma-to-dot
-							// replacement always runs and the else branch is unreachable.
-							if (SplashActivity.lang != "1" || SplashActivity.lang!="6") 
+							// Outside language codes "1" and "6", a comma decimal separator becomes a dot.
+							if (SplashActivity.lang != "1" && SplashActivity.lang!="6") 
 							{
 								answer =
 								SplashActivity.myServpref.userregister (editTextFirstname.Text, editTextLastname.Text, editTextEmail.Text, editTextphone.Text,
@@ -207,7 +206,7 @@ namespace VelreNex
 
 					}catch(Exception)
 					{
-
+						fp();
 					}
 				}
 			};

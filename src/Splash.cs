@@ -79,7 +79,7 @@ namespace VelreNex
             public static bool checkrecovery = false;
 
             public static MyWebService.fendevio myServpref = new MyWebService.fendevio();
-            public static string urlwebservice = "http://app.example/webservice/soap_server.php?wsdl";
+            public static string urlwebservice = "https://app.example/webservice/soap_server.php?wsdl";
             public static string urlclients = "http://app.example/client/";
             public static string urlpublic = "http://app.example/";
 
@@ -104,7 +104,7 @@ namespace VelreNex
             }
         }
 
-        protected override void OnCreate(Bundle bundle)
+        protected override async void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
             
@@ -145,6 +145,8 @@ namespace VelreNex
                         watch.Start();
                         while (watch.Elapsed < TimeSpan.FromSeconds(60) && (location == null))
                         {
+                            // Waits without holding the main thread, so location updates can arrive.
+                            await System.Threading.Tasks.Task.Delay(100);
                             location = mlocManager.GetLastKnownLocation(LocationManager.NetworkProvider);
                         }
                         watch.Stop();
@@ -157,6 +159,8 @@ namespace VelreNex
                         watch.Start();
                         while (watch.Elapsed < TimeSpan.FromSeconds(60) && (location == null))
                         {
+                            // Waits without holding the main thread, so location updates can arrive.
+                            await System.Threading.Tasks.Task.Delay(100);
                             location = mlocManager.GetLastKnownLocation(LocationManager.GpsProvider);
                         }
                         watch.Stop();
@@ -393,6 +397,14 @@ namespace VelreNex
             }
             catch (System.Exception)
             {
+                AlertDialog alertDialog2 = new AlertDialog.Builder(this).Create();
+                alertDialog2.SetMessage(GetString(Resource.String.alert_for_location));
+                alertDialog2.SetButton(GetString(Resource.String.conti), (s, e) =>
+                {
+                    Finish();
+                    StartActivity(new Intent(this, typeof(ListBarcodeOffline)));
+                });
+                alertDialog2.Show();
             }
         }
         public void OnLocationChanged(Location location)
@@ -430,6 +442,8 @@ namespace VelreNex
                         watch.Start();
                         while (watch.Elapsed < TimeSpan.FromSeconds(60) && (location == null))
                         {
+                            // Waits without holding the main thread, so location updates can arrive.
+                            await System.Threading.Tasks.Task.Delay(100);
                             location = mlocManager.GetLastKnownLocation(LocationManager.NetworkProvider);
                         }
                         watch.Stop();
@@ -442,6 +456,8 @@ namespace VelreNex
                         watch.Start();
                         while (watch.Elapsed < TimeSpan.FromSeconds(60) && (location == null))
                         {
+                            // Waits without holding the main thread, so location updates can arrive.
+                            await System.Threading.Tasks.Task.Delay(100);
                             location = mlocManager.GetLastKnownLocation(LocationManager.GpsProvider);
                         }
                         watch.Stop();
@@ -587,6 +603,20 @@ namespace VelreNex
                                 }
                                 catch
                                 {
+                                    AlertDialog alertDialog22 = new AlertDialog.Builder(this).Create();
+                                    alertDialog22.SetMessage(GetString(Resource.String.alert_for_offline));
+                                    alertDialog22.SetButton(GetString(Resource.String.conti), (s, e) =>
+                                    {
+                                        Finish();
+                                        StartActivity(new Intent(this, typeof(ListBarcodeOffline)));
+                                    });
+                                    alertDialog22.SetButton2(GetString(Resource.String.locationsetting), (s, e) =>
+                                    {
+                                        StartActivity(new Intent(Android.Provider.Settings.ActionWifiSettings));
+                                        GC.Collect();
+                                        Finish();
+                                    });
+                                    alertDialog22.Show();
                                 }
                             }
                             else

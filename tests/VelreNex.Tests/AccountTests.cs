@@ -139,20 +139,26 @@ namespace VelreNex.Tests
             using (var app = new AppRun())
             {
                 app.WaitFor("Two pizzas for one");
+                app.Run("up");
+                app.Run("tap ورود");
                 foreach (string net in new[] { "off", "on" })
                 {
-                    app.Run("up");
-                    // After the offline try (its alert closes with the login screen) the user is still a guest.
-                    Assert.Contains("TextView \"ورود\"", app.Run("screen"));
-                    app.Run("tap ورود");
                     app.Run("net " + net);
                     app.Run("tap btn_logingoogle");
                     app.Run("type email ali@example.com");
                     app.Run("type firstname Ali");
                     app.Run("type lastname Rezaei");
                     app.Run("tap Sign in");
-                    app.WaitFor(Open("OfferListActivity"));
+                    if (net == "off")
+                    {
+                        // Offline the login screen stays with the alert; the loading dialog is gone.
+                        string screen = app.WaitFor("No internet connection.");
+                        Assert.Contains(Open("MainActivityLogin"), screen);
+                        Assert.DoesNotContain("Loading...", screen);
+                        app.Run("back");
+                    }
                 }
+                app.WaitFor(Open("OfferListActivity"));
                 app.Run("up");
                 app.Run("tap اطلاعات کاربر");
                 Assert.Contains("display_namelastname TextView \"Ali Rezaei\"", app.Run("screen"));

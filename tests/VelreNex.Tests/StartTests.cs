@@ -14,6 +14,7 @@ namespace VelreNex.Tests
                 Assert.Contains("activity: OfferListActivity", screen);
                 Assert.Contains("Running shoes sale", screen);
                 Assert.DoesNotContain("Phone case with every phone", screen);
+                Assert.StartsWith("https://", SplashActivity.myServpref.Url);
                 app.Device.Stop();
                 // Without a location the next launch takes the one cached in myFile.xml.
                 using (var again = new AppRun(location: null, data: app.Data))

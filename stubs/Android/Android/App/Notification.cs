@@ -17,11 +17,6 @@ namespace Android.App
         public RemoteViews BigContentView { get; set; }
         public PendingIntent ContentIntent { get; set; }
 
-        public void SetLatestEventInfo(Context context, string contentTitle, string contentText, PendingIntent contentIntent)
-        {
-            ContentTitle = contentTitle; ContentText = contentText; ContentIntent = contentIntent;
-        }
-
         public class Builder : Java.Lang.Object
         {
             readonly Notification n = new Notification();
@@ -29,6 +24,7 @@ namespace Android.App
             public Builder SetContentTitle(string title) { n.ContentTitle = title; return this; }
             public Builder SetContentText(string text) { n.ContentText = text; return this; }
             public Builder SetSmallIcon(int icon) { n.SmallIcon = icon; return this; }
+            public Builder SetContentIntent(PendingIntent intent) { n.ContentIntent = intent; return this; }
             public Notification Build() => n;
         }
     }
