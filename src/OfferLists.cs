@@ -36,7 +36,7 @@ namespace VelreNex
 		{
 			if (Plugin.Connectivity.CrossConnectivity.Current.IsConnected) {
 				System.Threading.Thread.Sleep(3000);
-				Activity.RunOnUiThread(() =>
+				Activity?.RunOnUiThread(() =>
 					{
 						var geolocation = new MyWebService.geo();
 						var offerfilter = new MyWebService.filter();
@@ -74,6 +74,7 @@ namespace VelreNex
 						var builder = new AlertDialog.Builder(this.Activity);
 						builder.SetMessage(GetString(Resource.String.Nointernetconnection));
 						builder.Show();
+						refresher.Refreshing = false;
 					});
 			}
 		}
@@ -157,16 +158,17 @@ namespace VelreNex
 								OfferListActivity.offersnearby = SplashActivity.myServpref.offermethodnotificationR("", geolocation, offerfilter, "100", SplashActivity.androidid, SplashActivity.email);
 								if (OfferListActivity.offersnearby != null) {
 									catchtool = false;
-									Activity.RunOnUiThread(() => {
+									Activity?.RunOnUiThread(() => {
 										gridview.Adapter = new OfferListAdapter(this.Activity, OfferListActivity.offersnearby);
 									});
 								}
 								progressDialog.Dismiss();
 							} catch {
 								// Any fetch failure shows the expired dialog, which moves the user
-								// to the offline barcode list.
+								// to the offline barcode list; a screen already left shows nothing.
 								catchtool = true;
-								Activity.RunOnUiThread(() => gu());
+								progressDialog.Dismiss();
+								Activity?.RunOnUiThread(() => gu());
 							}
 							// Incremented even after a failure, so the next view creation reuses
 							// offersnearby instead of fetching again.
@@ -174,8 +176,10 @@ namespace VelreNex
 						})).Start();
 					} 
 					else {
-						// Cached list from an earlier load; it may be null if that load failed.
-						gridview.Adapter = new OfferListAdapter(this.Activity, OfferListActivity.offersnearby);
+						// Cached list from an earlier load; null if that load failed, which leaves
+						// the grid empty.
+						if (OfferListActivity.offersnearby != null)
+							gridview.Adapter = new OfferListAdapter(this.Activity, OfferListActivity.offersnearby);
 					}
 
 					gridview.ItemClick += ListOnItemClick;

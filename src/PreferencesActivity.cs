@@ -242,6 +242,8 @@ namespace VelreNex
                                 localwarning.Show();
                                 localwarning.GetButton(((int)Android.Content.DialogButtonType.Positive)).SetBackgroundResource(Resource.Drawable.button_shape);
                             });
+                            // No choice dialog over a failed load: its OK would read stale rows.
+                            return;
                         }
                     }
                     else
@@ -249,6 +251,7 @@ namespace VelreNex
                         var builder2 = new Android.App.AlertDialog.Builder(this);
                         builder2.SetMessage(GetString(Resource.String.nonetwork));
                         builder2.Show();
+                        return;
                     }
                     listviewindustry.ItemClick += OnListItemClick_sub;
                     builderza.SetView(view);
@@ -276,7 +279,16 @@ namespace VelreNex
                             mystringindex_selected = mystringindex_selected.Substring(0, mystringindex_selected.Length - 1);
                            
                         }
-                        SplashActivity.myServpref.userpreferenceset_lang(SplashActivity.email, SplashActivity.androidid, mystring_selected, mystringindex_selected,SplashActivity.lang,var_parent);
+                        try
+                        {
+                            SplashActivity.myServpref.userpreferenceset_lang(SplashActivity.email, SplashActivity.androidid, mystring_selected, mystringindex_selected,SplashActivity.lang,var_parent);
+                        }
+                        catch
+                        {
+                            // Not saved: the stored choice stays as it was.
+                            new Android.App.AlertDialog.Builder(this).SetMessage(GetString(Resource.String.nonetwork)).Show();
+                            return;
+                        }
                         
                         // Resets the category position and clears the cached filtered offers, so
                         // other screens rebuild from the saved preferences.

@@ -30,6 +30,7 @@ namespace VelreNex
 	
 		TextView list;
 		View view;
+		bool mylocationset;
 
 		public override void OnCreate (Bundle p0)
 		{
@@ -121,8 +122,10 @@ namespace VelreNex
 
 			try{
 				_map.MyLocationEnabled = true;
-				// This handler is added on every resume, so after several resumes one tap runs it
-				// several times.
+				// The handler is added once, on the first resume with a map; the map keeps it.
+				if (mylocationset)
+					return;
+				mylocationset = true;
 				_map.MyLocationButtonClick += delegate(object s, GoogleMap.MyLocationButtonClickEventArgs e) {	
 
 				OfferListActivity.offersnearby = null;
@@ -172,8 +175,8 @@ namespace VelreNex
 		}
 
 		/// <summary>
-		/// Collects every offer that has a display whose business and display number match the
-		/// marker's title and snippet.
+		/// Collects every offer that has a display whose business and display number, HTML-decoded
+		/// as the markers show them, match the marker's title and snippet.
 		/// </summary>
 		public void OnInfoWindowClick(Marker marker)
 		{
@@ -183,7 +186,7 @@ namespace VelreNex
 			OfferListActivity.offerfordisplay = new MyWebService.offervar[OfferListActivity.offers.Length];
 			foreach (var offeritem in OfferListActivity.offers) {
 				foreach (var withdisplay in offeritem.displays) {		
-					if ((withdisplay.business.Trim () == marker.Title.Trim ()) && (withdisplay.num_display.Trim() == marker.Snippet.Trim())) {
+					if ((Html.FromHtml (withdisplay.business).ToString ().Trim () == marker.Title.Trim ()) && (Html.FromHtml (withdisplay.num_display).ToString ().Trim() == marker.Snippet.Trim())) {
 						OfferListActivity.offerfordisplay [icount] = offeritem;
 						icount = icount + 1;
 					}
@@ -196,7 +199,7 @@ namespace VelreNex
 		}
 		/// <summary>
 		/// Title carries the business and snippet the display number; OnInfoWindowClick matches on
-		/// exactly these two strings.
+		/// these two strings.
 		/// </summary>
 		void AddMarkersToMap (string name, string business,int icounter, double lititute,double longitute, string iconnamne)
 		{
@@ -217,7 +220,6 @@ namespace VelreNex
 		{
 
 			try{
-				while(OfferListActivity.offers==null);
 				if (OfferLists.resumeindex < 3) {				
 					{
 						InitMapFragment ();
@@ -230,6 +232,20 @@ namespace VelreNex
 							_map.SetOnInfoWindowClickListener(this);
 							_map.SetInfoWindowAdapter(new CustomMarkerPopupAdapter(Activity.LayoutInflater));
 
+							// The offers come from the around-me tab's load on another thread: until
+							// they are there, a pool thread waits (while this screen is open) and then
+							// adds the markers on the UI thread.
+							if (OfferListActivity.offers == null) {
+								var activity = Activity;
+								System.Threading.ThreadPool.QueueUserWorkItem (o => {
+									while (OfferListActivity.offers == null && !activity.IsFinishing)
+										System.Threading.Thread.Sleep (10);
+									if (!activity.IsFinishing)
+										activity.RunOnUiThread (SetupMapIfNeeded);
+								});
+								return;
+							}
+
 							LatLngBounds.Builder builder = new LatLngBounds.Builder ();
 
 
@@ -237,9 +253,8 @@ namespace VelreNex
 							foreach (var iconitem in OfferListActivity.offers) {
 								foreach(var disp in iconitem.displays){
 									try{
-										// For these language codes coordinates parse with the
-										// invariant culture; otherwise '.' is replaced by ',' for
-										// a comma-decimal current culture.
+										// The service sends coordinates with a '.' decimal point,
+										// so they parse with the invariant culture.
 										if (SplashActivity.lang == "1" || SplashActivity.lang == "6") {
 											double lat = double.Parse (disp.latitude, System.Globalization.CultureInfo.InvariantCulture);
 											double longi = double.Parse (disp.longitude, System.Globalization.CultureInfo.InvariantCulture);
@@ -247,8 +262,8 @@ namespace VelreNex
 											AddMarkersToMap (Html.FromHtml (disp.num_display.ToString()).ToString (), Html.FromHtml (disp.business.ToString()).ToString (), icounter, lat,longi,iconitem.iconname);
 											icounter = icounter + 1;
 										} else {
-											double lat = Convert.ToDouble (disp.latitude.Replace ('.', ','));
-											double longi = Convert.ToDouble (disp.longitude.Replace ('.', ','));
+											double lat = double.Parse (disp.latitude, System.Globalization.CultureInfo.InvariantCulture);
+											double longi = double.Parse (disp.longitude, System.Globalization.CultureInfo.InvariantCulture);
 											builder.Include (new LatLng (lat, longi));
 											AddMarkersToMap (Html.FromHtml (disp.num_display.ToString()).ToString (), Html.FromHtml (disp.business.ToString()).ToString (), icounter, lat,longi,iconitem.iconname);	
 											icounter = icounter + 1;

@@ -251,6 +251,11 @@ namespace VelreNex.Tests
                 app.Run("tap OK");
                 app.Run("item listPreference 0");
                 Assert.Contains("listView1 ListView checked=1", app.Run("screen"));
+                // Offline, OK says so and keeps the stored choice.
+                app.Run("net off");
+                app.Run("item listView1 0");
+                Assert.Contains("dialog: \"No network.\"", app.Run("tap OK") + app.Run("screen"));
+                app.Run("net on");
                 app.Run("back");
                 app.Run("back");
                 app.WaitFor(Open("OfferListActivity"));

@@ -139,6 +139,11 @@ namespace VelreNex.Tests
                 app.Run("back");
                 app.WaitFor("marker: Bean Coffee");
                 Assert.Contains("display_thumbnail ImageView image=Bitmap", app.Run("tap Bean Coffee"));
+                // A business name with an HTML entity shows decoded on its marker and still finds its offers.
+                app.Run("back");
+                app.WaitFor("marker: Runner & Sport");
+                app.Run("tap Runner & Sport");
+                Assert.Contains("Running shoes sale", app.WaitFor("activity: OfferListfromMap"));
             }
         }
 
@@ -182,6 +187,17 @@ namespace VelreNex.Tests
                 app.WaitFor("MapView camera 32.6546,51.668 zoom 12");
                 app.Run("page pager 1");
                 app.WaitFor("No offers found.");
+
+                // With the server gone a find leaves no offers: the map tab still comes back.
+                app.StopServer();
+                app.Run("page pager 2");
+                FindPlace(app, "Tehran");
+                app.WaitFor("The request expired.");
+                app.Run("page pager 0");
+                var back = System.Threading.Tasks.Task.Run(() => app.Run("page pager 2"));
+                Assert.True(back.Wait(20000), "the map tab hangs on its resume");
+                Assert.DoesNotContain("crash:", back.Result);
+                Assert.Contains("MapView camera 35.6892,51.389 zoom 12", app.Run("screen"));
             }
         }
 
