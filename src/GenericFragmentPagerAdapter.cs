@@ -3,7 +3,7 @@
  * serves a fixed array of support fragments and gives its first page a different title from the
  * rest. Each of the three activities reads the "numberfragment" extra as an index into a static
  * offer list on OfferListActivity and counts that offer's images. It then builds an adapter with
- * one more fragment than the image count and stores it both in a static field and on the
+ * one more fragment than the image count and stores it both in a field of the activity and on the
  * ViewPager. Any parse or lookup failure falls back to a single fragment.
  */
 using System;
@@ -93,9 +93,9 @@ namespace VelreNex
 	public class ImagePreviewActivity : FragmentActivity
 	{
 		/// <summary>
-		/// Static, so it is shared by all instances and overwritten by each OnCreate.
+		/// Each screen's own, so a closed screen's fragments go with it.
 		/// </summary>
-		public static GenericFragmentPagerAdapter adapter;
+		public GenericFragmentPagerAdapter adapter;
 
 		/// <summary>
 		/// If the device reports portrait, the activity requests landscape again, keeping the
@@ -134,8 +134,7 @@ namespace VelreNex
 
 			// The fragment count is the image count plus one: 0 images gives one fragment, and 3
 			// images gives four (picfragmentPreview through pic4fragmentPreview). More than five
-			// images matches no case, so the ViewPager gets no adapter and the static field keeps
-			// any earlier value.
+			// images matches no case, so the ViewPager gets no adapter and the field stays null.
 			switch (number) {
 			case 0:
 				
@@ -181,7 +180,7 @@ namespace VelreNex
 		/// Separate from ImagePreviewActivity.adapter, so the two screens don't overwrite each
 		/// other's adapter.
 		/// </summary>
-		public static GenericFragmentPagerAdapter adapter;
+		public GenericFragmentPagerAdapter adapter;
 
 		protected override void OnCreate (Bundle bundle)
 		{
@@ -249,7 +248,7 @@ namespace VelreNex
 	[Activity (Label = "@string/imagepreview",  ScreenOrientation = ScreenOrientation.Landscape, Theme = "@style/MyThemeNoTitlebar")]
 	public class ImagePreviewActivityOnMap : FragmentActivity
 	{
-		public static GenericFragmentPagerAdapter adapter;
+		public GenericFragmentPagerAdapter adapter;
 		protected override void OnCreate (Bundle bundle)
 		{
 			base.OnCreate (bundle);

@@ -194,12 +194,12 @@ namespace VelreNex
 							
 							// Search results replace offersnearby, which the tab-3 fragment reads
 							// when it is rebuilt below. A failed call leaves the previous value in
-							// place.
+							// place and says so.
 							OfferListActivity.offersnearby = SplashActivity.myServpref.offermethodnotificationR("", geo, filter1, "100", SplashActivity.androidid,SplashActivity.email);										
 					}
 					catch
 					{
-						
+						new Android.App.AlertDialog.Builder(this).SetMessage(GetString(Resource.String.connectionprob)).Show();
 					}	
 				}
 				else
@@ -983,6 +983,13 @@ namespace VelreNex
 			}
 			catch (Exception e)
 			{
+				// The picture failed; the popup still names the outlet.
+				TextView storename = customPopup?.FindViewById<TextView>(Resource.Id.display_stores);
+				if (storename != null)
+				{
+					storename.Text = marker.Snippet;
+					customPopup.FindViewById<TextView>(Resource.Id.display_offers).Text = marker.Title;
+				}
 			}
 			return customPopup;
 		}

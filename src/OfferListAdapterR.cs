@@ -228,12 +228,10 @@ namespace VelreNex
             // number or falls outside -32768..32767, and nothing in GetView catches that.
             Int16 TotalRewards = System.Convert.ToInt16(item.numclaim);
                 Int16 UsedRewards = System.Convert.ToInt16(item.redeem);
-                // Only one step is taken. Redeem equal to numclaim + 1 is shown as a full card.
-                // Redeem two or more above numclaim matches no inner branch below, so the star
-                // images stay as the last row using this view left them.
+                // Redeem above numclaim is shown as a full card.
                 if (UsedRewards > TotalRewards)
                 {
-                    UsedRewards--;
+                    UsedRewards = TotalRewards;
                 }
                 // Only -1 is raised to 0. Other negative values match no inner branch, so star
                 // images are left from the recycled view.
@@ -245,10 +243,13 @@ namespace VelreNex
                 // again, and only the branch where used equals total sets it fully opaque.
                 holder.Imagereward.Visibility = ViewStates.Gone;
                 holder.Imagereward.SetAlpha(100);
-                // Totals outside 1..10 match no case. In that case the star visibilities stay as
-                // the recycled view had them and the badge stays hidden.
+                // Totals outside 1..10 take the default: the stars are hidden and so is the badge.
                 switch (TotalRewards)
                 {
+                    default:
+                        foreach (var star in new[] { holder.Imagereward1, holder.Imagereward2, holder.Imagereward3, holder.Imagereward4, holder.Imagereward5, holder.Imagereward6, holder.Imagereward7, holder.Imagereward8, holder.Imagereward9, holder.Imagereward10 })
+                            star.Visibility = ViewStates.Gone;
+                        break;
                     case 1:
                         holder.Imagereward1.Visibility = ViewStates.Visible;
                         holder.Imagereward2.Visibility = ViewStates.Gone;
@@ -1214,9 +1215,8 @@ namespace VelreNex
           
 
 
-			// Bound to convertView, which is null when the row was just inflated. The image target
-			// is then given directly as holder.Image.
-			var aq = new AQuery (convertView);
+			// Bound to the row being returned; the image target is given directly as holder.Image.
+			var aq = new AQuery (view);
 
 			// Loads item.path into holder.Image with the memory and file caches on, no target
 			// width and no fallback image. The 0.65 ratio sets the image's height relative to its

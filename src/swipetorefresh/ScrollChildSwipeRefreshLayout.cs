@@ -41,10 +41,8 @@ namespace swipetorefresh
 				yield return v;
 
 			var grp = v as ViewGroup;
-			// A leaf view ends this branch here; the walk also sets Refreshing to false each time
-			// it reaches one.
+			// A leaf view ends this branch here.
 			if (grp == null) {
-				Refreshing = false;
 				yield break;
 			}
 
