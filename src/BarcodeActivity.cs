@@ -439,17 +439,22 @@ namespace VelreNex
             {
 
                 // Redeem records the redemption, switches the screen to the redeemed state and
-                // saves a picture of it. Every step sits in one try, so a failure while writing
-                // the picture shows the same offline dialog as a failed service call.
+                // saves a picture of it. A failed service call shows the offline dialog; a
+                // picture that cannot be written leaves the redeemed screen as it is.
                 if (CrossConnectivity.Current.IsConnected)
                 {
+                    new Thread(new ThreadStart(delegate
+                    {
                     try
                     {
-                        // Runs on the UI thread, so the screen waits for the service; the time
-                        // stamp comes from DateTime.Now in the current culture, and the location
-                        // comes from values SplashActivity already holds.
+                        // Runs on a worker thread, so the screen does not wait for the service;
+                        // the time stamp comes from DateTime.Now in the current culture, and the
+                        // location comes from values SplashActivity already holds.
                         SplashActivity.myServpref.insertredeem2(SplashActivity.email, SplashActivity.namelastname, DateTime.Now.ToString(), SplashActivity.latitmain, SplashActivity.longitmain, this.offerid, this.client);
 
+                        // The redeemed state and its picture are made on the UI thread.
+                        RunOnUiThread(() =>
+                        {
                         // A reward_program offer shows the count row. On this path the count is
                         // numclaim itself, because the number already redeemed is only fetched
                         // when the screen opens.
@@ -513,6 +518,8 @@ namespace VelreNex
                         }
 
                         // Save a picture of the redeemed offer page
+                        try
+                        {
                         Java.IO.File folder = new Java.IO.File(Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryPictures), "VelreNex");
                         // Mkdirs also creates any missing parent folders; its result is not
                         // checked, so a failure only shows up when the file is opened below.
@@ -548,11 +555,17 @@ namespace VelreNex
                                 stream.Close();
                             }
                         }
+                        }
+                        catch
+                        {
+                            // The redemption is recorded: without its picture the screen stays
+                            // redeemed and open.
+                        }
+                        });
                     }
                     catch
                     {
-                        // Any exception in the steps above, from the service call, the layout
-                        // casts or the file write, ends here with the offline dialog.
+                        // A failed service call ends here with the offline dialog.
                         RunOnUiThread(() =>
                         {
                             Android.App.AlertDialog alert = new Android.App.AlertDialog.Builder(this).Create();
@@ -571,6 +584,7 @@ namespace VelreNex
                             buttonmylable.SetBackgroundResource(Resource.Drawable.mydialogclick);
                         });
                     }
+                    })).Start();
                 }
                 else
                 {
@@ -592,13 +606,29 @@ namespace VelreNex
             string numberrow = "";
             // Enabled by default; the check below disables it only when the service answers NO.
             buttonredeem.Enabled = true;
-            // The redeem state is fetched once on opening, synchronously on the UI thread.
+            // The redeem state is fetched once on opening, on a worker thread; the answer, or the
+            // failure, is shown on the UI thread.
             if (CrossConnectivity.Current.IsConnected)
             {
-
+                new Thread(new ThreadStart(delegate
+                {
+                Exception failed = null;
                 try
                 {
                     SplashActivity.myServpref.checkredeem(SplashActivity.email, offerid, out redeemor, out resntimes, out numberrow);
+                }
+                catch (Exception ex)
+                {
+                    failed = ex;
+                }
+                RunOnUiThread(() =>
+                {
+                try
+                {
+                    if (failed != null)
+                    {
+                        throw failed;
+                    }
 
                     // NO means the offer has been redeemed: the button is disabled and dimmed
                     // while the code stays fully visible, unless resntimes turns it down below.
@@ -690,8 +720,8 @@ namespace VelreNex
                             linearlefttext.Visibility = ViewStates.Gone;
                             layoutt.WeightSum = 11.4f;
 
-                            // Built and shown on the UI thread because OnCreate already runs
-                            // there.
+                            // Built and shown on the UI thread, where the answer above is
+                            // handled.
                             var builder = new AlertDialog.Builder(this);
                             var ad = builder.Create();
                             ad.SetMessage(GetString(Resource.String.redeemdontyes));
@@ -700,10 +730,12 @@ namespace VelreNex
                             string yestext = GetString(Resource.String.yes);
                             // SetButton fills the positive slot and SetButton2 the negative slot,
                             // so the no text sits where a confirm button normally goes. Pressing
-                            // it calls redeemagain when connected, then closes this screen in
-                            // every case, even right after the offline dialog appears.
+                            // it calls redeemagain on a worker thread when connected, then closes
+                            // this screen, unless the call failed and the offline dialog appears.
                             ad.SetButton(notext, (s, e) =>
                             {
+                                new Thread(new ThreadStart(delegate
+                                {
                                 if (CrossConnectivity.Current.IsConnected)
                                 {
                                     try
@@ -729,13 +761,18 @@ namespace VelreNex
                                             buttonmylable.SetBackgroundResource(Resource.Drawable.mydialogclick);
 
                                         });
+                                        return;
                                     }
                                 }
                                 // Forces a full collection before the screen closes; Finish comes
                                 // after Dismiss so the dialog is removed first.
+                                RunOnUiThread(() =>
+                                {
                                 System.GC.Collect();
                                 ad.Dismiss();
                                 this.Finish();
+                                });
+                                })).Start();
                             });
                             // The yes handler is empty: the dialog just closes and the screen
                             // stays in its faded state.
@@ -788,7 +825,8 @@ namespace VelreNex
                     });
 
                 }
-
+                });
+                })).Start();
             }
             else
             {

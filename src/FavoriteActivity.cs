@@ -103,7 +103,7 @@ namespace VelreNex
                 Activity.RunOnUiThread(() =>
                 {
                     new AlertDialog.Builder(Activity).SetMessage(GetString(Resource.String.networkconnection)).Show();
-
+                    refresher.Refreshing = false;
                 });
             }
 		}
@@ -243,8 +243,10 @@ namespace VelreNex
 						gridadapter.Remove(Convert.ToInt32(e1.Position));
 						if (CrossConnectivity.Current.IsConnected)
 						{
+							try
+							{
 							// The offer id comes from the shared list at the pressed grid
-							// position.
+							// position; a failed delete goes to the catch below.
 							SplashActivity.myServpref.deleteitemmyoffer(SplashActivity.email, OfferListActivity.myoffer[e1.Position].offerid);
 							string strofferid; string format = "MM/dd/yyyy";
 							var geolocation = new VelreNex.MyWebService.geo();
@@ -259,8 +261,6 @@ namespace VelreNex
 								geolocation.longit = SplashActivity.longitmain.ToString();
 							}
 
-							try
-							{
 								SplashActivity.myServpref.getmyoffer(SplashActivity.email, DateTime.Now.ToString(format).Substring(0, 10), out strofferid);
 								OfferListActivity.myoffer = SplashActivity.myServpref.myoffer2(strofferid, SplashActivity.email, geolocation.latit, geolocation.longit);
 

@@ -10,7 +10,7 @@ namespace VelreNex.Tests
     public class CouponTests
     {
         // Opens row `row` of the offers around as a guest, takes the coupon and registers on the
-        // login screen's second page: the app then shows the coupon screen.
+        // login screen's second page: the app then shows the coupon screen with its redeem state.
         static string OpenCouponAsNewUser(AppRun app, int row)
         {
             app.WaitFor("Two pizzas for one");
@@ -23,7 +23,7 @@ namespace VelreNex.Tests
             foreach (var field in new[] { "firstname Sara", "lastname Ahmadi", "phone 09120000000", "username sara@example.com", "password secret1", "retypepassword secret1" })
                 app.Run("type " + field);
             app.Run("tap btn_Signin");
-            return app.WaitFor("activity: BarcodeActivity");
+            return app.WaitFor("buttonredeem Button \"Redeem\"");
         }
 
         // Saves the shown coupon and goes back to the offer list once the server has it.
@@ -97,8 +97,7 @@ namespace VelreNex.Tests
             {
                 OpenCouponAsNewUser(app, 2);
                 app.Run("tap buttonredeem");
-                string screen = app.Run("screen");
-                Assert.Contains("buttonredeem Button \"Redeemed once\" disabled", screen);
+                string screen = app.WaitFor("buttonredeem Button \"Redeemed once\" disabled");
                 Assert.DoesNotContain("textleft", screen);  // no reward row
                 using (var png = new System.Drawing.Bitmap(Path.Combine(app.Data, "sdcard", "Pictures", "VelreNex", "Burger lunch deal")))
                 {
@@ -108,9 +107,47 @@ namespace VelreNex.Tests
 
                 app.Run("back");
                 app.Run("tap barcodebutton");
-                screen = app.WaitFor("activity: BarcodeActivity");  // checkredeem "NO", "0"
-                Assert.Contains("buttonredeem Button \"Redeemed once\" disabled", screen);
+                screen = app.WaitFor("buttonredeem Button \"Redeemed once\" disabled");  // checkredeem "NO", "0"
+                Assert.Contains("activity: BarcodeActivity", screen);
                 Assert.Contains("barcode ImageView image=Bitmap 200x200\n", screen.Replace("\r", ""));
+            }
+        }
+
+        // A stalled network: the coupon screen opens and takes the redeem tap at once; the
+        // service calls wait on other threads.
+        [Fact]
+        public void CouponScreenOpensAndRedeemsWithoutWaitingForAStalledNetwork()
+        {
+            var stalled = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            using (var app = new AppRun())
+            {
+                OpenCouponAsNewUser(app, 2);
+                app.Run("back");
+                stalled.Start();  // takes connections and never answers
+                SplashActivity.myServpref.Url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)stalled.LocalEndpoint).Port + "/";
+                SplashActivity.myServpref.Timeout = 5000;
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                app.Run("tap barcodebutton");
+                app.WaitFor("activity: BarcodeActivity");
+                app.Run("tap buttonredeem");
+                Assert.True(watch.ElapsedMilliseconds < 4000, watch.ElapsedMilliseconds + " ms");
+                Assert.DoesNotContain("dialog:", app.Run("screen"));
+                stalled.Stop();
+            }
+        }
+
+        // The redemption is kept on screen when its picture cannot be written (no storage folder).
+        [Fact]
+        public void RedeemWhoseCouponPictureCannotBeWrittenStaysRedeemed()
+        {
+            using (var app = new AppRun())
+            {
+                OpenCouponAsNewUser(app, 2);
+                File.WriteAllText(Path.Combine(app.Data, "sdcard", "Pictures", "VelreNex"), "");
+                app.Run("tap buttonredeem");
+                string screen = app.WaitFor("buttonredeem Button \"Redeemed once\" disabled");
+                Assert.Contains("activity: BarcodeActivity", screen);
+                Assert.DoesNotContain("dialog:", screen);
             }
         }
 
@@ -124,7 +161,7 @@ namespace VelreNex.Tests
                 OpenCouponAsNewUser(app, 4);  // Movie club, numclaim 3
                 app.Run("tap buttonsave");
                 app.Run("tap buttonredeem");
-                Assert.Contains("textleft TextView \"After 3 of a free ticket redeems.\"", app.Run("screen"));
+                app.WaitFor("textleft TextView \"After 3 of a free ticket redeems.\"");
                 for (int redeemed = 1; redeemed < 3; redeemed++)
                 {
                     app.Run("back");
@@ -135,12 +172,13 @@ namespace VelreNex.Tests
                     app.Run("tap No");
                     app.WaitFor("activity: OfferDetail");
                     app.Run("tap barcodebutton");
-                    Assert.Contains("buttonredeem Button \"Redeem\" background", app.WaitFor("activity: BarcodeActivity"));
+                    Assert.Contains("activity: BarcodeActivity", app.WaitFor("buttonredeem Button \"Redeem\" background"));
                     app.Run("tap buttonredeem");
+                    app.WaitFor("buttonredeem Button \"Redeemed once\" disabled");
                 }
                 app.Run("back");
                 app.Run("tap barcodebutton");
-                string reached = app.WaitFor("activity: BarcodeActivity");
+                string reached = app.WaitFor("textleft TextView \"You have reached");
                 Assert.Contains("textleft TextView \"You have reached a free ticket redeems.\"", reached);
                 Assert.Contains("buttonredeem Button \"Redeemed once\" disabled", reached);
 
@@ -149,6 +187,36 @@ namespace VelreNex.Tests
                 string stamps = app.WaitFor("customerName TextView \"Movie club\"");
                 Assert.Contains("imagereward3 ImageView image=drawable/staryellow", stamps);
                 Assert.Contains("textR TextView \"Last redeem\"", stamps);
+            }
+        }
+
+        // A delete whose service call fails offers the offline coupons instead of crashing.
+        [Fact]
+        public void SavedOfferDeleteWithTheServerGoneOffersTheOfflineCoupons()
+        {
+            using (var app = new AppRun())
+            {
+                OpenCouponAsNewUser(app, 0);
+                SaveAndGoBack(app, "101");
+                app.StopServer();
+                app.Run("hold gridview 0");
+                string shown = app.Run("tap Yes") + app.Run("screen");
+                Assert.DoesNotContain("crash:", shown);
+                Assert.Contains("dialog: \"Network connection problem.\"", shown);
+            }
+        }
+
+        // Pulling the saved tab offline tells of the network and stops the spinner.
+        [Fact]
+        public void SavedTabPulledOfflineStopsRefreshing()
+        {
+            using (var app = new AppRun())
+            {
+                app.WaitFor("Two pizzas for one");
+                app.Run("tap دریافت ها");
+                app.Run("net off");
+                app.Run("refresh refresher");
+                Assert.DoesNotContain("refreshing", app.WaitFor("Network connection problem."));
             }
         }
 

@@ -52,7 +52,7 @@ namespace Android.App
 
         public class Builder : Java.Lang.Object
         {
-            readonly AlertDialog dialog;
+            AlertDialog dialog;
             public Builder(Context context) { dialog = new AlertDialog(context); }
             public Builder(Context context, int themeResId) : this(context) { }
             public Builder SetTitle(string title) { dialog.Title = title; return this; }
@@ -60,7 +60,8 @@ namespace Android.App
             public Builder SetView(View view) { dialog.View = view; return this; }
             public Builder SetIcon(int resId) => this;
             public Builder SetCancelable(bool cancelable) { dialog.Cancelable = cancelable; return this; }
-            public AlertDialog Create() => dialog;
+            // As on Android, each Create makes a new dialog with the builder's settings.
+            public AlertDialog Create() { var made = dialog; dialog = new AlertDialog(made.Context) { Title = made.Title, Message = made.Message, View = made.View, Cancelable = made.Cancelable }; return made; }
             public AlertDialog Show() { dialog.Show(); return dialog; }
         }
     }
