@@ -142,6 +142,11 @@ namespace VelreNex
             aTimer.Elapsed += OnTimedEvent;
             aTimer.Enabled = true;
         }
+        protected override void OnDestroy()
+        {
+            base.OnDestroy();
+            aTimer.Dispose();
+        }
         private void OnTimedEvent(object source, ElapsedEventArgs e)
         {
 
@@ -376,6 +381,7 @@ namespace VelreNex
         private class SuggestionsFilter : Android.Widget.Filter
         {
             readonly ListBarcodeOfflineAdapter adapter;
+            private System.Collections.Generic.List<lists> found;
 
             public SuggestionsFilter(ListBarcodeOfflineAdapter adapter)
             {
@@ -413,10 +419,8 @@ namespace VelreNex
                     {
                         ls.Add(li);
                     }
-                    // The adapter's list is replaced here on the filter thread rather than in
-                    // PublishResults.
-                    adapter._filterData = ls;
-                    filterdata = this.adapter._filterData;
+                    // The adapter's list is replaced in PublishResults, on the UI thread.
+                    found = ls;
                     System.Console.WriteLine("resultCount:" + ls.Count);
                     Java.Lang.Object[] nsuggestions = new Java.Lang.Object[ls.Count];
                     for (int i = 0; i < ls.Count; i++)
@@ -443,6 +447,11 @@ namespace VelreNex
             /// <param name="results"></param>
             protected override void PublishResults(Java.Lang.ICharSequence constraint, Android.Widget.Filter.FilterResults results)
             {
+                if (constraint != null)
+                {
+                    adapter._filterData = found;
+                    filterdata = found;
+                }
                 adapter.NotifyDataSetChanged();
             }
         }
