@@ -44,6 +44,7 @@ namespace VelreNex
 		ProgressDialog progressDialog;
 		private double dist;
 		private System.DateTime mydate;
+		private System.Timers.Timer myaa;
 		/// <summary>
 		/// This is the spherical law of cosines. The angle is turned into minutes of arc, which are
 		/// nautical miles, and then times 1.1515 gives statute miles. Unit "1" keeps miles; any
@@ -80,6 +81,14 @@ namespace VelreNex
 			base.OnResume();
 			System.GC.Collect();
 		}
+		protected override void OnDestroy()
+		{
+			base.OnDestroy();
+			if (myaa != null)
+			{
+				myaa.Dispose();
+			}
+		}
 		public override bool OnOptionsItemSelected(IMenuItem item)
 		{
 			// The screenshot is taken of whatever is on screen, so the scroll view is reset to the
@@ -98,10 +107,12 @@ namespace VelreNex
 					progressDialog = ProgressDialog.Show(this, Resources.GetString(Resource.String.Pleasewait), Resources.GetString(Resource.String.Loading), true);
 				}
 
-				// The capture, file write and chooser launch run on a worker thread while the
-				// progress dialog shows. Only the dismissal is sent back to the UI thread.
+				// The file write and chooser launch run on a worker thread while the progress
+				// dialog shows. The drawing of the views and the dismissal, also after a failure,
+				// are sent back to the UI thread.
 				new System.Threading.Thread(new System.Threading.ThreadStart(() =>
 				{
+					try
 					{
 
 						var intent = new Intent(Intent.ActionSend);
@@ -115,7 +126,10 @@ namespace VelreNex
 						using (Bitmap bitmap = Bitmap.CreateBitmap
 							(view.Width, view.Height, Bitmap.Config.Argb8888))
 						{
-							Canvas canvas = new Canvas(bitmap); view.Draw(canvas);
+							Canvas canvas = new Canvas(bitmap);
+							var drawn = new ManualResetEventSlim();
+							RunOnUiThread(() => { view.Draw(canvas); drawn.Set(); });
+							drawn.Wait();
 							using (var fos = new System.IO.FileStream(hi, System.IO.FileMode.Create))
 							{
 								// PNG is lossless, so the quality argument of 50 has no effect on
@@ -156,13 +170,17 @@ namespace VelreNex
 						{
 							StartActivity(Intent.CreateChooser(intent, Resources.GetString(Resource.String.Chooseitems)));
 						}
+					}
+					catch (System.Exception)
+					{
+						// Nothing is shared when the picture or the chooser fails.
+					}
 						// Dismiss must run on the UI thread, so it is posted there from the
 						// worker.
 						RunOnUiThread(() => 
 						{
 							progressDialog.Dismiss();
 						});
-					}
 				})).Start();
 
 			}
@@ -242,13 +260,13 @@ namespace VelreNex
 				else
 				{
 
-					double dist = distance(System.Convert.ToDouble(SplashActivity.latitmain), System.Convert.ToDouble(SplashActivity.longitmain), System.Convert.ToDouble(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[i].latitude), System.Convert.ToDouble(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[i].longitude), SplashActivity.lang);
+					double dist = distance(System.Convert.ToDouble(SplashActivity.latitmain), System.Convert.ToDouble(SplashActivity.longitmain), System.Convert.ToDouble(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[i].latitude, CultureInfo.InvariantCulture), System.Convert.ToDouble(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[i].longitude, CultureInfo.InvariantCulture), SplashActivity.lang);
 					int index = 0;
 					foreach (MyWebService.displayit outlet in OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays)
 					{
-						if (dist > distance(System.Convert.ToDouble(SplashActivity.latitmain), System.Convert.ToDouble(SplashActivity.longitmain), System.Convert.ToDouble(outlet.latitude), System.Convert.ToDouble(outlet.longitude), SplashActivity.lang))
+						if (dist > distance(System.Convert.ToDouble(SplashActivity.latitmain), System.Convert.ToDouble(SplashActivity.longitmain), System.Convert.ToDouble(outlet.latitude, CultureInfo.InvariantCulture), System.Convert.ToDouble(outlet.longitude, CultureInfo.InvariantCulture), SplashActivity.lang))
 						{
-							dist = distance(System.Convert.ToDouble(SplashActivity.latitmain), System.Convert.ToDouble(SplashActivity.longitmain), System.Convert.ToDouble(outlet.latitude), System.Convert.ToDouble(outlet.longitude), SplashActivity.lang);
+							dist = distance(System.Convert.ToDouble(SplashActivity.latitmain), System.Convert.ToDouble(SplashActivity.longitmain), System.Convert.ToDouble(outlet.latitude, CultureInfo.InvariantCulture), System.Convert.ToDouble(outlet.longitude, CultureInfo.InvariantCulture), SplashActivity.lang);
 							i = index;
 						}
 						index = index + 1;
@@ -386,8 +404,9 @@ namespace VelreNex
 						});
 					};
 					// The countdown is started inside the try block, so if any earlier line here
-					// throws, no countdown runs and the exception is swallowed.
-					System.Timers.Timer myaa = new System.Timers.Timer(1000);
+					// throws, no countdown runs and the exception is swallowed. OnDestroy disposes
+					// the timer.
+					myaa = new System.Timers.Timer(1000);
 
 					myaa.Elapsed += new System.Timers.ElapsedEventHandler(OnTimedEvent);
 					myaa.Enabled = true;
@@ -597,9 +616,8 @@ namespace VelreNex
 						industry = Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].iconname).ToString();
 					}
 					CameraUpdate cameraUpdate;
-					// Language codes "1" and "6" parse coordinates with the invariant culture. The
-					// others swap the decimal point for a comma and parse with the current
-					// culture.
+					// The service sends coordinates with a decimal point, so every language parses
+					// them with the invariant culture.
 					if (SplashActivity.lang == "1" || SplashActivity.lang == "6")
 					{
 						double y = double.Parse(latit, CultureInfo.InvariantCulture);
@@ -610,8 +628,8 @@ namespace VelreNex
 					}
 					else
 					{
-						double y = System.Convert.ToDouble(latit.Replace('.', ','));
-						double x = System.Convert.ToDouble(longit.Replace('.', ','));
+						double y = double.Parse(latit, CultureInfo.InvariantCulture);
+						double x = double.Parse(longit, CultureInfo.InvariantCulture);
 						builder.Include(new LatLng(y, x));
 						AddMarkersToMap(y, x, industry);
 					}
@@ -634,8 +652,8 @@ namespace VelreNex
 						}
 						else
 						{
-							double y = System.Convert.ToDouble(latit.Replace('.', ','));
-							double x = System.Convert.ToDouble(longit.Replace('.', ','));
+							double y = double.Parse(latit, CultureInfo.InvariantCulture);
+							double x = double.Parse(longit, CultureInfo.InvariantCulture);
 							builder.Include(new LatLng(y, x));
 							cameraUpdate = CameraUpdateFactory.NewLatLngZoom(new LatLng(y, x), 15.0f);
 							mMap.AnimateCamera(cameraUpdate);
@@ -668,17 +686,18 @@ namespace VelreNex
 
 		/// <summary>
 		/// This runs on a timer thread every 1000 ms. The end date is taken from the first ten
-		/// characters as MM/dd/yyyy, so the countdown targets midnight at the start of that day.
+		/// characters as MM/dd/yyyy in the invariant culture, whatever the device's calendar, so
+		/// the countdown targets midnight at the start of that day.
 		/// </summary>
 		private void OnTimedEvent(object source, System.Timers.ElapsedEventArgs e)
 		{
 			if (offerorcategory == "myoffer")
 			{
-				mydate = System.DateTime.ParseExact(OfferListActivity.myoffer[System.Convert.ToInt16(text)].enddate.Substring(0, 10), "MM/dd/yyyy", System.Globalization.CultureInfo.CurrentUICulture);
+				mydate = System.DateTime.ParseExact(OfferListActivity.myoffer[System.Convert.ToInt16(text)].enddate.Substring(0, 10), "MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			else
 			{
-				mydate = DateTime.ParseExact(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].enddate.Substring(0, 10), "MM/dd/yyyy", System.Globalization.CultureInfo.CurrentUICulture);
+				mydate = DateTime.ParseExact(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].enddate.Substring(0, 10), "MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
 			}
 			TimeSpan t1 = mydate - e.SignalTime;

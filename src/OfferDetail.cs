@@ -36,9 +36,14 @@ namespace VelreNex
         static string path;
         ProgressDialog progressDialog;
         DateTime mydate;
+        System.Timers.Timer myTimer;
         protected override void OnDestroy()
         {
             base.OnDestroy();
+            if (myTimer != null)
+            {
+                myTimer.Dispose();
+            }
         }
         protected override void OnPause()
         {
@@ -65,10 +70,12 @@ namespace VelreNex
                     progressDialog = ProgressDialog.Show(this, GetString(Resource.String.Pleasewait), GetString(Resource.String.Loading),
               true);
                 }
-                // The screenshot, file write and chooser run off the UI thread. Only the dismissal
-                // of the dialog is posted back to it.
+                // The file write and chooser run off the UI thread; the drawing of the views and
+                // the dismissal of the dialog, also after a failure, are posted back to it.
                 new System.Threading.Thread(new System.Threading.ThreadStart(() =>
                 {
+                    try
+                    {
                     Intent sharingIntent = new Intent(Android.Content.Intent.ActionSend);
                     sharingIntent.SetType("*/*");
                     String filePath = Android.OS.Environment
@@ -82,7 +89,9 @@ namespace VelreNex
                     using (Android.Graphics.Bitmap bitmap = Android.Graphics.Bitmap.CreateBitmap(v1.Width, v1.Height, Android.Graphics.Bitmap.Config.Argb8888))
                     {
                         Android.Graphics.Canvas canvas = new Android.Graphics.Canvas(bitmap);
-                        v1.Draw(canvas);
+                        var drawn = new System.Threading.ManualResetEventSlim();
+                        RunOnUiThread(() => { v1.Draw(canvas); drawn.Set(); });
+                        drawn.Wait();
 
                         // FileMode.Create overwrites the same screenshot.png in public Pictures on
                         // every share.
@@ -132,6 +141,11 @@ namespace VelreNex
                     else
                     {
                         StartActivity(Intent.CreateChooser(sharingIntent, GetString(Resource.String.Shareusing)));
+                    }
+                    }
+                    catch (Exception)
+                    {
+                        // Nothing is shared when the picture or the chooser fails.
                     }
 
                     RunOnUiThread(() =>
@@ -301,10 +315,10 @@ namespace VelreNex
             // remaining fields empty and the countdown never starts.
             try
             {
-                // Address, phone and website are shown only when all four display fields,
-                // including city, are non-null. Otherwise all three stay as the layout has them.
-                // An offer with no displays throws here.
-                if (OfferListActivity.offersnearby[Convert.ToInt16(text)].displays[0].address != null && OfferListActivity.offersnearby[Convert.ToInt16(text)].displays[0].city != null && OfferListActivity.offersnearby[Convert.ToInt16(text)].displays[0].phone != null && OfferListActivity.offersnearby[Convert.ToInt16(text)].displays[0].website != null)
+                // Address, phone and website are shown only when the offer has a display and all
+                // four display fields, including city, are non-null. Otherwise all three stay as
+                // the layout has them.
+                if (OfferListActivity.offersnearby[Convert.ToInt16(text)].displays.Length > 0 && OfferListActivity.offersnearby[Convert.ToInt16(text)].displays[0].address != null && OfferListActivity.offersnearby[Convert.ToInt16(text)].displays[0].city != null && OfferListActivity.offersnearby[Convert.ToInt16(text)].displays[0].phone != null && OfferListActivity.offersnearby[Convert.ToInt16(text)].displays[0].website != null)
                 {
                     // Appending "" turns the ISpanned from FromHtml into a plain string, so HTML
                     // markup is dropped.
@@ -327,9 +341,8 @@ namespace VelreNex
 
                 };
 
-                // This ticks every 1000 ms for as long as the timer object lives. Nothing here
-                // stops or disposes it.
-                System.Timers.Timer myTimer = new System.Timers.Timer(1000);
+                // This ticks every 1000 ms until OnDestroy disposes it.
+                myTimer = new System.Timers.Timer(1000);
                 myTimer.Elapsed += new ElapsedEventHandler(OnTimedEvent);
                 myTimer.Enabled = true;
             }
@@ -473,9 +486,8 @@ var MapFragment = SupportFragmentManager.FindFragmentById(Resource.Id.gnmap).Vie
                         string industry = OfferListActivity.offersnearby[Convert.ToInt16(text)].iconname.ToString();
 
                     CameraUpdate cu;
-                    // Language codes 1 and 6 parse coordinates with a dot decimal separator. Other
-                    // languages swap the dot for a comma first, so "35.7" becomes "35,7" and is
-                    // read with a comma separator.
+                    // The service sends coordinates with a dot decimal separator, so every
+                    // language parses them with the invariant culture.
                     if (SplashActivity.lang == "1" || SplashActivity.lang == "6")
                         {
                             double latim = double.Parse(latitude, CultureInfo.InvariantCulture);
@@ -488,9 +500,9 @@ var MapFragment = SupportFragmentManager.FindFragmentById(Resource.Id.gnmap).Vie
                       }
                         else
                         {
-                            double latim = Convert.ToDouble(latitude.Replace('.', ','), CultureInfo.InvariantCulture);
+                            double latim = double.Parse(latitude, CultureInfo.InvariantCulture);
 
-                            double longim = Convert.ToDouble(longitute.Replace('.', ','));
+                            double longim = double.Parse(longitute, CultureInfo.InvariantCulture);
 
 
                             builder.Include(new LatLng(latim, longim));
@@ -525,9 +537,9 @@ var MapFragment = SupportFragmentManager.FindFragmentById(Resource.Id.gnmap).Vie
                         else
                             {
 
-                                double latim = Convert.ToDouble(latitude.Replace('.', ','));
+                                double latim = double.Parse(latitude, CultureInfo.InvariantCulture);
 
-                                double longim = Convert.ToDouble(longitute.Replace('.', ','));
+                                double longim = double.Parse(longitute, CultureInfo.InvariantCulture);
 
 
                                 builder.Include(new LatLng(latim, longim));
@@ -574,11 +586,11 @@ cu = CameraUpdateFactory.NewLatLngZoom(new LatLng(latim, longim), 15);
 
         private void OnTimedEvent(object source, System.Timers.ElapsedEventArgs e)
         {
-            // The first ten characters of enddate are parsed as MM/dd/yyyy, so any time part after
-            // them is ignored and the countdown runs to midnight at the start of that day. A
-            // string shorter than ten characters, or in another order, throws here on the timer
-            // thread.
-            mydate = DateTime.ParseExact(OfferListActivity.offersnearby[Convert.ToInt16(text)].enddate.Substring(0, 10), "MM/dd/yyyy", System.Globalization.CultureInfo.CurrentUICulture);
+            // The first ten characters of enddate are parsed as MM/dd/yyyy in the invariant
+            // culture (Gregorian, whatever the device's), so any time part after them is ignored
+            // and the countdown runs to midnight at the start of that day. A string shorter than
+            // ten characters, or in another order, throws here on the timer thread.
+            mydate = DateTime.ParseExact(OfferListActivity.offersnearby[Convert.ToInt16(text)].enddate.Substring(0, 10), "MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
             // SignalTime is the moment this tick was raised. Once the end day has passed, the
             // difference is negative and every part below shows with a minus sign.

@@ -41,6 +41,7 @@ namespace VelreNex
         private ShareActionProvider actionProvider;
         private string num_display_farsi;
         private ProgressDialog progressDialog;
+        private System.Timers.Timer timer;
 
         Android.Net.Uri getImageUri(System.String path)
         {
@@ -81,6 +82,15 @@ namespace VelreNex
             base.OnPause();
             // Leaving this screen always clears the list screen's background flag.
             OfferListActivity.backgroundhomeflag = false;
+        }
+
+        protected override void OnDestroy()
+        {
+            base.OnDestroy();
+            if (timer != null)
+            {
+                timer.Dispose();
+            }
         }
 
         protected override void AttachBaseContext(Context @base)
@@ -210,9 +220,10 @@ namespace VelreNex
                         new AlertDialog.Builder(this)
                             .SetMessage(textaddress.Text).Show());
                 };
-                // This fires every 1000 ms on a thread-pool thread, not the UI thread.
-                // OnTimedEvent therefore posts its text change through RunOnUiThread.
-                System.Timers.Timer timer = new System.Timers.Timer(1000);
+                // This fires every 1000 ms on a thread-pool thread, not the UI thread, until
+                // OnDestroy disposes it. OnTimedEvent therefore posts its text change through
+                // RunOnUiThread.
+                timer = new System.Timers.Timer(1000);
                 timer.Elapsed += new ElapsedEventHandler(OnTimedEvent);
                 timer.Enabled = true;
             }
@@ -311,8 +322,8 @@ namespace VelreNex
                     }
                     else
                     {
-                        double xlat = System.Convert.ToDouble(latitude.Replace('.', ','));
-                        double ylong = System.Convert.ToDouble(longitude.Replace('.', ','));
+                        double xlat = double.Parse(latitude, CultureInfo.InvariantCulture);
+                        double ylong = double.Parse(longitude, CultureInfo.InvariantCulture);
                         builder.Include(new LatLng(xlat, ylong));
                         AddMarkersToMap(xlat, ylong, industry);
                     }
@@ -335,8 +346,8 @@ namespace VelreNex
                         }
                         else
                         {
-                            double xlat = System.Convert.ToDouble(latitude.Replace('.', ','));
-                            double ylong = System.Convert.ToDouble(longitude.Replace('.', ','));
+                            double xlat = double.Parse(latitude, CultureInfo.InvariantCulture);
+                            double ylong = double.Parse(longitude, CultureInfo.InvariantCulture);
                             builder.Include(new LatLng(xlat, ylong));
                             cu = CameraUpdateFactory.NewLatLngZoom(new LatLng(xlat, ylong), 15);
                             mMap.AnimateCamera(cu);
@@ -379,11 +390,13 @@ namespace VelreNex
                 progressDialog = ProgressDialog.Show(this, "لطفا صبر کنید...", "در حال بارگذاری ...", true); 
                 else
                     progressDialog = ProgressDialog.Show(this, GetString(Resource.String.please_wait), GetString(Resource.String.loading), true); 
-                // The capture and file write run off the UI thread so the progress dialog can
-                // appear. The dialog is dismissed on the UI thread once the chooser has been
-                // started.
+                // The file write runs off the UI thread so the progress dialog can appear; the
+                // views are drawn on the UI thread. The dialog is dismissed on the UI thread once
+                // the chooser has been started, or the share has failed.
                 new Thread(new ThreadStart(() =>
                 {
+                    try
+                    {
                     Intent share = new Intent(Intent.ActionSend);
                     share.SetType("*/*");
                     // Share function
@@ -395,7 +408,9 @@ namespace VelreNex
                     using (Bitmap bitmap = Bitmap.CreateBitmap(v1.Width, v1.Height, Bitmap.Config.Argb8888))
                     {
                         Canvas canvas = new Canvas(bitmap);
-                        v1.Draw(canvas);
+                        var drawn = new ManualResetEventSlim();
+                        RunOnUiThread(() => { v1.Draw(canvas); drawn.Set(); });
+                        drawn.Wait();
                         using (var os = new FileStream(mPath, FileMode.Create))
                         {
                             bitmap.Compress(Bitmap.CompressFormat.Png, 50, os);
@@ -431,6 +446,11 @@ namespace VelreNex
                     StartActivity(Intent.CreateChooser(share, "یکی از آیتم ها را برای اشتراک گذاری انتخاب کنید")); 
                     else
                         StartActivity(Intent.CreateChooser(share, GetString(Resource.String.share_text)));
+                    }
+                    catch (Exception)
+                    {
+                        // Nothing is shared when the picture or the chooser fails.
+                    }
                     RunOnUiThread(() => { progressDialog.Dismiss(); });
                 })).Start();
             }
@@ -444,10 +464,11 @@ namespace VelreNex
 
         private void OnTimedEvent(Object source, ElapsedEventArgs e)
         {
-            // The first 10 characters of enddate must be MM/dd/yyyy, or ParseExact throws on the
-            // timer thread. The remaining time is measured against the moment the timer fired, and
+            // The first 10 characters of enddate must be MM/dd/yyyy, read in the invariant culture
+            // whatever the device's calendar, or ParseExact throws on the timer thread. The
+            // remaining time is measured against the moment the timer fired, and
             // goes negative once the date has passed.
-            TimeSpan date = DateTime.ParseExact(OfferListActivity.offerfordisplay[Convert.ToInt16(text)].enddate.Substring(0,10), "MM/dd/yyyy", CultureInfo.CurrentUICulture) - e.SignalTime;
+            TimeSpan date = DateTime.ParseExact(OfferListActivity.offerfordisplay[Convert.ToInt16(text)].enddate.Substring(0,10), "MM/dd/yyyy", CultureInfo.InvariantCulture) - e.SignalTime;
             string datetimere = "";
             // Minutes are zero-padded only when they have one digit, and seconds only in the first
             // two branches; hours are never padded. For example, 2 days 3 h 5 min 7 s shows as

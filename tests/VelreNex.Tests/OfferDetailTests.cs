@@ -140,6 +140,11 @@ namespace VelreNex.Tests
                 app.Run("tap Share");
                 Assert.Contains("android.intent.action.CHOOSER", app.Run("wait opened:"));
                 Assert.True(File.Exists(picture));
+
+                // Without storage for the picture nothing is shared, and the wait dialog closes.
+                Directory.Delete(Path.GetDirectoryName(picture), true);
+                app.Run("tap Share");
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => !app.Run("screen").Contains("dialog:"), 5000));
             }
         }
 
@@ -173,6 +178,34 @@ namespace VelreNex.Tests
                     app.Run(command);
                 Assert.Contains("activity: BarcodeActivity", app.WaitFor("textname TextView \"Two pizzas for one\""));
             }
+        }
+
+        // A device whose culture counts years otherwise (th-TH: Buddhist calendar) still counts down to the end date.
+        [Fact]
+        public void CountdownsRunWhereTheDeviceCultureCountsYearsOtherwise()
+        {
+            var culture = System.Globalization.CultureInfo.DefaultThreadCurrentUICulture;
+            System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = new System.Globalization.CultureInfo("th-TH");
+            try
+            {
+                using (var app = new AppRun())
+                {
+                    app.WaitFor("Two pizzas for one");
+                    app.Run("item mylist 0");
+                    Assert.Contains("activity: OfferDetail", app.WaitFor(Days(2027, 6, 30)));
+                    foreach (string command in new[] { "back", "tap نقشه", "tap Pizza Roma Vanak", "item mylist 0" })
+                        app.Run(command);
+                    Assert.Contains("activity: OfferDetailMap", app.WaitFor(Days(2027, 6, 30)));
+                    foreach (string command in new[] { "back", "back", "up", "tap ورود", "page viewpager 1", "type username ann@example.com",
+                        "type password secret", "type retypepassword secret", "tap btn_Signin",
+                        "up", "tap دسته بندی ها", "item listPreference 0", "item listView1 0", "tap OK", "back", "tap علاقه مندی ها" })
+                        app.Run(command);
+                    app.WaitFor("offername TextView \"Two pizzas for one\"");
+                    app.Run("item gridViewcategory 0");
+                    Assert.Contains("activity: CatagoryListFilter", app.WaitFor(Days(2027, 6, 30)));
+                }
+            }
+            finally { System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = culture; }
         }
 
         // One pager page per picture: an offer without extra pictures has one page, in the detail
