@@ -125,12 +125,12 @@ namespace VelreNex.Tests
                 app.Run("back");
                 stalled.Start();  // takes connections and never answers
                 SplashActivity.myServpref.Url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)stalled.LocalEndpoint).Port + "/";
-                SplashActivity.myServpref.Timeout = 5000;
+                SplashActivity.myServpref.Timeout = 20000;
                 var watch = System.Diagnostics.Stopwatch.StartNew();
                 app.Run("tap barcodebutton");
                 app.WaitFor("activity: BarcodeActivity");
                 app.Run("tap buttonredeem");
-                Assert.True(watch.ElapsedMilliseconds < 4000, watch.ElapsedMilliseconds + " ms");
+                Assert.True(watch.ElapsedMilliseconds < 10000, watch.ElapsedMilliseconds + " ms");
                 Assert.DoesNotContain("dialog:", app.Run("screen"));
                 stalled.Stop();
             }

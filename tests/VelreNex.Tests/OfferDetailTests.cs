@@ -198,8 +198,10 @@ namespace VelreNex.Tests
                     Assert.Contains("activity: OfferDetailMap", app.WaitFor(Days(2027, 6, 30)));
                     foreach (string command in new[] { "back", "back", "up", "tap ورود", "page viewpager 1", "type username ann@example.com",
                         "type password secret", "type retypepassword secret", "tap btn_Signin",
-                        "up", "tap دسته بندی ها", "item listPreference 0", "item listView1 0", "tap OK", "back", "tap علاقه مندی ها" })
+                        "up", "tap دسته بندی ها", "item listPreference 0", "item listView1 0", "tap OK", "back" })
                         app.Run(command);
+                    app.WaitFor("tabhost");
+                    app.Run("tap علاقه مندی ها");
                     app.WaitFor("offername TextView \"Two pizzas for one\"");
                     app.Run("item gridViewcategory 0");
                     Assert.Contains("activity: CatagoryListFilter", app.WaitFor(Days(2027, 6, 30)));
