@@ -180,6 +180,9 @@ namespace VelreNex
 		/// </summary>
 		public void OnInfoWindowClick(Marker marker)
 		{
+			// After a failed load there are no offers to list until the next load.
+			if (OfferListActivity.offers == null)
+				return;
 			int icount=0;
 			// The array is sized to the number of offers, so unmatched slots stay null; an offer
 			// matching through two displays is stored twice.

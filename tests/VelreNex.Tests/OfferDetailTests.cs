@@ -49,6 +49,7 @@ namespace VelreNex.Tests
             {
                 app.WaitFor("Two pizzas for one");
                 app.Run("tap نقشه");
+                app.WaitFor("marker: Pizza Roma Vanak");
                 app.Run("tap Pizza Roma Vanak");
                 app.Run("item mylist 0");
                 string screen = app.WaitFor(Days(2027, 6, 30));
@@ -134,6 +135,7 @@ namespace VelreNex.Tests
 
                 app.Run("back");
                 app.Run("tap نقشه");
+                app.WaitFor("marker: Pizza Roma Vanak");
                 app.Run("tap Pizza Roma Vanak");
                 app.Run("item mylist 0");
                 app.WaitFor("offerdetailin");
@@ -163,6 +165,7 @@ namespace VelreNex.Tests
                 app.Run("back");
 
                 app.Run("tap نقشه");
+                app.WaitFor("marker: Big Burger Valiasr");
                 app.Run("tap Big Burger Valiasr");
                 app.Run("item mylist 0");
                 app.Run("tap buttonin");
@@ -193,8 +196,11 @@ namespace VelreNex.Tests
                     app.WaitFor("Two pizzas for one");
                     app.Run("item mylist 0");
                     Assert.Contains("activity: OfferDetail", app.WaitFor(Days(2027, 6, 30)));
-                    foreach (string command in new[] { "back", "tap نقشه", "tap Pizza Roma Vanak", "item mylist 0" })
-                        app.Run(command);
+                    app.Run("back");
+                    app.Run("tap نقشه");
+                    app.WaitFor("marker: Pizza Roma Vanak");
+                    app.Run("tap Pizza Roma Vanak");
+                    app.Run("item mylist 0");
                     Assert.Contains("activity: OfferDetailMap", app.WaitFor(Days(2027, 6, 30)));
                     foreach (string command in new[] { "back", "back", "up", "tap ورود", "page viewpager 1", "type username ann@example.com",
                         "type password secret", "type retypepassword secret", "tap btn_Signin",

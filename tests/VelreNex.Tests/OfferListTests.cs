@@ -198,6 +198,9 @@ namespace VelreNex.Tests
                 Assert.True(back.Wait(20000), "the map tab hangs on its resume");
                 Assert.DoesNotContain("crash:", back.Result);
                 Assert.Contains("MapView camera 35.6892,51.389 zoom 12", app.Run("screen"));
+                // Its markers stay; their windows open nothing until the offers load again.
+                app.Run("back");
+                Assert.DoesNotContain("crash:", app.Run("tap Bean Coffee"));
             }
         }
 
