@@ -65,6 +65,21 @@ namespace VelreNex.Tests
             }
         }
 
+        // From the offer list as a guest: signs up, chooses the first category and opens that
+        // category's first offer on the my-categories tab.
+        static string OpenTheFirstCategorysOffer(AppRun app)
+        {
+            foreach (string command in new[] { "up", "tap ورود", "page viewpager 1", "type username ann@example.com",
+                "type password secret", "type retypepassword secret", "tap btn_Signin",
+                "up", "tap دسته بندی ها", "item listPreference 0", "item listView1 0", "tap OK", "back" })
+                app.Run(command);
+            app.WaitFor("tabhost");
+            app.Run("tap علاقه مندی ها");
+            app.WaitFor("offername TextView \"Two pizzas for one\"");
+            app.Run("item gridViewcategory 0");
+            return app.WaitFor(Days(2027, 6, 30));
+        }
+
         // The offer's nearest outlet to 35.70,51.40 is its second display (Vanak).
         [Fact]
         public void CategoriesAndSavedOffersOpenTheNearestOutletWithPreviewShareAndCoupon()
@@ -72,15 +87,7 @@ namespace VelreNex.Tests
             using (var app = new AppRun())
             {
                 app.WaitFor("Two pizzas for one");
-                foreach (string command in new[] { "up", "tap ورود", "page viewpager 1", "type username ann@example.com",
-                    "type password secret", "type retypepassword secret", "tap btn_Signin",
-                    "up", "tap دسته بندی ها", "item listPreference 0", "item listView1 0", "tap OK", "back" })
-                    app.Run(command);
-                app.WaitFor("tabhost");
-                app.Run("tap علاقه مندی ها");
-                app.WaitFor("offername TextView \"Two pizzas for one\"");
-                app.Run("item gridViewcategory 0");
-                string screen = app.WaitFor(Days(2027, 6, 30));
+                string screen = OpenTheFirstCategorysOffer(app);
                 AssertShows(screen, "activity: CatagoryListFilter", "textoffername TextView \"Two pizzas for one\"",
                     "textaddress TextView \"Vanak Square 4, Tehran\"", "textphone TextView \"021-88770002\"",
                     "textinstruction TextView \"Dine-in only.", "pager ViewPager page 0 of 3", "marker: at 35.7575,51.41 icon=Pizza");
@@ -202,15 +209,9 @@ namespace VelreNex.Tests
                     app.Run("tap Pizza Roma Vanak");
                     app.Run("item mylist 0");
                     Assert.Contains("activity: OfferDetailMap", app.WaitFor(Days(2027, 6, 30)));
-                    foreach (string command in new[] { "back", "back", "up", "tap ورود", "page viewpager 1", "type username ann@example.com",
-                        "type password secret", "type retypepassword secret", "tap btn_Signin",
-                        "up", "tap دسته بندی ها", "item listPreference 0", "item listView1 0", "tap OK", "back" })
-                        app.Run(command);
-                    app.WaitFor("tabhost");
-                    app.Run("tap علاقه مندی ها");
-                    app.WaitFor("offername TextView \"Two pizzas for one\"");
-                    app.Run("item gridViewcategory 0");
-                    Assert.Contains("activity: CatagoryListFilter", app.WaitFor(Days(2027, 6, 30)));
+                    app.Run("back");
+                    app.Run("back");
+                    Assert.Contains("activity: CatagoryListFilter", OpenTheFirstCategorysOffer(app));
                 }
             }
             finally { System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = culture; }
