@@ -59,7 +59,7 @@ namespace VelreNex
 					view = inflater.Inflate (Resource.Layout.mapfragment, container, false);
 
 					var btnSet0 = view.FindViewById<Button> (Resource.Id.findbutton);
-					btnSet0.Click += gl;
+					btnSet0.Click += ShowSearchDialog;
 
 
 
@@ -305,7 +305,7 @@ namespace VelreNex
 		{
 		}
 
-		async void gl(object a, EventArgs c)
+		async void ShowSearchDialog(object a, EventArgs c)
 		{
 			var namelastname_dialog = new AlertDialog.Builder(new ContextThemeWrapper(Activity, Resource.Style.TransparentTheme)).Create();
 
@@ -313,11 +313,11 @@ namespace VelreNex
 			namelastname = namelastname_dialog_views.FindViewById<EditText>(Resource.Id.searchtext);
 			namelastname.TextChanged += InputSearchOnTextChanged;
 			namelastname_dialog.SetView(namelastname_dialog_views);
-			namelastname_dialog.SetButton(GetString(Resource.String.tryagain), gm);
+			namelastname_dialog.SetButton(GetString(Resource.String.tryagain), SearchAddress);
 			namelastname_dialog.Show();
 			namelastname_dialog.GetButton(-1).SetBackgroundResource(Resource.Drawable.alertbutton);
 		}
-		async void gm(object ss1, DialogClickEventArgs e1)
+		async void SearchAddress(object ss1, DialogClickEventArgs e1)
 		{
 			try{
 
