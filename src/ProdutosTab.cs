@@ -26,7 +26,7 @@ namespace VelreNex
 	{
 		GoogleMap _map;
 		SupportMapFragment _mapFragment;
-		EditText namelastname;
+		EditText searchtext;
 	
 		TextView list;
 		View view;
@@ -206,14 +206,14 @@ namespace VelreNex
 		/// </summary>
 		void AddMarkersToMap (string name, string business,int icounter, double lititute,double longitute, string iconnamne)
 		{
-			var mapOptions = _map.AddMarker (new MarkerOptions().SetPosition (new LatLng (lititute, longitute)).SetTitle (business).SetSnippet(name));
+			var marker = _map.AddMarker (new MarkerOptions().SetPosition (new LatLng (lititute, longitute)).SetTitle (business).SetSnippet(name));
 			try{
 				// Looks up the drawable by field name through reflection; an unknown name throws
 				// and falls back to the default icon.
-				mapOptions.SetIcon(BitmapDescriptorFactory.FromResource((int)typeof(Resource.Drawable).GetField(iconnamne).GetValue(null))); 
+				marker.SetIcon(BitmapDescriptorFactory.FromResource((int)typeof(Resource.Drawable).GetField(iconnamne).GetValue(null))); 
 			}catch(System.Exception er){
 				er.GetType ();
-				mapOptions.SetIcon (BitmapDescriptorFactory.FromResource (Resource.Drawable.icon));
+				marker.SetIcon (BitmapDescriptorFactory.FromResource (Resource.Drawable.icon));
 			}
 			_map.SetInfoWindowAdapter(new CustomMarkerPopupAdapter(Activity.LayoutInflater));
 
@@ -307,28 +307,28 @@ namespace VelreNex
 
 		async void ShowSearchDialog(object a, EventArgs c)
 		{
-			var namelastname_dialog = new AlertDialog.Builder(new ContextThemeWrapper(Activity, Resource.Style.TransparentTheme)).Create();
+			var search_dialog = new AlertDialog.Builder(new ContextThemeWrapper(Activity, Resource.Style.TransparentTheme)).Create();
 
-			View namelastname_dialog_views = LayoutInflater.From(Activity).Inflate(Resource.Layout.alertsearch, null);
-			namelastname = namelastname_dialog_views.FindViewById<EditText>(Resource.Id.searchtext);
-			namelastname.TextChanged += InputSearchOnTextChanged;
-			namelastname_dialog.SetView(namelastname_dialog_views);
-			namelastname_dialog.SetButton(GetString(Resource.String.tryagain), SearchAddress);
-			namelastname_dialog.Show();
-			namelastname_dialog.GetButton(-1).SetBackgroundResource(Resource.Drawable.alertbutton);
+			View search_dialog_view = LayoutInflater.From(Activity).Inflate(Resource.Layout.alertsearch, null);
+			searchtext = search_dialog_view.FindViewById<EditText>(Resource.Id.searchtext);
+			searchtext.TextChanged += InputSearchOnTextChanged;
+			search_dialog.SetView(search_dialog_view);
+			search_dialog.SetButton(GetString(Resource.String.tryagain), SearchAddress);
+			search_dialog.Show();
+			search_dialog.GetButton(-1).SetBackgroundResource(Resource.Drawable.alertbutton);
 		}
 		async void SearchAddress(object ss1, DialogClickEventArgs e1)
 		{
 			try{
 
 				// An empty query is ignored; no geocoding or reset happens.
-				if(namelastname.Text!=""){
+				if(searchtext.Text!=""){
 					OfferListActivity.buttonsearchmapset =true;
 					CategoryList.resumeindexcategory = 0;
 
 					var geocoder = new Geocoder(Activity);
 					// Up to 10 matches are requested but only the first is used.
-					var addressList = await geocoder.GetFromLocationNameAsync(namelastname.Text, 10);
+					var addressList = await geocoder.GetFromLocationNameAsync(searchtext.Text, 10);
 					var address = addressList.FirstOrDefault();
 					if (address != null)
 					{
