@@ -24,7 +24,7 @@ namespace VelreNex
 
 
 		Android.Support.V4.Widget.SwipeRefreshLayout refresher;
-		private bool catchtool;
+		private bool loadfailed;
 		public static MyWebService.offervar[] offer;
 
 
@@ -157,7 +157,7 @@ namespace VelreNex
 								// the nearby list shown in this grid.
 								OfferListActivity.offersnearby = SplashActivity.myServpref.offermethodnotificationR("", geolocation, offerfilter, "100", SplashActivity.androidid, SplashActivity.email);
 								if (OfferListActivity.offersnearby != null) {
-									catchtool = false;
+									loadfailed = false;
 									Activity?.RunOnUiThread(() => {
 										gridview.Adapter = new OfferListAdapter(this.Activity, OfferListActivity.offersnearby);
 									});
@@ -166,9 +166,9 @@ namespace VelreNex
 							} catch {
 								// Any fetch failure shows the expired dialog, which moves the user
 								// to the offline barcode list; a screen already left shows nothing.
-								catchtool = true;
+								loadfailed = true;
 								progressDialog.Dismiss();
-								Activity?.RunOnUiThread(() => gu());
+								Activity?.RunOnUiThread(() => ShowExpiredDialog());
 							}
 							// Incremented even after a failure, so the next view creation reuses
 							// offersnearby instead of fetching again.
@@ -215,7 +215,7 @@ namespace VelreNex
 			}
 
 		}
-		void gu()
+		void ShowExpiredDialog()
 		{
 			var new_dialog = new AlertDialog.Builder (this.Activity).Create();
 			new_dialog.SetMessage(GetString(Resource.String.expired));
