@@ -134,7 +134,7 @@ namespace VelreNex
                                 // On a failed call the flag ends the wait loop and the offline
                                 // dialog offers the saved coupons.
                                 nullvaluebool = true;
-                                Activity.RunOnUiThread(ev);
+                                Activity.RunOnUiThread(ShowOfflineDialog);
                             }
                             // Counted even on failure, so a failed load is not retried when the
                             // fragment is created again.
@@ -238,21 +238,21 @@ namespace VelreNex
         /// <summary>
         /// Offline dialog whose button opens the list of saved coupon images.
         /// </summary>
-        private void ev()
+        private void ShowOfflineDialog()
         {
 
-            Android.App.AlertDialog WrongPasAlertDialog = new AlertDialog.Builder(Activity).Create();
+            Android.App.AlertDialog offlinedialog = new AlertDialog.Builder(Activity).Create();
 
-            WrongPasAlertDialog.SetMessage(GetString(Resource.String.errofflineopen));
-            WrongPasAlertDialog.SetButton(GetString(Resource.String.offlinebutton), (s, e) =>
+            offlinedialog.SetMessage(GetString(Resource.String.errofflineopen));
+            offlinedialog.SetButton(GetString(Resource.String.offlinebutton), (s, e) =>
             {
                 var intent = new Intent(Activity, typeof(ListBarcodeOffline));
                 StartActivity(intent);
 
             });
-            WrongPasAlertDialog.Show();
+            offlinedialog.Show();
             // -1 is the positive button slot, which SetButton above fills.
-            WrongPasAlertDialog.GetButton(-1).SetBackgroundResource(Resource.Drawable.stylebutton);
+            offlinedialog.GetButton(-1).SetBackgroundResource(Resource.Drawable.stylebutton);
 
         }
     }
