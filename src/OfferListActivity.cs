@@ -41,8 +41,8 @@ namespace VelreNex
 		private DrawerLayout drawerLayout;
 
 		public static string[] Sections = new string[] { "", "", "", "", "" };
-		string tempcountry_yes;
-		string  tempcountry_no;
+		string exit_yes;
+		string  exit_no;
 
 		private TabHost tabHost;
 		private ViewPager viewPager;
@@ -288,10 +288,10 @@ namespace VelreNex
 			Android.App.AlertDialog ad = alert1.Create();
 
 			ad.SetMessage("آیا می خواهید خارج شوید؟");
-			tempcountry_yes = "بله";
-			tempcountry_no = "خیر";
+			exit_yes = "بله";
+			exit_no = "خیر";
 
-			ad.SetButton(tempcountry_yes, delegate
+			ad.SetButton(exit_yes, delegate
 			{
 				System.GC.Collect();
 			
@@ -299,7 +299,7 @@ namespace VelreNex
 				this.Finish();
 
 			});
-			ad.SetButton2(tempcountry_no, delegate
+			ad.SetButton2(exit_no, delegate
 			{
 			
 				ad.Dismiss();
@@ -327,23 +327,23 @@ namespace VelreNex
 			{
 				case 0:
 					{
-					View viet = LayoutInflater.From(this).Inflate(Resource.Layout.custom_dialog_userinfo, null);
-					AlertDialog d = new AlertDialog.Builder(new ContextThemeWrapper(this, Resource.Style.CustomAlertDialogStyle)).Create();
+					View dialogview = LayoutInflater.From(this).Inflate(Resource.Layout.custom_dialog_userinfo, null);
+					AlertDialog dialog = new AlertDialog.Builder(new ContextThemeWrapper(this, Resource.Style.CustomAlertDialogStyle)).Create();
 
-						TextView namelastname = viet.FindViewById<TextView>(Resource.Id.display_namelastname);
-						TextView emailid = viet.FindViewById<TextView>(Resource.Id.display_emailid);
+						TextView namelastname = dialogview.FindViewById<TextView>(Resource.Id.display_namelastname);
+						TextView emailid = dialogview.FindViewById<TextView>(Resource.Id.display_emailid);
 
 						namelastname.Text = SplashActivity.namelastname;
 						emailid.Text = SplashActivity.email;
-						d.SetView(viet);
+						dialog.SetView(dialogview);
 
-					d.SetButton(GetString(Resource.String.okprofile), delegate
+					dialog.SetButton(GetString(Resource.String.okprofile), delegate
 						{
 							
 						});
 
 
-					d.SetButton2(GetString(Resource.String.changeprofile), delegate
+					dialog.SetButton2(GetString(Resource.String.changeprofile), delegate
 					{
 
 						
@@ -353,9 +353,9 @@ namespace VelreNex
 						this.StartActivity(intent41);
 
 					});
-						d.Show();
-						d.GetButton((int)Android.Content.DialogButtonType.Positive).SetBackgroundResource(Resource.Drawable.roundededitbox);
-						Android.Widget.Button cancel = d.GetButton((int)Android.Content.DialogButtonType.Negative);
+						dialog.Show();
+						dialog.GetButton((int)Android.Content.DialogButtonType.Positive).SetBackgroundResource(Resource.Drawable.roundededitbox);
+						Android.Widget.Button cancel = dialog.GetButton((int)Android.Content.DialogButtonType.Negative);
 					cancel.SetBackgroundResource(Resource.Drawable.roundededitbox);
 						
 
