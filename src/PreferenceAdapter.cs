@@ -48,20 +48,20 @@ namespace VelreNex
 		{
 			_activity = activity;
 
-			var result0 = "";
-			var result1 = ""; //industries
-			var result2 = ""; //id industries
+			var industry_id = "";
+			var industry = ""; //industries
+			var in_parent = ""; //id industries
 
 			if (Plugin.Connectivity.CrossConnectivity.Current.IsConnected) 
 			{
 				try
 				{
-					SplashActivity.myServpref.getindustry_lang1(SplashActivity.lang, out result0, out result1, out result2);
-					// The three arrays are read by the same index, so a shorter result0 or result2
+					SplashActivity.myServpref.getindustry_lang1(SplashActivity.lang, out industry_id, out industry, out in_parent);
+					// The three arrays are read by the same index, so a shorter industry_id or in_parent
 					// throws IndexOutOfRangeException, which lands in the catch below.
-					string[] industries = result1.Split('|');
-					string[] id_industries = result2.Split('|');
-					string[] id_industriesA = result0.Split('|');
+					string[] industries = industry.Split('|');
+					string[] in_parents = in_parent.Split('|');
+					string[] industry_ids = industry_id.Split('|');
 
 
 					items = new List<groups>();
@@ -71,9 +71,9 @@ namespace VelreNex
 					// read.
 					for (int i = 0; i < (industries.Length-1); i++)
 					{
-						if (id_industries [i] == "0") 
+						if (in_parents [i] == "0") 
 						{
-							items.Add (new groups {Name =  industries[i], id_in = id_industriesA[i], in_parent = id_industries[i]});
+							items.Add (new groups {Name =  industries[i], id_in = industry_ids[i], in_parent = in_parents[i]});
 						}
 					}
 				}
