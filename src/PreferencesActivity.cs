@@ -125,9 +125,9 @@ namespace VelreNex
             // sent to login and this activity closes.
             if (list2.Count == 0)
             {
-                Android.Content.Intent student = new Android.Content.Intent(this, typeof(MainActivityLogin));
-                student.PutExtra("whereback", "preference");
-                this.StartActivity(student);
+                Android.Content.Intent intent = new Android.Content.Intent(this, typeof(MainActivityLogin));
+                intent.PutExtra("whereback", "preference");
+                this.StartActivity(intent);
                 this.Finish();
             }
         }
@@ -156,15 +156,15 @@ namespace VelreNex
             // "whereback" tells login which screen to return to.
             if (SplashActivity.email == "" || SplashActivity.email == null)
             {
-                Android.Content.Intent student = new Android.Content.Intent(this, typeof(MainActivityLogin));
-                student.PutExtra("whereback", "preference");
-                this.StartActivity(student);
+                Android.Content.Intent intent = new Android.Content.Intent(this, typeof(MainActivityLogin));
+                intent.PutExtra("whereback", "preference");
+                this.StartActivity(intent);
             }
             else
             {
                 try { 
                     var view = LayoutInflater.From(this).Inflate(Resource.Layout.layout_listalert, null);
-                    var builderza = new Android.App.AlertDialog.Builder(new ContextThemeWrapper(this, Resource.Style.AlertDialogCustom)).Create();
+                    var choicedialog = new Android.App.AlertDialog.Builder(new ContextThemeWrapper(this, Resource.Style.AlertDialogCustom)).Create();
                     listviewindustry = view.FindViewById<ListView>(Resource.Id.listView1);
                     listviewindustry.ChoiceMode = ChoiceMode.Multiple;
                     var adapter = new PreferenceAdapter(this);
@@ -236,8 +236,8 @@ namespace VelreNex
                                 localwarning.SetButton(GetString(Resource.String.OK), (s, e1) =>
                                 {
                                     this.Finish();
-                                    Android.Content.Intent student = new Android.Content.Intent(this, typeof(ListBarcodeOffline));
-                                    this.StartActivity(student);
+                                    Android.Content.Intent intent = new Android.Content.Intent(this, typeof(ListBarcodeOffline));
+                                    this.StartActivity(intent);
                                 });
                                 localwarning.Show();
                                 localwarning.GetButton(((int)Android.Content.DialogButtonType.Positive)).SetBackgroundResource(Resource.Drawable.button_shape);
@@ -254,8 +254,8 @@ namespace VelreNex
                         return;
                     }
                     listviewindustry.ItemClick += OnListItemClick_sub;
-                    builderza.SetView(view);
-                    builderza.SetButton(GetString(Resource.String.OK), (ss1, e1) =>
+                    choicedialog.SetView(view);
+                    choicedialog.SetButton(GetString(Resource.String.OK), (ss1, e1) =>
                     {
                         string mystring_selected = "",mystringindex_selected="";
                         // Loops over wordsindustry.Length, not l_category.Count. Both are filled
@@ -295,8 +295,8 @@ namespace VelreNex
                         CategoryList.resumeindexcategory = 0;
                         OfferListActivity.offersfiltered = null;
                     });
-                    builderza.Show();
-                    builderza.GetButton(((int)Android.Content.DialogButtonType.Positive)).SetBackgroundResource(Resource.Drawable.button_shape);
+                    choicedialog.Show();
+                    choicedialog.GetButton(((int)Android.Content.DialogButtonType.Positive)).SetBackgroundResource(Resource.Drawable.button_shape);
                 }
                 catch(Exception)
                 {
