@@ -117,8 +117,7 @@ namespace VelreNex
             }
             this.ActionBar.Title = GetString(Resource.String.preference);
             ListView list2 = base.FindViewById<ListView>(Resource.Id.listPreference);
-            var adapter2 = new PreferenceAdapter(this);
-            list2.Adapter = adapter2;
+            list2.Adapter = new PreferenceAdapter(this);
             list2.ItemClick += OnListItemClick;
             this.ActionBar.SetIcon(global::Android.Resource.Color.Transparent);
             // An empty top-level list means there is nothing to choose from here, so the user is
@@ -204,8 +203,7 @@ namespace VelreNex
                             string[] wordsorder = string_order.Split('|');
                             // The rows are set before the saved choices are applied, because
                             // SetItemChecked only works on positions that the adapter already has.
-                            var adapter2 = new ArrayAdapter<string>(this, Resource.Layout.row, Resource.Id.nameTextView, industry.industry);
-                            listviewindustry.Adapter = adapter2;
+                            listviewindustry.Adapter = new ArrayAdapter<string>(this, Resource.Layout.row, Resource.Id.nameTextView, industry.industry);
                             // Ticks every sub-category whose id is in the user's saved list. An id
                             // that is no longer offered matches nothing and is skipped. An empty
                             // saved list splits to one empty string, which matches no id.
