@@ -157,7 +157,7 @@ namespace VelreNex
       holder.Description.Text = Html.FromHtml(item.description).ToString();
             // The picture is loaded through AQuery with memory and file caching, with no
             // placeholder, and faded in at aspect ratio 0.65.
-            new AQuery(view).Id(holder.Image).Image(item.path, true, true, 0, 0, (Bitmap)null, -1, 0.65f);
+            new AQuery(view).Id(holder.Image).Image(item.path, true, true, 0, 0, null, -1, 0.65f);
 
             return view;
     }
