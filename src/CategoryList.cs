@@ -251,8 +251,8 @@ namespace VelreNex
 
             });
             offlinedialog.Show();
-            // -1 is the positive button slot, which SetButton above fills.
-            offlinedialog.GetButton(-1).SetBackgroundResource(Resource.Drawable.stylebutton);
+            // The positive button slot is the one SetButton above fills.
+            offlinedialog.GetButton((int)DialogButtonType.Positive).SetBackgroundResource(Resource.Drawable.stylebutton);
 
         }
     }

@@ -108,7 +108,7 @@ namespace VelreNex
 						Android.OS.Process.KillProcess (Android.OS.Process.MyPid());
 					});
 					new_dialog.Show ();
-					new_dialog.GetButton(-1).SetBackgroundResource(Resource.Drawable.alertbutton);
+					new_dialog.GetButton((int)DialogButtonType.Positive).SetBackgroundResource(Resource.Drawable.alertbutton);
 				} else {
 
 					var geolocation = new MyWebService.geo();
@@ -226,7 +226,7 @@ namespace VelreNex
 			});
 
 			new_dialog.Show();
-			new_dialog.GetButton(-1).SetBackgroundResource(Resource.Drawable.alertbutton);
+			new_dialog.GetButton((int)DialogButtonType.Positive).SetBackgroundResource(Resource.Drawable.alertbutton);
 		}
 
 	}

@@ -315,7 +315,7 @@ namespace VelreNex
 			search_dialog.SetView(search_dialog_view);
 			search_dialog.SetButton(GetString(Resource.String.tryagain), SearchAddress);
 			search_dialog.Show();
-			search_dialog.GetButton(-1).SetBackgroundResource(Resource.Drawable.alertbutton);
+			search_dialog.GetButton((int)DialogButtonType.Positive).SetBackgroundResource(Resource.Drawable.alertbutton);
 		}
 		async void SearchAddress(object ss1, DialogClickEventArgs e1)
 		{
@@ -376,7 +376,7 @@ namespace VelreNex
 					new_dialog.SetMessage(GetString(Resource.String.searcherror));
 					new_dialog.SetButton(GetString(Resource.String.tryagain), (s, e2) => { });
 					new_dialog.Show();
-					new_dialog.GetButton(-1).SetBackgroundResource(Resource.Drawable.alertbutton);
+					new_dialog.GetButton((int)DialogButtonType.Positive).SetBackgroundResource(Resource.Drawable.alertbutton);
 				});
 
 
