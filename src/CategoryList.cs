@@ -40,20 +40,20 @@ namespace VelreNex
             {
                 if (resumeindexcategory < 1)
                 {
-                    VelreNex.MyWebService.geo gheo = new VelreNex.MyWebService.geo();
+                    VelreNex.MyWebService.geo geolocation = new VelreNex.MyWebService.geo();
                     VelreNex.MyWebService.filter offerfilters = new VelreNex.MyWebService.filter();
                     // Coordinates are sent unchanged for lang "1" and "6"; for any other value a
                     // comma decimal separator is turned into a dot.
                     if (SplashActivity.lang == "1" || SplashActivity.lang=="6")
                     {
                         
-                        gheo.latit = SplashActivity.latitmain;
-                        gheo.longit = SplashActivity.longitmain;
+                        geolocation.latit = SplashActivity.latitmain;
+                        geolocation.longit = SplashActivity.longitmain;
                     }
                     else
                     {
-                        gheo.latit = SplashActivity.latitmain.Replace(',','.');
-                        gheo.longit = SplashActivity.longitmain.Replace(',', '.');
+                        geolocation.latit = SplashActivity.latitmain.Replace(',','.');
+                        geolocation.longit = SplashActivity.longitmain.Replace(',', '.');
                     }
                     
                     offerfilters.name = "";
@@ -123,7 +123,7 @@ namespace VelreNex
                                 {
                                     // Requests offers near the device's location for the filtered
                                     // categories, passing "100" as the fourth argument.
-                                    OfferListActivity.offersfiltered = SplashActivity.myServpref.offermethodnearby("", gheo, offerfilters, "100",SplashActivity.androidid);
+                                    OfferListActivity.offersfiltered = SplashActivity.myServpref.offermethodnearby("", geolocation, offerfilters, "100",SplashActivity.androidid);
                                 }
 
                               
