@@ -210,7 +210,7 @@ namespace VelreNex
 						}
 					}catch(Exception)
 					{
-						fj();
+						ShowNoInternetAlert();
 					}
 				}
 			};
@@ -288,12 +288,12 @@ namespace VelreNex
             
 		}
 
-		private void fj() {
+		private void ShowNoInternetAlert() {
 			new Android.App.AlertDialog.Builder(this.Activity)
 				.SetMessage(this.GetString(Resource.String.error_internet))
 				.Show();
 		}
-		private void fk(object s, Android.Content.DialogClickEventArgs e) {
+		private void PopBackStackOnClick(object s, Android.Content.DialogClickEventArgs e) {
 			this.Activity.FragmentManager.PopBackStack();
 		}
 
@@ -510,7 +510,7 @@ namespace VelreNex
 					}
 				}catch(Exception)
 				{
-					fj();
+					ShowNoInternetAlert();
 				}
 			} else {
 				Console.WriteLine ("exception");
