@@ -206,7 +206,7 @@ namespace VelreNex
 
 					}catch(Exception)
 					{
-						fp();
+						ShowNoInternetAlert();
 					}
 				}
 			};
@@ -238,7 +238,7 @@ namespace VelreNex
 			public string[] parent;
 		}
 
-		private void fp() {
+		private void ShowNoInternetAlert() {
 			new Android.App.AlertDialog.Builder(this.Activity)
 				.SetMessage(this.GetString(Resource.String.error_internet))
 				.Show();
