@@ -63,7 +63,7 @@ namespace VelreNex
 				// runs the check n times.
 				editTextEmail.AfterTextChanged += (sender, args) => {
 					if (!emailValidator (editTextEmail.Text)) {
-						editTextEmail.SetError (GetString (Resource.String.error_email_format), (Android.Graphics.Drawables.Drawable)null);
+						editTextEmail.SetError (GetString (Resource.String.error_email_format), null);
 					}
 				};
 				// All empty checks run before the combined test, so an empty email and an empty
@@ -72,12 +72,12 @@ namespace VelreNex
 
 
 				{
-					editTextEmail.SetError(GetString(Resource.String.error_email_null),(Android.Graphics.Drawables.Drawable)null);
+					editTextEmail.SetError(GetString(Resource.String.error_email_null),null);
 					editTextEmail.RequestFocus ();
 				}
 				if(editTextPassword.Text == "")
 				{
-					editTextPassword.SetError(GetString(Resource.String.error_password_null),(Android.Graphics.Drawables.Drawable)null);
+					editTextPassword.SetError(GetString(Resource.String.error_password_null),null);
 					editTextPassword.RequestFocus ();
 				}
 
@@ -126,7 +126,7 @@ namespace VelreNex
 
 							});
 							alertLogin.Show();
-							((Android.Views.View)alertLogin.GetButton ((int)(DialogButtonType.Positive))).SetBackgroundResource (Resource.Drawable.shape);
+							alertLogin.GetButton ((int)DialogButtonType.Positive).SetBackgroundResource (Resource.Drawable.shape);
 
 						}
 
@@ -239,7 +239,7 @@ namespace VelreNex
 						// valid email.
 						if(emailuser.Text.Length>0)
 						{
-							emailuser.SetError (GetString (Resource.String.error_email), (Android.Graphics.Drawables.Drawable)null);
+							emailuser.SetError (GetString (Resource.String.error_email), null);
 						}
 					}
 				};
@@ -269,7 +269,7 @@ namespace VelreNex
 				});
 
 				enterEmailDialog.Show ();
-				((Android.Views.View)enterEmailDialog.GetButton ((int)(DialogButtonType.Positive))).SetBackgroundResource (Resource.Drawable.shape);
+				enterEmailDialog.GetButton ((int)DialogButtonType.Positive).SetBackgroundResource (Resource.Drawable.shape);
 
 			};
 
@@ -452,7 +452,7 @@ namespace VelreNex
 						alertLogin.SetButton ("OK", (s, e) => {
 						});
 						alertLogin.Show ();
-						((Android.Views.View)alertLogin.GetButton ((int)(DialogButtonType.Positive))).SetBackgroundResource (Resource.Drawable.shape);
+						alertLogin.GetButton ((int)DialogButtonType.Positive).SetBackgroundResource (Resource.Drawable.shape);
 					} else {
 						this.Activity.Finish ();
 						usertrust = true;

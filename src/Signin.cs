@@ -58,7 +58,7 @@ namespace VelreNex
 			// also gets the format error.
 			editTextEmail.AfterTextChanged += (sender, args) => {
 				if (!emailValidator (editTextEmail.Text)) {
-					editTextEmail.SetError (GetString (Resource.String.error_email), (Android.Graphics.Drawables.Drawable)null);
+					editTextEmail.SetError (GetString (Resource.String.error_email), null);
 				}
 			};
 
@@ -67,24 +67,24 @@ namespace VelreNex
 				if(editTextEmail.Text == "")
 				{
 					
-					editTextEmail.SetError(GetString(Resource.String.error_email_null),(Android.Graphics.Drawables.Drawable)null);
+					editTextEmail.SetError(GetString(Resource.String.error_email_null),null);
 					editTextEmail.RequestFocus ();
 
 				}
 				if(editTextPassword.Text == "")
 				{
-					editTextPassword.SetError(GetString(Resource.String.error_password_null),(Android.Graphics.Drawables.Drawable)null);
+					editTextPassword.SetError(GetString(Resource.String.error_password_null),null);
 					editTextPassword.RequestFocus ();
 				}
 				if(editTextRetypepassword.Text == "")
 				{
-					editTextRetypepassword.SetError(GetString(Resource.String.error_repassword_null),(Android.Graphics.Drawables.Drawable)null);
+					editTextRetypepassword.SetError(GetString(Resource.String.error_repassword_null),null);
 					editTextRetypepassword.RequestFocus ();
 				}
 				// Focus is requested three times in a row, so it ends on the email field.
 				if(editTextPassword.Text!=editTextRetypepassword.Text)
 				{
-					editTextRetypepassword.SetError(GetString(Resource.String.error_repassword_notmatch),(Android.Graphics.Drawables.Drawable)null);
+					editTextRetypepassword.SetError(GetString(Resource.String.error_repassword_notmatch),null);
 					editTextRetypepassword.RequestFocus ();
 					editTextPassword.RequestFocus ();
 					editTextEmail.RequestFocus ();
@@ -133,7 +133,7 @@ namespace VelreNex
 							alertSignin.SetButton("تایید",(s,e) => {
 							});
 							alertSignin.Show();
-							((Android.Views.View)alertSignin.GetButton ((int)(DialogButtonType.Positive))).SetBackgroundResource (Resource.Drawable.shape);
+							alertSignin.GetButton ((int)DialogButtonType.Positive).SetBackgroundResource (Resource.Drawable.shape);
 						} else {
 							usertrust = true;
 							Login.loginflag = true;
