@@ -369,8 +369,7 @@ namespace VelreNex
 
 			};
 
-			Intent map = auth2.GetUI (view.Context);
-			StartActivity (map);
+			StartActivity (auth2.GetUI (view.Context));
 
 
 
@@ -387,12 +386,11 @@ namespace VelreNex
 		{
 
 
-			var result = await GetDataFromGoogle(access_token);
+			var body = await GetDataFromGoogle(access_token);
 			loading?.Dismiss ();
 
 
 
-			var body = result;
 
 
 			Console.WriteLine (body);
@@ -519,10 +517,9 @@ namespace VelreNex
 
 		private async System.Threading.Tasks.Task<string> GetDataFromGoogle(string accessTokenValue)
 		{
-			var content = accessTokenValue;
 			// `+` binds tighter than `??`, so the null check applies to the whole concatenation; a
 			// null token gives a URL ending in "access_token=".
-			var uri = "https://www.googleapis.com/oauth2/v1/userinfo?access_token=" + content??"";
+			var uri = "https://www.googleapis.com/oauth2/v1/userinfo?access_token=" + accessTokenValue??"";
 
 			// The client is disposed in finally, whether the download succeeds or fails.
 			WebClient client = new WebClient();
