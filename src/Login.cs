@@ -160,11 +160,11 @@ namespace VelreNex
 							if(text=="offerdetail" || text=="offerdetailmap" || text=="catagorylistfilter")
 							{
 								Activity.Finish();
-								var preferencesActivity = new Intent(this.Activity, typeof(BarcodeActivity));
-								preferencesActivity.PutExtra("Codetitle",this.Activity.Intent.GetStringExtra ("Codetitle") ?? "Data not available");
-								preferencesActivity.PutExtra("Code", this.Activity.Intent.GetStringExtra("Code"));
-								preferencesActivity.PutExtra("offerorcategory", this.Activity.Intent.GetStringExtra("offerorcategory"));
-								StartActivity (preferencesActivity);
+								var barcodeActivity = new Intent(this.Activity, typeof(BarcodeActivity));
+								barcodeActivity.PutExtra("Codetitle",this.Activity.Intent.GetStringExtra ("Codetitle") ?? "Data not available");
+								barcodeActivity.PutExtra("Code", this.Activity.Intent.GetStringExtra("Code"));
+								barcodeActivity.PutExtra("offerorcategory", this.Activity.Intent.GetStringExtra("offerorcategory"));
+								StartActivity (barcodeActivity);
 							}
 							else
 							{
@@ -479,10 +479,10 @@ namespace VelreNex
 						// screen here.
 						if (text == "offerdetail" || text=="offerdetailmap" || text=="catagorylistfilter") {
 							Activity.Finish ();
-							var preferencesActivity = new Intent (this.Activity, typeof(BarcodeActivity));
-							preferencesActivity.PutExtra ("Code", this.Activity.Intent.GetStringExtra ("Code"));
-							preferencesActivity.PutExtra ("offerorcategory", this.Activity.Intent.GetStringExtra ("offerorcategory"));
-							StartActivity (preferencesActivity);
+							var barcodeActivity = new Intent (this.Activity, typeof(BarcodeActivity));
+							barcodeActivity.PutExtra ("Code", this.Activity.Intent.GetStringExtra ("Code"));
+							barcodeActivity.PutExtra ("offerorcategory", this.Activity.Intent.GetStringExtra ("offerorcategory"));
+							StartActivity (barcodeActivity);
 						} else {
 							OfferListActivity.offersfiltered = null;
 							OfferListActivity.myoffer = null;

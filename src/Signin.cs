@@ -157,11 +157,11 @@ namespace VelreNex
 							if(text=="offerdetail" || text=="offerdetailmap" || text=="catagorylistfilter")
 							{
 								Activity.Finish();
-								var preferencesActivity = new Intent(this.Activity, typeof(BarcodeActivity));
-								preferencesActivity.PutExtra("Codetitle",this.Activity.Intent.GetStringExtra ("Codetitle") ?? "Data not available");
-								preferencesActivity.PutExtra("Code", this.Activity.Intent.GetStringExtra("Code"));
-								preferencesActivity.PutExtra("offerorcategory", this.Activity.Intent.GetStringExtra("offerorcategory"));
-								StartActivity (preferencesActivity);
+								var barcodeActivity = new Intent(this.Activity, typeof(BarcodeActivity));
+								barcodeActivity.PutExtra("Codetitle",this.Activity.Intent.GetStringExtra ("Codetitle") ?? "Data not available");
+								barcodeActivity.PutExtra("Code", this.Activity.Intent.GetStringExtra("Code"));
+								barcodeActivity.PutExtra("offerorcategory", this.Activity.Intent.GetStringExtra("offerorcategory"));
+								StartActivity (barcodeActivity);
 
 							}
 							else
