@@ -316,8 +316,7 @@ namespace VelreNex
                                          {
 
                                              Finish();
-                                             Intent intent22 = new Intent(this, typeof(ListBarcodeOffline));
-                                             StartActivity(intent22);
+                                             StartActivity(new Intent(this, typeof(ListBarcodeOffline)));
 
                                          });
                                          alertDialog22.SetButton2(GetString(Resource.String.locationsetting), (s, e) =>
@@ -342,8 +341,7 @@ namespace VelreNex
                                 {
 
                                     Finish();
-                                    Intent intent22 = new Intent(this, typeof(ListBarcodeOffline));
-                                    StartActivity(intent22);
+                                    StartActivity(new Intent(this, typeof(ListBarcodeOffline)));
 
                                 });
                                 alertDialog2.SetButton2(GetString(Resource.String.locationsetting), (s, e) =>
@@ -369,8 +367,7 @@ namespace VelreNex
                             {
 
                                 Finish();
-                                Intent intent22 = new Intent(this, typeof(ListBarcodeOffline));
-                                StartActivity(intent22);
+                                StartActivity(new Intent(this, typeof(ListBarcodeOffline)));
 
                             });
                             alertDialog22.Show();
@@ -386,8 +383,7 @@ namespace VelreNex
                         {
 
                             Finish();
-                            Intent intent22 = new Intent(this, typeof(ListBarcodeOffline));
-                            StartActivity(intent22);
+                            StartActivity(new Intent(this, typeof(ListBarcodeOffline)));
 
                         });
                         alertDialog2.Show();
@@ -627,8 +623,7 @@ namespace VelreNex
                                 {
 
                                     Finish();
-                                    Intent intent22 = new Intent(this, typeof(ListBarcodeOffline));
-                                    StartActivity(intent22);
+                                    StartActivity(new Intent(this, typeof(ListBarcodeOffline)));
 
                                 });
                                 alertDialog2.SetButton2(GetString(Resource.String.locationsetting), (s, e) =>
@@ -654,8 +649,7 @@ namespace VelreNex
                             {
 
                                 Finish();
-                                Intent intent22 = new Intent(this, typeof(ListBarcodeOffline));
-                                StartActivity(intent22);
+                                StartActivity(new Intent(this, typeof(ListBarcodeOffline)));
 
                             });
                             alertDialog22.Show();
@@ -671,8 +665,7 @@ namespace VelreNex
                         {
 
                             Finish();
-                            Intent intent22 = new Intent(this, typeof(ListBarcodeOffline));
-                            StartActivity(intent22);
+                            StartActivity(new Intent(this, typeof(ListBarcodeOffline)));
 
                         });
                        alertDialog2.Show();
