@@ -260,14 +260,14 @@ namespace VelreNex
 
                                 try
                                 {
-                                    MyWebService.infuser_new mychk = myServpref.userinf1(androidid);
+                                    MyWebService.infuser_new userinfo = myServpref.userinf1(androidid);
                                     
-                                        if (mychk != null)
+                                        if (userinfo != null)
                                         {
                                             Login.usertrust = true;
                                             Signin.usertrust = true;
-                                            Login.email_login = mychk.email;
-                                            email = mychk.email;
+                                            Login.email_login = userinfo.email;
+                                            email = userinfo.email;
                                             if (country == "Iran")
                                             {
                                                 OfferListActivity.Sections[1] = "خروج";
@@ -277,10 +277,10 @@ namespace VelreNex
                                                 OfferListActivity.Sections[1] = GetString(Resource.String.logout);
                                             }
 
-                                            namelastname = mychk.firstname + " " + mychk.lastname;
-                                            firstname = mychk.firstname;
-                                            lastname = mychk.lastname;
-                                            phone = mychk.phone;
+                                            namelastname = userinfo.firstname + " " + userinfo.lastname;
+                                            firstname = userinfo.firstname;
+                                            lastname = userinfo.lastname;
+                                            phone = userinfo.phone;
                                         }
                                         else
                                         {
@@ -554,13 +554,13 @@ namespace VelreNex
                                     }
 
                                     
-                                    MyWebService.infuser_new mychk = myServpref.userinf1(androidid);
-                                    if (mychk != null)
+                                    MyWebService.infuser_new userinfo = myServpref.userinf1(androidid);
+                                    if (userinfo != null)
                                     {
                                         Login.usertrust = true;
                                         Signin.usertrust = true;
-                                        Login.email_login = mychk.email;
-                                        email = mychk.email;
+                                        Login.email_login = userinfo.email;
+                                        email = userinfo.email;
                                         if (country == "Iran")
                                         {
                                             OfferListActivity.Sections[1] = "خروج";
@@ -570,10 +570,10 @@ namespace VelreNex
                                             OfferListActivity.Sections[1] = GetString(Resource.String.logout);
                                         }
 
-                                        namelastname = mychk.firstname + " " + mychk.lastname;
-                                        firstname = mychk.firstname;
-                                        lastname = mychk.lastname;
-                                        phone = mychk.phone;
+                                        namelastname = userinfo.firstname + " " + userinfo.lastname;
+                                        firstname = userinfo.firstname;
+                                        lastname = userinfo.lastname;
+                                        phone = userinfo.phone;
                                     }
                                     else
                                     {
