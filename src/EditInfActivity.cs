@@ -69,10 +69,9 @@ namespace VelreNex
                 DisplayMetrics displaymetrics = Resources.DisplayMetrics;
                 var layoutParams = (Android.Widget.LinearLayout.LayoutParams)titleView.LayoutParameters;
                 layoutParams.Gravity = GravityFlags.CenterHorizontal;
-                int widht = displaymetrics.WidthPixels;               
                 // Widening the title to the screen width lets the center gravity place it in the
                 // middle of the bar.
-                layoutParams.Width = widht; 
+                layoutParams.Width = displaymetrics.WidthPixels; 
                 titleView.LayoutParameters = layoutParams;
                 titleView.Gravity = GravityFlags.Center;
             }
