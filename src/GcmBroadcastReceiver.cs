@@ -61,10 +61,10 @@ namespace VelreNex
 				// DeviceId is written only while it is empty, so the first registration id is kept
 				// until OnUnRegistered blanks it; later ids are still reported to the server
 				// below.
-				ISharedPreferences pTPref = GetSharedPreferences("delta-pattern-574", FileCreationMode.Private);
-				if (string.IsNullOrEmpty(pTPref.GetString("DeviceId", "")))
+				ISharedPreferences devicePrefs = GetSharedPreferences("delta-pattern-574", FileCreationMode.Private);
+				if (string.IsNullOrEmpty(devicePrefs.GetString("DeviceId", "")))
 				{
-					ISharedPreferencesEditor editor = pTPref.Edit();
+					ISharedPreferencesEditor editor = devicePrefs.Edit();
 					editor.PutString("DeviceId", registrationId);
 					editor.Commit();
 				}
@@ -124,9 +124,9 @@ namespace VelreNex
 		{
 			// Writing an empty DeviceId lets the next OnRegistered store the new registration id.
 			registrationId = "";
-			ISharedPreferences pTPref = GetSharedPreferences("delta-pattern-574", FileCreationMode.Private);
+			ISharedPreferences devicePrefs = GetSharedPreferences("delta-pattern-574", FileCreationMode.Private);
 			ISharedPreferences sharedPreferences = this.GetSharedPreferences(context.PackageName, FileCreationMode.Private);
-			ISharedPreferencesEditor editor = pTPref.Edit();
+			ISharedPreferencesEditor editor = devicePrefs.Edit();
 			editor.PutString("DeviceId", registrationId);
 			editor.Commit();
 		}
