@@ -49,8 +49,8 @@ namespace VelreNex
             // the library folder.
             var  URL = SplashActivity.urlclients + sr + "/viewimage.php?maxwidth=600&maxheight=400&image=xibo_library/" + sr + "/" + OfferListActivity.offerfordisplay[Convert.ToInt16(OfferDetailMap.text)].mainimage;
 
-            ((AQuery)aq.Id(Resource.Id.imageOfferDetails)).Image(ee, 0.6f);
-            ((AQuery)aq.Id(Resource.Id.imageOfferDetails)).Image(URL, true, true, 0, 0, ee, 0, 0.6f);
+            aq.Id(Resource.Id.imageOfferDetails).Image(ee, 0.6f);
+            aq.Id(Resource.Id.imageOfferDetails).Image(URL, true, true, 0, 0, ee, 0, 0.6f);
 
 
           

@@ -35,7 +35,7 @@ namespace VelreNex
             // Requests up to 800 by 600; images must have at least one entry, or indexing throws.
             var urlimage = SplashActivity.urlclients + responseimage + "/" + "viewimage.php?maxwidth=800&maxheight=600&image=xibo_library/" + responseimage + "/" + 
 
-            OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].images[0].image; ((Com.Androidquery.AQuery)_aq.Id(Resource.Id.imgView))
+            OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].images[0].image; _aq.Id(Resource.Id.imgView)
            .Image(urlimage, true, true, 0, 0, defaultImage, 0, 0.6f);
             imageview.Click += (object sender, EventArgs e) =>
             {

@@ -34,7 +34,7 @@ namespace VelreNex
             var defaultImage = _aq.GetCachedImage(Resource.Drawable.mydefaultimage);
             // Requests up to 800 by 600; images must have at least two entries, or indexing
             // throws.
-            var urlimage = SplashActivity.urlclients + responseimage + "/" + "viewimage.php?maxwidth=800&maxheight=600&image=xibo_library/" + responseimage + "/" + OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].images[1].image; ((Com.Androidquery.AQuery)_aq.Id(Resource.Id.imgView))
+            var urlimage = SplashActivity.urlclients + responseimage + "/" + "viewimage.php?maxwidth=800&maxheight=600&image=xibo_library/" + responseimage + "/" + OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].images[1].image; _aq.Id(Resource.Id.imgView)
             .Image(urlimage, true, true, 0, 0, defaultImage, 0, 0.6f);
             imageview.Click += (object sender, EventArgs e) =>
             {

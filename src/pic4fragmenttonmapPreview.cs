@@ -45,7 +45,7 @@ namespace VelreNex
             // Same path layout as the page, with the client value as both server path and folder.
             var URL = SplashActivity.urlclients + client + "/viewimage.php?maxwidth=800&maxheight=600&image=xibo_library/" + client + "/" + OfferListActivity.offerfordisplay[Convert.ToInt16(OfferDetailMap.text)].images[2].image;
 
-            ((AQuery)aq.Id(Resource.Id.imageOfferDetails)).Image(URL, true, true, 0, 0, ee, 0, 0.6f);
+            aq.Id(Resource.Id.imageOfferDetails).Image(URL, true, true, 0, 0, ee, 0, 0.6f);
 
 
             imageview.Click += delegate

@@ -34,9 +34,9 @@ namespace VelreNex
             var defaultImage = _aq.GetCachedImage(Resource.Drawable.mydefaultimage);
             // images must have at least four entries, or indexing throws. The default shows until
             // the 600 by 400 download completes.
-            var urlimage = SplashActivity.urlclients + responseimage + "/" + "viewimage.php?maxwidth=600&maxheight=400&image=xibo_library/" + responseimage + "/" + OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].images[3].image; ((Com.Androidquery.AQuery)_aq.Id(Resource.Id.imgView))
+            var urlimage = SplashActivity.urlclients + responseimage + "/" + "viewimage.php?maxwidth=600&maxheight=400&image=xibo_library/" + responseimage + "/" + OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].images[3].image; _aq.Id(Resource.Id.imgView)
             .Image(defaultImage, 0.6f);
-            ((Com.Androidquery.AQuery)_aq.Id(Resource.Id.imgView))
+            _aq.Id(Resource.Id.imgView)
             .Image(urlimage, true, true, 0, 0, defaultImage, 0, 0.6f);
             imageview.Click += delegate
             {

@@ -34,7 +34,7 @@ namespace VelreNex
             // Asks for up to 800 by 600, larger than the 600 by 400 small view, so the server
             // treats it as a separate image request. No placeholder is set first; the default only
             // serves as the fallback.
-            var urlimage = SplashActivity.urlclients + responseimage + "/" + "viewimage.php?maxwidth=800&maxheight=600&image=xibo_library/" + responseimage + "/" + OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].mainimage; ((Com.Androidquery.AQuery)_aq.Id(Resource.Id.imgView))
+            var urlimage = SplashActivity.urlclients + responseimage + "/" + "viewimage.php?maxwidth=800&maxheight=600&image=xibo_library/" + responseimage + "/" + OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].mainimage; _aq.Id(Resource.Id.imgView)
            .Image(urlimage, true, true, 0, 0, defaultImage, 0, 0.6f);
 
             imageview.Click += (object sender, EventArgs e) =>

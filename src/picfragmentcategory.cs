@@ -35,9 +35,9 @@ namespace VelreNex
             var defaultImage = _aq.GetCachedImage(Resource.Drawable.mydefaultimage);
             // The default image is set first so the view is never blank while the download runs.
             // The URL asks the server for a picture of at most 600 by 400.
-            var urlimage = SplashActivity.urlclients + responseimage + "/" + "viewimage.php?maxwidth=600&maxheight=400&image=xibo_library/" + responseimage + "/" + OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].mainimage; ((Com.Androidquery.AQuery)_aq.Id(Resource.Id.imgView))
+            var urlimage = SplashActivity.urlclients + responseimage + "/" + "viewimage.php?maxwidth=600&maxheight=400&image=xibo_library/" + responseimage + "/" + OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].mainimage; _aq.Id(Resource.Id.imgView)
             .Image(defaultImage, 0.6f);
-            ((Com.Androidquery.AQuery)_aq.Id(Resource.Id.imgView))
+            _aq.Id(Resource.Id.imgView)
             .Image(urlimage, true, true, 0, 0, defaultImage, 0, 0.6f);
             imageview.Click += delegate
             {

@@ -33,9 +33,9 @@ namespace VelreNex
             var defaultImage = _aq.GetCachedImage(Resource.Drawable.mydefaultimage);
             // Requests up to 400 by 300, smaller than the category views, with the default image
             // shown until the download arrives.
-            var urlimage = SplashActivity.urlclients + responseimage + "/" + "viewimage.php?maxwidth=400&maxheight=300&image=xibo_library/" + responseimage + "/" + OfferListActivity.offers[Convert.ToInt16(OfferDetail.text)].mainimage; ((Com.Androidquery.AQuery)_aq.Id(Resource.Id.imgView))
+            var urlimage = SplashActivity.urlclients + responseimage + "/" + "viewimage.php?maxwidth=400&maxheight=300&image=xibo_library/" + responseimage + "/" + OfferListActivity.offers[Convert.ToInt16(OfferDetail.text)].mainimage; _aq.Id(Resource.Id.imgView)
             .Image(defaultImage, 0.6f);
-            ((Com.Androidquery.AQuery)_aq.Id(Resource.Id.imgView))
+            _aq.Id(Resource.Id.imgView)
             .Image(urlimage, true, true, 0, 0, defaultImage, 0, 0.6f);
             imageview.Click += delegate
             {
