@@ -40,17 +40,17 @@ namespace VelreNex
 
             var  imageview = view.FindViewById<ImageView>(Resource.Id.imageOfferDetails);
              var  aq = new AQuery(view);
-            Bitmap ee = aq.GetCachedImage(Resource.Drawable.gala);
+            Bitmap defaultImage = aq.GetCachedImage(Resource.Drawable.gala);
             // The selected offer is found by parsing OfferDetailMap.text as a 16-bit index, so a
             // non-numeric text throws here and a client string shorter than five characters makes
             // Substring throw.
-            var   sr = OfferListActivity.offerfordisplay[Convert.ToInt16(OfferDetailMap.text)].client.Substring(5);
+            var   client = OfferListActivity.offerfordisplay[Convert.ToInt16(OfferDetailMap.text)].client.Substring(5);
             // The trimmed client value appears twice, once as the server path segment and once as
             // the library folder.
-            var  URL = SplashActivity.urlclients + sr + "/viewimage.php?maxwidth=600&maxheight=400&image=xibo_library/" + sr + "/" + OfferListActivity.offerfordisplay[Convert.ToInt16(OfferDetailMap.text)].mainimage;
+            var  URL = SplashActivity.urlclients + client + "/viewimage.php?maxwidth=600&maxheight=400&image=xibo_library/" + client + "/" + OfferListActivity.offerfordisplay[Convert.ToInt16(OfferDetailMap.text)].mainimage;
 
-            aq.Id(Resource.Id.imageOfferDetails).Image(ee, 0.6f);
-            aq.Id(Resource.Id.imageOfferDetails).Image(URL, true, true, 0, 0, ee, 0, 0.6f);
+            aq.Id(Resource.Id.imageOfferDetails).Image(defaultImage, 0.6f);
+            aq.Id(Resource.Id.imageOfferDetails).Image(URL, true, true, 0, 0, defaultImage, 0, 0.6f);
 
 
           

@@ -40,12 +40,12 @@ namespace VelreNex
             // set when the page was tapped.
             var client = OfferListActivity.offerfordisplay[Convert.ToInt16(OfferDetailMap.text)].client.Substring(5);
             var aq = new AQuery(view);
-            Bitmap ee = aq.GetCachedImage(Resource.Drawable.gala);
+            Bitmap defaultImage = aq.GetCachedImage(Resource.Drawable.gala);
 
             // Same path layout as the page, with the client value as both server path and folder.
             var URL = SplashActivity.urlclients + client + "/viewimage.php?maxwidth=800&maxheight=600&image=xibo_library/" + client + "/" + OfferListActivity.offerfordisplay[Convert.ToInt16(OfferDetailMap.text)].images[1].image;
 
-            aq.Id(Resource.Id.imageOfferDetails).Image(URL, true, true, 0, 0, ee, 0, 0.6f);
+            aq.Id(Resource.Id.imageOfferDetails).Image(URL, true, true, 0, 0, defaultImage, 0, 0.6f);
 
 
             imageview.Click += delegate

@@ -46,12 +46,12 @@ namespace VelreNex
             // string shorter than five characters throws here.
             var client = OfferListActivity.offerfordisplay[Convert.ToInt16(OfferDetailMap.text)].client.Substring(5);
             var aq = new AQuery(view);
-            Bitmap ee = aq.GetCachedImage(Resource.Drawable.gala);
+            Bitmap defaultImage = aq.GetCachedImage(Resource.Drawable.gala);
             // The client value is used both as the server path and as the library folder name.
             var URL6 = SplashActivity.urlclients + client + "/viewimage.php?maxwidth=600&maxheight=400&image=xibo_library/" + client + "/" + OfferListActivity.offerfordisplay[Convert.ToInt16(OfferDetailMap.text)].images[4].image;
 
-            aq.Id(Resource.Id.imageOfferDetails).Image(ee, 0.6f);
-            aq.Id(Resource.Id.imageOfferDetails).Image(URL6, true, true, 0, 0, ee, 0, 0.6f);
+            aq.Id(Resource.Id.imageOfferDetails).Image(defaultImage, 0.6f);
+            aq.Id(Resource.Id.imageOfferDetails).Image(URL6, true, true, 0, 0, defaultImage, 0, 0.6f);
 
 
             var newtab = new Intent(view.Context, typeof(ImagePreviewActivityOnMap));
