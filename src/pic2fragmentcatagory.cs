@@ -28,13 +28,13 @@ namespace VelreNex
 
             // CatagoryListFilter.text must parse to a valid short index into offersfiltered, and
             // client must have at least five characters or Substring(5) throws.
-            string responseimage = OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].client.Substring(5);
+            string client = OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].client.Substring(5);
 
             var _aq = new Com.Androidquery.AQuery(view);
             var defaultImage = _aq.GetCachedImage(Resource.Drawable.mydefaultimage);
             // images must have at least one entry, or indexing throws. The default is shown until
             // the 600 by 400 download arrives.
-            var urlimage = SplashActivity.urlclients + responseimage + "/" + "viewimage.php?maxwidth=600&maxheight=400&image=xibo_library/" + responseimage + "/" +OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].images[0].image; _aq.Id(Resource.Id.imgView)
+            var urlimage = SplashActivity.urlclients + client + "/" + "viewimage.php?maxwidth=600&maxheight=400&image=xibo_library/" + client + "/" +OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].images[0].image; _aq.Id(Resource.Id.imgView)
             .Image(defaultImage, 0.6f);
             _aq.Id(Resource.Id.imgView)
             .Image(urlimage, true, true, 0, 0, defaultImage, 0, 0.6f);

@@ -28,13 +28,13 @@ namespace VelreNex
 
             // OfferDetail.text must parse to a valid short index into offers, and client needs at
             // least five characters for Substring(5).
-            string responseimage = OfferListActivity.offers[Convert.ToInt16(OfferDetail.text)].client.Substring(5);
+            string client = OfferListActivity.offers[Convert.ToInt16(OfferDetail.text)].client.Substring(5);
 
             var _aq = new Com.Androidquery.AQuery(view);
             var defaultImage = _aq.GetCachedImage(Resource.Drawable.mydefaultimage);
             // Requests up to 400 by 300; images must have at least two entries, or indexing
             // throws.
-            var urlimage = SplashActivity.urlclients + responseimage + "/" + "viewimage.php?maxwidth=400&maxheight=300&image=xibo_library/" + responseimage + "/" + OfferListActivity.offers[Convert.ToInt16(OfferDetail.text)].images[1].image; _aq.Id(Resource.Id.imgView)
+            var urlimage = SplashActivity.urlclients + client + "/" + "viewimage.php?maxwidth=400&maxheight=300&image=xibo_library/" + client + "/" + OfferListActivity.offers[Convert.ToInt16(OfferDetail.text)].images[1].image; _aq.Id(Resource.Id.imgView)
             .Image(defaultImage, 0.6f);
             _aq.Id(Resource.Id.imgView)
             .Image(urlimage, true, true, 0, 0, defaultImage, 0, 0.6f);

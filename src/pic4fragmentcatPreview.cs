@@ -28,13 +28,13 @@ namespace VelreNex
 
             // CatagoryListFilter.text must still hold the index used when the preview was opened,
             // and client needs at least five characters.
-            string responseimage = OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].client.Substring(5);
+            string client = OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].client.Substring(5);
 
             var _aq = new Com.Androidquery.AQuery(view);
             var defaultImage = _aq.GetCachedImage(Resource.Drawable.mydefaultimage);
             // Requests up to 800 by 600; images must have at least three entries, or indexing
             // throws.
-            var urlimage = SplashActivity.urlclients + responseimage + "/" + "viewimage.php?maxwidth=800&maxheight=600&image=xibo_library/" + responseimage + "/" + OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].images[2].image; _aq.Id(Resource.Id.imgView)
+            var urlimage = SplashActivity.urlclients + client + "/" + "viewimage.php?maxwidth=800&maxheight=600&image=xibo_library/" + client + "/" + OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].images[2].image; _aq.Id(Resource.Id.imgView)
             .Image(urlimage, true, true, 0, 0, defaultImage, 0, 0.6f);
             imageview.Click += (object sender, EventArgs e) =>
             {

@@ -28,13 +28,13 @@ namespace VelreNex
 
             // CatagoryListFilter.text must parse to a valid short index, and client needs at least
             // five characters for Substring(5).
-            string responseimage = OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].client.Substring(5);
+            string client = OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].client.Substring(5);
 
             var _aq = new Com.Androidquery.AQuery(view);
             var defaultImage = _aq.GetCachedImage(Resource.Drawable.mydefaultimage);
             // images must have at least three entries, or indexing throws. The default shows until
             // the 600 by 400 download completes.
-            var urlimage = SplashActivity.urlclients + responseimage + "/" + "viewimage.php?maxwidth=600&maxheight=400&image=xibo_library/" + responseimage + "/" + OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].images[2].image; _aq.Id(Resource.Id.imgView)
+            var urlimage = SplashActivity.urlclients + client + "/" + "viewimage.php?maxwidth=600&maxheight=400&image=xibo_library/" + client + "/" + OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].images[2].image; _aq.Id(Resource.Id.imgView)
             .Image(defaultImage, 0.6f);
             _aq.Id(Resource.Id.imgView)
             .Image(urlimage, true, true, 0, 0, defaultImage, 0, 0.6f);

@@ -27,14 +27,14 @@ namespace VelreNex
 
             // Reads the same static index as the small views, so CatagoryListFilter.text must not
             // change while the preview is open.
-            string responseimage = OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].client.Substring(5);
+            string client = OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].client.Substring(5);
 
             var _aq = new Com.Androidquery.AQuery(view);
             var defaultImage = _aq.GetCachedImage(Resource.Drawable.mydefaultimage);
             // Asks for up to 800 by 600, larger than the 600 by 400 small view, so the server
             // treats it as a separate image request. No placeholder is set first; the default only
             // serves as the fallback.
-            var urlimage = SplashActivity.urlclients + responseimage + "/" + "viewimage.php?maxwidth=800&maxheight=600&image=xibo_library/" + responseimage + "/" + OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].mainimage; _aq.Id(Resource.Id.imgView)
+            var urlimage = SplashActivity.urlclients + client + "/" + "viewimage.php?maxwidth=800&maxheight=600&image=xibo_library/" + client + "/" + OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].mainimage; _aq.Id(Resource.Id.imgView)
            .Image(urlimage, true, true, 0, 0, defaultImage, 0, 0.6f);
 
             imageview.Click += (object sender, EventArgs e) =>

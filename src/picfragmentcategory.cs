@@ -29,13 +29,13 @@ namespace VelreNex
             // CatagoryListFilter.text is parsed as a short index into offersfiltered, so it must
             // hold a number within the list bounds. The client value must have at least five
             // characters, since Substring(5) throws on anything shorter.
-            string responseimage = OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].client.Substring(5);
+            string client = OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].client.Substring(5);
 
             var _aq = new Com.Androidquery.AQuery(view);
             var defaultImage = _aq.GetCachedImage(Resource.Drawable.mydefaultimage);
             // The default image is set first so the view is never blank while the download runs.
             // The URL asks the server for a picture of at most 600 by 400.
-            var urlimage = SplashActivity.urlclients + responseimage + "/" + "viewimage.php?maxwidth=600&maxheight=400&image=xibo_library/" + responseimage + "/" + OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].mainimage; _aq.Id(Resource.Id.imgView)
+            var urlimage = SplashActivity.urlclients + client + "/" + "viewimage.php?maxwidth=600&maxheight=400&image=xibo_library/" + client + "/" + OfferListActivity.offersfiltered[Convert.ToInt16(CatagoryListFilter.text)].mainimage; _aq.Id(Resource.Id.imgView)
             .Image(defaultImage, 0.6f);
             _aq.Id(Resource.Id.imgView)
             .Image(urlimage, true, true, 0, 0, defaultImage, 0, 0.6f);

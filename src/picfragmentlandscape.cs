@@ -27,13 +27,13 @@ namespace VelreNex
 
             // This view uses offers and OfferDetail.text, not the filtered list, so the index must
             // be valid for offers. client needs at least five characters.
-            string responseimage = OfferListActivity.offers[Convert.ToInt16(OfferDetail.text)].client.Substring(5);
+            string client = OfferListActivity.offers[Convert.ToInt16(OfferDetail.text)].client.Substring(5);
 
             var _aq = new Com.Androidquery.AQuery(view);
             var defaultImage = _aq.GetCachedImage(Resource.Drawable.mydefaultimage);
             // Requests up to 400 by 300, smaller than the category views, with the default image
             // shown until the download arrives.
-            var urlimage = SplashActivity.urlclients + responseimage + "/" + "viewimage.php?maxwidth=400&maxheight=300&image=xibo_library/" + responseimage + "/" + OfferListActivity.offers[Convert.ToInt16(OfferDetail.text)].mainimage; _aq.Id(Resource.Id.imgView)
+            var urlimage = SplashActivity.urlclients + client + "/" + "viewimage.php?maxwidth=400&maxheight=300&image=xibo_library/" + client + "/" + OfferListActivity.offers[Convert.ToInt16(OfferDetail.text)].mainimage; _aq.Id(Resource.Id.imgView)
             .Image(defaultImage, 0.6f);
             _aq.Id(Resource.Id.imgView)
             .Image(urlimage, true, true, 0, 0, defaultImage, 0, 0.6f);
