@@ -40,11 +40,11 @@ namespace VelreNex
 		ShareActionProvider actionProvider;
 		public static bool offerdetaildetect=false;
 		string path;
-		int i=0;
+		int nearestDisplay=0;
 		ProgressDialog progressDialog;
 		private double dist;
 		private System.DateTime mydate;
-		private System.Timers.Timer myaa;
+		private System.Timers.Timer countdownTimer;
 		/// <summary>
 		/// This is the spherical law of cosines. The angle is turned into minutes of arc, which are
 		/// nautical miles, and then times 1.1515 gives statute miles. Unit "1" keeps miles; any
@@ -84,9 +84,9 @@ namespace VelreNex
 		protected override void OnDestroy()
 		{
 			base.OnDestroy();
-			if (myaa != null)
+			if (countdownTimer != null)
 			{
-				myaa.Dispose();
+				countdownTimer.Dispose();
 			}
 		}
 		public override bool OnOptionsItemSelected(IMenuItem item)
@@ -118,7 +118,7 @@ namespace VelreNex
 						var intent = new Intent(Intent.ActionSend);
 						intent.SetType("*/*");
 						// Each share overwrites the same file in the public Pictures folder.
-						string hi = Android.OS.Environment.GetExternalStoragePublicDirectory
+						string screenshotPath = Android.OS.Environment.GetExternalStoragePublicDirectory
 							(Android.OS.Environment.DirectoryPictures).AbsolutePath +
 							Java.IO.File.Separator + "screenshot.png";
 						var view = Window.DecorView.FindViewById(Android.Resource.Id.Content);
@@ -130,7 +130,7 @@ namespace VelreNex
 							var drawn = new ManualResetEventSlim();
 							RunOnUiThread(() => { view.Draw(canvas); drawn.Set(); });
 							drawn.Wait();
-							using (var fos = new System.IO.FileStream(hi, System.IO.FileMode.Create))
+							using (var fos = new System.IO.FileStream(screenshotPath, System.IO.FileMode.Create))
 							{
 								// PNG is lossless, so the quality argument of 50 has no effect on
 								// the output.
@@ -144,7 +144,7 @@ namespace VelreNex
 							if (resolveInfo.ActivityInfo.PackageName.Equals("com.facebook.katana"))
 							{
 								intent.SetType("image/*");
-								Uri Photos = getImageUri(hi);				
+								Uri Photos = getImageUri(screenshotPath);				
 								intent.PutExtra (Intent.ExtraStream, Photos);
 							}
 							else 
@@ -242,17 +242,17 @@ namespace VelreNex
 					// The nearest outlet is seeded with display 0, so the offer needs at least one
 					// display. In this branch the user's position is parsed in the current culture
 					// and the outlet's in the invariant culture.
-					dist = distance(double.Parse(SplashActivity.latitmain,System.Globalization.CultureInfo.CurrentCulture), double.Parse(SplashActivity.longitmain, System.Globalization.CultureInfo.CurrentCulture), double.Parse(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[i].latitude, System.Globalization.CultureInfo.InvariantCulture), double.Parse(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[i].longitude, System.Globalization.CultureInfo.InvariantCulture), SplashActivity.lang);
+					dist = distance(double.Parse(SplashActivity.latitmain,System.Globalization.CultureInfo.CurrentCulture), double.Parse(SplashActivity.longitmain, System.Globalization.CultureInfo.CurrentCulture), double.Parse(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[nearestDisplay].latitude, System.Globalization.CultureInfo.InvariantCulture), double.Parse(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[nearestDisplay].longitude, System.Globalization.CultureInfo.InvariantCulture), SplashActivity.lang);
 					int index = 0;
 					foreach (MyWebService.displayit outlet in OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays)
 					{
 						// Only a strictly smaller distance replaces the current choice, so on ties
-						// the earliest display is kept. i is left as the index of the nearest
-						// outlet, and the text, map and marker below all read that index.
+						// the earliest display is kept. nearestDisplay is left as the index of the
+						// nearest outlet, and the text, map and marker below all read that index.
 						if (dist > distance(double.Parse(SplashActivity.latitmain, System.Globalization.CultureInfo.CurrentCulture), double.Parse(SplashActivity.longitmain, System.Globalization.CultureInfo.CurrentCulture), double.Parse(outlet.latitude, System.Globalization.CultureInfo.InvariantCulture), double.Parse(outlet.longitude, System.Globalization.CultureInfo.InvariantCulture), SplashActivity.lang))
 						{
 							dist = distance(double.Parse(SplashActivity.latitmain, System.Globalization.CultureInfo.CurrentCulture), double.Parse(SplashActivity.longitmain, System.Globalization.CultureInfo.CurrentCulture), double.Parse(outlet.latitude, System.Globalization.CultureInfo.InvariantCulture), double.Parse(outlet.longitude, System.Globalization.CultureInfo.InvariantCulture), SplashActivity.lang);
-							i = index;
+							nearestDisplay = index;
 						}
 						index = index + 1;
 					}
@@ -260,14 +260,14 @@ namespace VelreNex
 				else
 				{
 
-					double dist = distance(System.Convert.ToDouble(SplashActivity.latitmain), System.Convert.ToDouble(SplashActivity.longitmain), System.Convert.ToDouble(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[i].latitude, CultureInfo.InvariantCulture), System.Convert.ToDouble(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[i].longitude, CultureInfo.InvariantCulture), SplashActivity.lang);
+					double dist = distance(System.Convert.ToDouble(SplashActivity.latitmain), System.Convert.ToDouble(SplashActivity.longitmain), System.Convert.ToDouble(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[nearestDisplay].latitude, CultureInfo.InvariantCulture), System.Convert.ToDouble(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[nearestDisplay].longitude, CultureInfo.InvariantCulture), SplashActivity.lang);
 					int index = 0;
 					foreach (MyWebService.displayit outlet in OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays)
 					{
 						if (dist > distance(System.Convert.ToDouble(SplashActivity.latitmain), System.Convert.ToDouble(SplashActivity.longitmain), System.Convert.ToDouble(outlet.latitude, CultureInfo.InvariantCulture), System.Convert.ToDouble(outlet.longitude, CultureInfo.InvariantCulture), SplashActivity.lang))
 						{
 							dist = distance(System.Convert.ToDouble(SplashActivity.latitmain), System.Convert.ToDouble(SplashActivity.longitmain), System.Convert.ToDouble(outlet.latitude, CultureInfo.InvariantCulture), System.Convert.ToDouble(outlet.longitude, CultureInfo.InvariantCulture), SplashActivity.lang);
-							i = index;
+							nearestDisplay = index;
 						}
 						index = index + 1;
 					}
@@ -374,10 +374,10 @@ namespace VelreNex
 					{
 						// The outlet fields are filled only when all four HTML conversions return
 						// non-null. In the myoffer branch the city is checked but not shown.
-						if (Html.FromHtml(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[i].address) != null && Html.FromHtml(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[i].city) != null && Html.FromHtml(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[i].phone) != null && Html.FromHtml(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[i].website) != null)
+						if (Html.FromHtml(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[nearestDisplay].address) != null && Html.FromHtml(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[nearestDisplay].city) != null && Html.FromHtml(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[nearestDisplay].phone) != null && Html.FromHtml(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[nearestDisplay].website) != null)
 						{
-							textaddress.Text = Html.FromHtml(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[i].address).ToString(); textphone.Text = Html.FromHtml(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[i].phone).ToString();
-							textwebsite.Text = Html.FromHtml(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[i].website).ToString();
+							textaddress.Text = Html.FromHtml(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[nearestDisplay].address).ToString(); textphone.Text = Html.FromHtml(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[nearestDisplay].phone).ToString();
+							textwebsite.Text = Html.FromHtml(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[nearestDisplay].website).ToString();
 						}
 
 						textoffername.Text = Html.FromHtml(OfferListActivity.myoffer[System.Convert.ToInt16(text)].name).ToString();
@@ -386,10 +386,10 @@ namespace VelreNex
 					}
 					else
 					{
-						if (Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[i].address) != null && Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[i].city) != null && Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[i].phone) != null && Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[i].website) != null)
+						if (Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[nearestDisplay].address) != null && Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[nearestDisplay].city) != null && Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[nearestDisplay].phone) != null && Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[nearestDisplay].website) != null)
 						{
-							textaddress.Text = (Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[i].address) + ", " + Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[i].city)).ToString(); textphone.Text = Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[i].phone).ToString();
-							textwebsite.Text = Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[i].website).ToString();
+							textaddress.Text = (Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[nearestDisplay].address) + ", " + Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[nearestDisplay].city)).ToString(); textphone.Text = Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[nearestDisplay].phone).ToString();
+							textwebsite.Text = Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[nearestDisplay].website).ToString();
 						}
 
 						textoffername.Text = Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].name).ToString();
@@ -406,10 +406,10 @@ namespace VelreNex
 					// The countdown is started inside the try block, so if any earlier line here
 					// throws, no countdown runs and the exception is swallowed. OnDestroy disposes
 					// the timer.
-					myaa = new System.Timers.Timer(1000);
+					countdownTimer = new System.Timers.Timer(1000);
 
-					myaa.Elapsed += new System.Timers.ElapsedEventHandler(OnTimedEvent);
-					myaa.Enabled = true;
+					countdownTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnTimedEvent);
+					countdownTimer.Enabled = true;
 				}
 				catch (System.Exception ex)
 
@@ -605,14 +605,14 @@ namespace VelreNex
 					LatLngBounds.Builder builder = new LatLngBounds.Builder();
 					if (offerorcategory == "myoffer")
 					{
-						longit = Html.FromHtml(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[i].longitude).ToString();
-						latit = Html.FromHtml(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[i].latitude).ToString();
+						longit = Html.FromHtml(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[nearestDisplay].longitude).ToString();
+						latit = Html.FromHtml(OfferListActivity.myoffer[System.Convert.ToInt16(text)].displays[nearestDisplay].latitude).ToString();
 						industry = Html.FromHtml(OfferListActivity.myoffer[System.Convert.ToInt16(text)].iconname).ToString();
 					}
 					else
 					{
-						longit = Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[i].longitude).ToString();
-						latit = Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[i].latitude).ToString();
+						longit = Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[nearestDisplay].longitude).ToString();
+						latit = Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].displays[nearestDisplay].latitude).ToString();
 						industry = Html.FromHtml(OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].iconname).ToString();
 					}
 					CameraUpdate cameraUpdate;
