@@ -37,7 +37,7 @@ namespace VelreNex
         public static bool offerdetaildetect = false;
         static TextView textenddate;
         private GoogleMap mMap;
-        private int i;
+        private int displayIndex;
         private ShareActionProvider actionProvider;
         private string num_display_farsi;
         private ProgressDialog progressDialog;
@@ -112,16 +112,17 @@ namespace VelreNex
             // Convert.ToInt16 throws on that text before the layout is set.
             foreach (MyWebService.displayit display in OfferListActivity.offerfordisplay[Convert.ToInt16(text)].displays)
             {
-                // This finds the index i of the display whose HTML-decoded num_display equals the
-                // "TextDisplay" extra. If nothing matches, i ends equal to the number of displays,
-                // so the lookups by i below throw and their catch blocks absorb the error.
+                // This finds the index displayIndex of the display whose HTML-decoded num_display
+                // equals the "TextDisplay" extra. If nothing matches, displayIndex ends equal to the
+                // number of displays, so the lookups by displayIndex below throw and their catch
+                // blocks absorb the error.
                 num_display_farsi = display.num_display;
                 num_display_farsi = Html.FromHtml(display.num_display).ToString();
                 if (textdisplay == num_display_farsi)
                 {
                     break;
                 }
-                this.i = this.i + 1;
+                this.displayIndex = this.displayIndex + 1;
             }
             Window.SetWindowAnimations(0);
             ActionBar.SetDisplayShowHomeEnabled(true);
@@ -163,7 +164,7 @@ namespace VelreNex
             TextView textaddress = FindViewById<TextView>(Resource.Id.addressin);
             TextView textphone = FindViewById<TextView>(Resource.Id.phonein);
             TextView textwebsite = FindViewById<TextView>(Resource.Id.websitein);
-            ViewPager image1 = FindViewById<ViewPager>(Resource.Id.imagepagerin);
+            ViewPager imagepager = FindViewById<ViewPager>(Resource.Id.imagepagerin);
             TextView textofferdetail = FindViewById<TextView>(Resource.Id.offerdetailin);
             TextView textdescription = FindViewById<TextView>(Resource.Id.descriptionin);
             TextView textfineprint = FindViewById<TextView>(Resource.Id.fineprintin);
@@ -195,13 +196,13 @@ namespace VelreNex
             GenericFragmentPagerAdapter adapter;
             try
             {
-                ISpanned phone = Html.FromHtml(OfferListActivity.offerfordisplay[Convert.ToInt16(text)].displays[i].phone);
-                ISpanned website = Html.FromHtml(OfferListActivity.offerfordisplay[Convert.ToInt16(text)].displays[i].website);
-                ISpanned address = Html.FromHtml(OfferListActivity.offerfordisplay[Convert.ToInt16(text)].displays[i].address);
+                ISpanned phone = Html.FromHtml(OfferListActivity.offerfordisplay[Convert.ToInt16(text)].displays[displayIndex].phone);
+                ISpanned website = Html.FromHtml(OfferListActivity.offerfordisplay[Convert.ToInt16(text)].displays[displayIndex].website);
+                ISpanned address = Html.FromHtml(OfferListActivity.offerfordisplay[Convert.ToInt16(text)].displays[displayIndex].address);
                 ISpanned name = Html.FromHtml(OfferListActivity.offerfordisplay[Convert.ToInt16(text)].name);
                 ISpanned description = Html.FromHtml(OfferListActivity.offerfordisplay[Convert.ToInt16(text)].description);
                 ISpanned fineprint = Html.FromHtml(OfferListActivity.offerfordisplay[Convert.ToInt16(text)].fineprint);
-                ISpanned city = Html.FromHtml(OfferListActivity.offerfordisplay[Convert.ToInt16(text)].displays[i].city);
+                ISpanned city = Html.FromHtml(OfferListActivity.offerfordisplay[Convert.ToInt16(text)].displays[displayIndex].city);
                 // The contact fields are filled only when all four decoded values are non-null. If
                 // any one is missing, all three views keep their layout text.
                 if (address != null && city != null && phone != null && website != null)
@@ -248,32 +249,32 @@ namespace VelreNex
                 case 0:
                     Android.Support.V4.App.Fragment[] fragments = { new PicFragmentOnMap() };
                     adapter = new GenericFragmentPagerAdapter(this.SupportFragmentManager, fragments);
-                    image1.Adapter = adapter;
+                    imagepager.Adapter = adapter;
                     break;
                 case 1:
                     Android.Support.V4.App.Fragment[] fragments1 = { new PicFragmentOnMap(), new pic2fragmentonmap() };
                     adapter = new GenericFragmentPagerAdapter(this.SupportFragmentManager, fragments1);
-                    image1.Adapter = adapter;
+                    imagepager.Adapter = adapter;
                     break;
                 case 2:
                     Android.Support.V4.App.Fragment[] fragments2 = { new PicFragmentOnMap(), new pic2fragmentonmap(), new pic3fragmentonmap() };
                     adapter = new GenericFragmentPagerAdapter(this.SupportFragmentManager, fragments2);
-                    image1.Adapter = adapter;
+                    imagepager.Adapter = adapter;
                     break;
                 case 3:
                     Android.Support.V4.App.Fragment[] fragments3 = { new PicFragmentOnMap(), new pic2fragmentonmap(), new pic3fragmentonmap(), new pic4fragmentonmap() };
                     adapter = new GenericFragmentPagerAdapter(this.SupportFragmentManager, fragments3);
-                    image1.Adapter = adapter;
+                    imagepager.Adapter = adapter;
                     break;
                 case 4:
                     Android.Support.V4.App.Fragment[] fragments4 = { new PicFragmentOnMap(), new pic2fragmentonmap(), new pic3fragmentonmap(), new pic4fragmentonmap(), new pic5fragmentonmap() };
                     adapter = new GenericFragmentPagerAdapter(this.SupportFragmentManager, fragments4);
-                    image1.Adapter = adapter;
+                    imagepager.Adapter = adapter;
                     break;
                 case 5:
                     Android.Support.V4.App.Fragment[] fragments6 = { new PicFragmentOnMap(), new pic2fragmentonmap(), new pic3fragmentonmap(), new pic4fragmentonmap(), new pic5fragmentonmap(),new pic6fragmentonmap() };
                     adapter = new GenericFragmentPagerAdapter(this.SupportFragmentManager, fragments6);
-                    image1.Adapter = adapter;
+                    imagepager.Adapter = adapter;
                     break;
             }
 
@@ -304,13 +305,13 @@ namespace VelreNex
             {
                 View view = SupportFragmentManager.FindFragmentById(Resource.Id.mapin).View;
                 mMap.Clear();
-                // Any parse or index failure below, such as bad coordinates or a bad i, is
-                // swallowed by the outer catch and leaves the map without a marker.
+                // Any parse or index failure below, such as bad coordinates or a bad displayIndex,
+                // is swallowed by the outer catch and leaves the map without a marker.
                 if (view.ViewTreeObserver.IsAlive)
                 {
                     LatLngBounds.Builder builder = new LatLngBounds.Builder();
-                    string longitude = Html.FromHtml(OfferListActivity.offerfordisplay[Convert.ToInt16(text)].displays[i].longitude).ToString();
-                    string latitude = Html.FromHtml(OfferListActivity.offerfordisplay[Convert.ToInt16(text)].displays[i].latitude).ToString();
+                    string longitude = Html.FromHtml(OfferListActivity.offerfordisplay[Convert.ToInt16(text)].displays[displayIndex].longitude).ToString();
+                    string latitude = Html.FromHtml(OfferListActivity.offerfordisplay[Convert.ToInt16(text)].displays[displayIndex].latitude).ToString();
                     string industry = Html.FromHtml(OfferListActivity.offerfordisplay[Convert.ToInt16(text)].iconname).ToString();
                     CameraUpdate cu;
                     if (SplashActivity.lang == "1" || SplashActivity.lang == "6")
