@@ -53,7 +53,7 @@ namespace VelreNex
 		/// <summary>
 		/// Set to false after a successful load and to true when loading throws.
 		/// </summary>
-		bool catchtool = false;
+		bool loadfailed = false;
 
 		public override void OnStart()
 		{
@@ -74,7 +74,7 @@ namespace VelreNex
                 Activity.RunOnUiThread(() =>
                 {
                     var geolocation = new VelreNex.MyWebService.geo();
-                    VelreNex.MyWebService.filter y = new VelreNex.MyWebService.filter();
+                    VelreNex.MyWebService.filter searchfilter = new VelreNex.MyWebService.filter();
                     if (SplashActivity.lang == "1")
                     {
                         geolocation.latit = SplashActivity.latitmain.ToString();
@@ -85,7 +85,7 @@ namespace VelreNex
                         geolocation.latit = SplashActivity.latitmain.ToString();
                         geolocation.longit = SplashActivity.longitmain.ToString();
                     }
-                    y.name = OfferListActivity.querystring; y.industry = "";
+                    searchfilter.name = OfferListActivity.querystring; searchfilter.industry = "";
 
                     // Setting the counter to 1 makes the resumeindex < 2 check true again, so the
                     // rebuilt view fetches fresh data.
@@ -193,7 +193,7 @@ namespace VelreNex
                                 }
                                 else
                                 {
-                                    catchtool = false;
+                                    loadfailed = false;
                                     if (OfferListActivity.myoffer != null)
                                     {
                                         // The adapter must be set on the UI thread. A null result
@@ -206,7 +206,7 @@ namespace VelreNex
                             {
                                 // On any exception, the dialog offers a switch to the offline
                                 // barcode list.
-                                catchtool = true;
+                                loadfailed = true;
                                 Activity.RunOnUiThread(ShowConnectionError);
                             }
                             progressDialog.Dismiss();
