@@ -240,7 +240,7 @@ namespace VelreNex
 				alert.SetButton(GetString(Resource.String.Yes), (s1, e) =>
 				             {
 						gridadapter = new OfferListAdapterR(this.Activity, OfferListActivity.myoffer);
-						gridadapter.Remove(Convert.ToInt32(e1.Position));
+						gridadapter.Remove(e1.Position);
 						if (CrossConnectivity.Current.IsConnected)
 						{
 							try
