@@ -292,9 +292,7 @@ namespace VelreNex
 											StartActivity(intent);
 										});
 										alert1.Show();
-										// -1 is the dialog's positive button; -2, used below, is
-										// the negative button.
-										alert1.GetButton(-1).SetBackgroundResource(Resource.Drawable.pl_outline);
+										alert1.GetButton((int)DialogButtonType.Positive).SetBackgroundResource(Resource.Drawable.pl_outline);
 									});
 								}
 							}
@@ -307,8 +305,8 @@ namespace VelreNex
 						Console.WriteLine("alert dismissed");
 					});
 				alert.Show();
-				alert.GetButton(-1).SetBackgroundResource(Resource.Drawable.pl_outline);
-				alert.GetButton(-2).SetBackgroundResource(Resource.Drawable.pl_outline);
+				alert.GetButton((int)DialogButtonType.Positive).SetBackgroundResource(Resource.Drawable.pl_outline);
+				alert.GetButton((int)DialogButtonType.Negative).SetBackgroundResource(Resource.Drawable.pl_outline);
 				}
 			};
 
@@ -339,7 +337,7 @@ namespace VelreNex
 				StartActivity(intent);
 			});
 			alert1.Show();
-			alert1.GetButton(-1).SetBackgroundResource(Resource.Drawable.pl_outline);
+			alert1.GetButton((int)DialogButtonType.Positive).SetBackgroundResource(Resource.Drawable.pl_outline);
 		}
 		/// <summary>
 		/// The details screen receives the tapped grid position as the string extra "Code",
