@@ -249,7 +249,7 @@ namespace VelreNex
     internal class ListBarcodeOfflineAdapter : ArrayAdapter, IFilterable
     {
 
-        private List<lists> itemss;
+        private List<lists> items;
         private List<lists> _originalData;
         public List<lists> _filterData;
         public static List<lists> filterdata;
@@ -260,19 +260,19 @@ namespace VelreNex
          * of Android to match the ListView against ArrayAdapter and 
          * return item count, Item and ItemId
          **/
-        public ListBarcodeOfflineAdapter(Android.App.Activity c, int textid, string[] listss) : base(c, textid, listss)
+        public ListBarcodeOfflineAdapter(Android.App.Activity c, int textid, string[] filenames) : base(c, textid, filenames)
         {
            
             this.context = c;
             filter = new SuggestionsFilter(this);
-            itemss = new List<lists>();
+            items = new List<lists>();
             // The loop runs one past the last index; the failing access is caught, so exactly
-            // listss.Length items are added.
-            for (int i = 0; i <= listss.Length; i++)
+            // filenames.Length items are added.
+            for (int i = 0; i <= filenames.Length; i++)
             {
                 try
                 {
-                    itemss.Add(new lists { name = listss[i] });
+                    items.Add(new lists { name = filenames[i] });
                    
 
                 }
@@ -284,11 +284,11 @@ namespace VelreNex
              }
            
             // Assign the list to _filterData and _originalData.
-            this._filterData = itemss;
+            this._filterData = items;
             // All three references point to the same list, so Remove also shrinks _originalData
             // while unfiltered.
-            this._originalData = itemss;
-            filterdata = itemss;
+            this._originalData = items;
+            filterdata = items;
         }
 
 
@@ -328,7 +328,7 @@ namespace VelreNex
             MyViewHolder holder = null;
             View view = convertView;
             // Indexes the unfiltered list; the shown name comes from _filterData below.
-            var item = itemss[position];
+            var item = items[position];
             if (view != null)
                 holder = view.Tag as MyViewHolder;
 
