@@ -132,7 +132,7 @@ namespace VelreNex
                 {
                     // The file is deleted first, then the row is removed from the shared list.
                     new Java.IO.File(dir.Path + "/" + ListBarcodeOfflineAdapter.filterdata[args.Position].name).Delete();
-                    adapter.Remove(Convert.ToInt32(args.Position));
+                    adapter.Remove(args.Position);
                     list = dir.List();
                     Listv.Adapter = adapter;
                 }
@@ -349,7 +349,7 @@ namespace VelreNex
 
             holder.Name.Text = _filterData[position].name.ToString();
 
-            return view as View;
+            return view;
         }
 
         /// <summary>
