@@ -42,7 +42,7 @@ namespace VelreNex
 			// A missing or non-numeric index, a null list, an index out of range or null images
 			// all fall back to 0 images.
 			try{
-				imagecounters=OfferListActivity.myoffer[(int)Convert.ToInt16(fragmentnumver)].images.Length;
+				imagecounters=OfferListActivity.myoffer[Convert.ToInt16(fragmentnumver)].images.Length;
 			} catch(Exception)
 			{
 				imagecounters=0;
