@@ -48,9 +48,8 @@ namespace VelreNex
         {
                      try
             {
-                    string coupontext = text;
                     BitmapFactory.Options options = new BitmapFactory.Options();
-                    var image = await BitmapFactory.DecodeFileAsync(coupontext, options);
+                    var image = await BitmapFactory.DecodeFileAsync(text, options);
                     images.SetImageBitmap(image);
                     image = null;
                     options.Dispose();
