@@ -282,7 +282,7 @@ namespace VelreNex
 
                                     alert.Show();
 
-                                    Button buttonmylable = (Button)alert.GetButton((int)DialogButtonType.Positive);
+                                    Button buttonmylable = alert.GetButton((int)DialogButtonType.Positive);
                                     buttonmylable.SetBackgroundResource(Resource.Drawable.mydialogclick);
 
                                 });
@@ -580,7 +580,7 @@ namespace VelreNex
 
                             alert.Show();
 
-                            Button buttonmylable = (Button)alert.GetButton((int)DialogButtonType.Positive);
+                            Button buttonmylable = alert.GetButton((int)DialogButtonType.Positive);
                             buttonmylable.SetBackgroundResource(Resource.Drawable.mydialogclick);
                         });
                     }
@@ -757,7 +757,7 @@ namespace VelreNex
 
                                             alert.Show();
 
-                                            Button buttonmylable = (Button)alert.GetButton((int)DialogButtonType.Positive);
+                                            Button buttonmylable = alert.GetButton((int)DialogButtonType.Positive);
                                             buttonmylable.SetBackgroundResource(Resource.Drawable.mydialogclick);
 
                                         });
@@ -819,7 +819,7 @@ namespace VelreNex
 
                         alert.Show();
 
-                        Button buttonmylable = (Button)alert.GetButton((int)DialogButtonType.Positive);
+                        Button buttonmylable = alert.GetButton((int)DialogButtonType.Positive);
                         buttonmylable.SetBackgroundResource(Resource.Drawable.mydialogclick);
 
                     });
@@ -1017,7 +1017,7 @@ namespace VelreNex
 
                                 alert.Show();
 
-                                Button buttonmylable = (Button)alert.GetButton((int)DialogButtonType.Positive);
+                                Button buttonmylable = alert.GetButton((int)DialogButtonType.Positive);
                                     buttonmylable.SetBackgroundResource(Resource.Drawable.mydialogclick);
 
                             });
@@ -1078,7 +1078,7 @@ namespace VelreNex
 
                                     alert.Show();
 
-                                    Button buttonmylable = (Button)alert.GetButton((int)DialogButtonType.Positive);
+                                    Button buttonmylable = alert.GetButton((int)DialogButtonType.Positive);
                                     buttonmylable.SetBackgroundResource(Resource.Drawable.mydialogclick);
 
                                 });
@@ -1134,7 +1134,7 @@ namespace VelreNex
 
                                     alert.Show();
 
-                                    Button buttonmylable = (Button)alert.GetButton((int)DialogButtonType.Positive);
+                                    Button buttonmylable = alert.GetButton((int)DialogButtonType.Positive);
                                     buttonmylable.SetBackgroundResource(Resource.Drawable.mydialogclick);
 
                                 });
@@ -1191,7 +1191,7 @@ namespace VelreNex
 
                                     alert.Show();
 
-                                    Button buttonmylable = (Button)alert.GetButton((int)DialogButtonType.Positive);
+                                    Button buttonmylable = alert.GetButton((int)DialogButtonType.Positive);
                                     buttonmylable.SetBackgroundResource(Resource.Drawable.mydialogclick);
 
                                 });
@@ -1261,7 +1261,7 @@ namespace VelreNex
 
                                 alert.Show();
 
-                                Button buttonmylable = (Button)alert.GetButton((int)DialogButtonType.Positive);
+                                Button buttonmylable = alert.GetButton((int)DialogButtonType.Positive);
                                     buttonmylable.SetBackgroundResource(Resource.Drawable.mydialogclick);
 
                             });
@@ -1318,7 +1318,7 @@ namespace VelreNex
 
                                 alert.Show();
 
-                                Button buttonmylable = (Button)alert.GetButton((int)DialogButtonType.Positive);
+                                Button buttonmylable = alert.GetButton((int)DialogButtonType.Positive);
                                     buttonmylable.SetBackgroundResource(Resource.Drawable.mydialogclick);
 
 
@@ -1374,7 +1374,7 @@ namespace VelreNex
 
                                 alert.Show();
 
-                                Button buttonmylable = (Button)alert.GetButton((int)DialogButtonType.Positive);
+                                Button buttonmylable = alert.GetButton((int)DialogButtonType.Positive);
                                     buttonmylable.SetBackgroundResource(Resource.Drawable.mydialogclick);
 
                             });
@@ -1432,7 +1432,7 @@ namespace VelreNex
 
                                 alert.Show();
 
-                                Button buttonmylable = (Button)alert.GetButton((int)DialogButtonType.Positive);
+                                Button buttonmylable = alert.GetButton((int)DialogButtonType.Positive);
                                     buttonmylable.SetBackgroundResource(Resource.Drawable.mydialogclick);
 
                             });
