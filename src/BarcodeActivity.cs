@@ -349,7 +349,7 @@ namespace VelreNex
             ImageView BarCodeImageView = FindViewById<ImageView>(Resource.Id.barcode);
             LinearLayout linear1 = FindViewById<LinearLayout>(Resource.Id.layouthor1);
             LinearLayout linearlefttext = FindViewById<LinearLayout>(Resource.Id.linearlefttext);
-            LinearLayout layoutt = (LinearLayout)FindViewById(Resource.Id.topPanel);
+            LinearLayout toppanel = (LinearLayout)FindViewById(Resource.Id.topPanel);
             
             TextView textname = FindViewById<TextView>(Resource.Id.textname);
             TextView textdesc = FindViewById<TextView>(Resource.Id.textdesc);
@@ -471,7 +471,7 @@ namespace VelreNex
                             // instead of 1.6 for linearlefttext.
                             if (inch > 6)
                             {
-                                layoutt.WeightSum = 12;
+                                toppanel.WeightSum = 12;
                             }
                             else if (SplashActivity.lang == "4")
                             {
@@ -480,11 +480,11 @@ namespace VelreNex
                                 LinearLayout.LayoutParams b2 = (LinearLayout.LayoutParams)linearlefttext.LayoutParameters;
                                 b2.Weight = 1.6f;
                                 b1.Weight = 1.4f;
-                                layoutt.WeightSum = 13;
+                                toppanel.WeightSum = 13;
                             }
                             else
                             {
-                                layoutt.WeightSum = 12.4f;
+                                toppanel.WeightSum = 12.4f;
                                 b1.Weight = 1.3f;
                             }
                         }
@@ -493,7 +493,7 @@ namespace VelreNex
                             // Other offer types hide the row and shrink the sum to 11.4, so the
                             // remaining children fill the freed space.
                             linearlefttext.Visibility = ViewStates.Gone;
-                            layoutt.WeightSum = 11.4f;
+                            toppanel.WeightSum = 11.4f;
                         }
 
                         // A redeemed offer cannot be redeemed again from this screen: the button
@@ -664,7 +664,7 @@ namespace VelreNex
 
                                 if (inch > 6)
                                 {
-                                    layoutt.WeightSum = 12;
+                                    toppanel.WeightSum = 12;
                                 }
                                 else
                                 {
@@ -673,12 +673,12 @@ namespace VelreNex
 
                                         LinearLayout.LayoutParams b2 = (LinearLayout.LayoutParams)linearlefttext.LayoutParameters;
                                         b2.Weight = 1.5f;
-                                        layoutt.WeightSum = 13;
+                                        toppanel.WeightSum = 13;
                                         b1.Weight = 1.4f;
                                     }
                                     else
                                     {
-                                        layoutt.WeightSum = 12.4f;
+                                        toppanel.WeightSum = 12.4f;
                                         b1.Weight = 1.3f;
                                     }
                                 }
@@ -689,12 +689,12 @@ namespace VelreNex
                                 // Remaining redemptions before the reward. Example: numclaim 5 and
                                 // numberrow 2 give 3; equal values give 0. A non-numeric value
                                 // throws here and ends in the outer catch with the offline dialog.
-                                int index = Convert.ToInt16(numclaim) - Convert.ToInt16(numberrow);
-                                textleft.Text = GetString(Resource.String.after) + " " + index + " " + GetString(Resource.String.redeemof) + " " + getdesc + " " + GetString(Resource.String.numredeemed);
+                                int remaining = Convert.ToInt16(numclaim) - Convert.ToInt16(numberrow);
+                                textleft.Text = GetString(Resource.String.after) + " " + remaining + " " + GetString(Resource.String.redeemof) + " " + getdesc + " " + GetString(Resource.String.numredeemed);
 
                                 // At zero the count message is replaced by the reached message in
                                 // red at 16 sp.
-                                if (index == 0)
+                                if (remaining == 0)
                                 {
                                     textleft.Text = GetString(Resource.String.reached) +" "+ getdesc + " " + GetString(Resource.String.numredeemed);
                                     textleft.SetTextColor(Android.Graphics.Color.Red);
@@ -718,7 +718,7 @@ namespace VelreNex
                             BarCodeImageView.SetAlpha(40);
                             buttonredeem.Background.SetAlpha(155);
                             linearlefttext.Visibility = ViewStates.Gone;
-                            layoutt.WeightSum = 11.4f;
+                            toppanel.WeightSum = 11.4f;
 
                             // Built and shown on the UI thread, where the answer above is
                             // handled.
