@@ -161,8 +161,6 @@ namespace VelreNex
             );
 
 
-            int orientation = (int)this.Resources.Configuration.Orientation;
-
             Android.Util.DisplayMetrics metrics = Resources.DisplayMetrics;
             // Screen diagonal in inches, from pixels divided by dots per inch on each axis.
             // Example: 1080 by 1920 pixels at 420 dpi gives 2.57 and 4.57 inches, and sqrt(6.61 +

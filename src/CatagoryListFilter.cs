@@ -292,8 +292,6 @@ namespace VelreNex
 					path = SplashActivity.urlclients + client + "/viewimage.php?maxwidth=400&maxheight=400&image=xibo_library/" + client + "/" + OfferListActivity.offersfiltered[System.Convert.ToInt16(text)].mainimage;
 				}
 
-				var orientation = Resources.Configuration.Orientation;
-
 				DisplayMetrics display = Resources.DisplayMetrics;
 
 				// The diagonal is computed in physical inches. For example, 1080×1920 px at 400
@@ -340,8 +338,6 @@ namespace VelreNex
 				TextView exinstruction = FindViewById<TextView>(Resource.Id.textinstruction1);
 				TextView exdescription = FindViewById<TextView>(Resource.Id.textdescription1);
 				textenddate = FindViewById<TextView>(Resource.Id.textenddate);
-				int ID = 16;
-				var dps = Resources.DisplayMetrics.Density;
 				Button btNaviget = FindViewById<Button>(Resource.Id.btnavigetoclient);
 
 				btNaviget.Click += (a, c) =>

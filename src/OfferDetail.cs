@@ -240,7 +240,6 @@ namespace VelreNex
             path = SplashActivity.urlclients + clients + "/viewimage.php?maxwidth=700&maxheight=500&image=xibo_library/" + clients + "/" + OfferListActivity.offersnearby[Convert.ToInt16(text)].mainimage;
 
 
-            var orient = Resources.Configuration.Orientation;
             DisplayMetrics displayMetrics = Resources.DisplayMetrics;
             // This gives the physical screen diagonal in inches. For example, 1200 px at 213 dpi
             // is about 5.63 in, and 1920 px at 213 dpi is about 9.01 in. The root of 5.63² + 9.01²

@@ -127,7 +127,6 @@ namespace VelreNex
             Window.SetWindowAnimations(0);
             ActionBar.SetDisplayShowHomeEnabled(true);
             ActionBar.SetDisplayHomeAsUpEnabled(true);
-            var orientation = Resources.Configuration.Orientation;
             DisplayMetrics metrics = Resources.DisplayMetrics;
             // This measures the physical screen diagonal to pick a layout. For example, 1080x1920
             // pixels at 480 dpi is 2.25 x 4 inches, about 4.59 inches diagonal, so that device
