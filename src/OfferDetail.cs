@@ -244,7 +244,7 @@ namespace VelreNex
             // This gives the physical screen diagonal in inches. For example, 1200 px at 213 dpi
             // is about 5.63 in, and 1920 px at 213 dpi is about 9.01 in. The root of 5.63² + 9.01²
             // is about 10.6, which is at least 7, so the tablet layouts are chosen.
-            double totalscreensize = Math.Sqrt(Math.Pow((double)(displayMetrics.WidthPixels / displayMetrics.Xdpi), 2) + Math.Pow((double)(displayMetrics.HeightPixels / displayMetrics.Ydpi), 2));
+            double totalscreensize = Math.Sqrt(Math.Pow(displayMetrics.WidthPixels / displayMetrics.Xdpi, 2) + Math.Pow(displayMetrics.HeightPixels / displayMetrics.Ydpi, 2));
             if (totalscreensize >= 7)
 
             {
