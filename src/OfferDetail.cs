@@ -470,10 +470,10 @@ namespace VelreNex
             try
             {
                 
-var MapFragment = SupportFragmentManager.FindFragmentById(Resource.Id.gnmap).View;
+var mapView = SupportFragmentManager.FindFragmentById(Resource.Id.gnmap).View;
                 mMap.Clear();
                
-                if (MapFragment.ViewTreeObserver.IsAlive)
+                if (mapView.ViewTreeObserver.IsAlive)
                 {
                    
 
